@@ -1,0 +1,1278 @@
+namespace sellezo
+{
+    using CrystalDecisions.Windows.Forms;
+    using System;
+    using System.Collections;
+    using System.Drawing;
+    using System.IO;
+    using System.Windows.Forms;
+
+    internal class sellezoLoadSave
+    {
+        private sellezoTCP conversation;
+        private sellezoMenu frm;
+
+        public sellezoLoadSave(sellezoMenu fmain)
+        {
+            // Kept from the main form at construction, so a later change to the form's handle is
+            // not seen here.
+            this.conversation = fmain.conversationHandle;
+            this.frm = fmain;
+        }
+
+        public void Load429RxSummaryFile()
+        {
+            string inputString = "";
+            string item = "";
+            char[] separator = new char[] { ',' };
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Title = "Load a Data Logging File";
+                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                ofd.Filter = "csv files (*.csv)|*.csv";
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    inputString = ofd.FileName;
+                    this.frm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                    using (StreamReader sr = new StreamReader(inputString))
+                    {
+                        string str2 = sr.ReadLine();
+                        // str2 is null for an empty file, so ToUpper throws and the catch reports
+                        // the error.
+                        if (str2.ToUpper().Contains("429 Receiver Summary".ToUpper()))
+                        {
+                            // Skips the column header line. The first data line comes from the
+                            // second ReadLine.
+                            str2 = sr.ReadLine();
+                            str2 = sr.ReadLine();
+                            while (str2 != null)
+                            {
+                                string[] strArray = str2.Split(separator);
+                                string myRxCtrl = strArray[0];
+                                // Rebuilds fields 1-3 as one comma-joined command. Any fields
+                                // after the fourth are dropped, and a line with fewer than four
+                                // fields throws IndexOutOfRange, which ends the load through the
+                                // catch.
+                                string[] strArray2 = new string[] { strArray[1], ",", strArray[2], ",", strArray[3] };
+                                string rxCmd = string.Concat(strArray2);
+                                // item builds up the channel names already cleared. Each control's
+                                // table is cleared only on the first line for its channel, so
+                                // later lines append instead of wiping earlier rows. The match is
+                                // by substring, so one channel name contained in another stops the
+                                // second from clearing.
+                                if (!item.Contains(myRxCtrl))
+                                {
+                                    foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
+                                    {
+                                        if (ctrl.IsMyRx429Control(myRxCtrl))
+                                        {
+                                            ctrl.RxDataTables.FormatColsAll.Rows.Clear();
+                                            item = item + " " + myRxCtrl;
+                                            break;
+                                        }
+                                    }
+                                }
+                                this.frm.IdentifyRxSummaryCommand(myRxCtrl, rxCmd, true);
+                                str2 = sr.ReadLine();
+                            }
+                            // Rebinding runs once after every line is parsed, so the grids refresh
+                            // once rather than once per line.
+                            foreach (ATG429RX.UCtrlRx429 ctrl2 in this.frm.myUCtrlRx429Sum)
+                            {
+                                this.frm.RefreshAllSummaryRecords(ctrl2);
+                                ctrl2.RxBindingSource.DataMember = ctrl2.RxDataTables.FormatColsAll.TableName;
+                                ctrl2.RxBindingSource.ResetBindings(false);
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Invalid File", "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                    }
+                    // The cursor is only restored on the success path. An exception leaves the
+                    // wait cursor in place.
+                    this.frm.Cursor = System.Windows.Forms.Cursors.Default;
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Load429RxTrapFile()
+        {
+            string inputString = "";
+            string item = "";
+            char[] separator = new char[] { ',' };
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Title = "Load a Multi Label Trap File";
+                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                ofd.Filter = "csv files (*.csv)|*.csv";
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    inputString = ofd.FileName;
+                    using (StreamReader sr = new StreamReader(inputString))
+                    {
+                        string str2 = sr.ReadLine();
+                        if (str2.ToUpper().Contains("429 Receiver Multi Label Trap".ToUpper()))
+                        {
+                            str2 = sr.ReadLine();
+                            str2 = sr.ReadLine();
+                            while (str2 != null)
+                            {
+                                string[] strArray = str2.Split(separator);
+                                string myRxCtrl = strArray[0];
+                                string[] strArray2 = new string[] { strArray[1], ",", strArray[2], ",", strArray[3] };
+                                string rxCmd = string.Concat(strArray2);
+                                if (!item.Contains(myRxCtrl))
+                                {
+                                    foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Trap)
+                                    {
+                                        if (ctrl.IsMyRx429Control(myRxCtrl))
+                                        {
+                                            // Trap controls also drop their filter and reset the
+                                            // view counters, which the summary load does not do.
+                                            ctrl.RxDataTables.FormatCols.Rows.Clear();
+                                            ctrl.RxBindingSource.Filter = "";
+                                            ctrl.RxDgdViewCountRows = 0;
+                                            ctrl.RxDgdViewIndexCRow = 0;
+                                            item = item + " " + myRxCtrl;
+                                            break;
+                                        }
+                                    }
+                                }
+                                this.frm.IdentifyRxTrapCommand(myRxCtrl, rxCmd, true);
+                                str2 = sr.ReadLine();
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Invalid File", "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read : " + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Load429TxBlockFile()
+        {
+            string inputString = "";
+            string myCaption = "";
+            string item = "";
+            string str7 = "";
+            string str8 = "";
+            string str9 = "";
+            char[] separator = new char[] { ',' };
+            ArrayList list = new ArrayList();
+            ArrayList list2 = new ArrayList();
+            ArrayList list3 = new ArrayList();
+            int index = 0;
+            int label = 0;
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Title = "Load a Block Transmissions File";
+                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                ofd.Filter = "csv files (*.csv)|*.csv";
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    inputString = ofd.FileName;
+                    using (StreamReader sr = new StreamReader(inputString))
+                    {
+                        string str12 = sr.ReadLine();
+                        if (str12.ToUpper().Contains("429 Block Transmissions".ToUpper()))
+                        {
+                            str12 = sr.ReadLine();
+                            str12 = sr.ReadLine();
+                            // The first section ends at the words header line or at the end of the
+                            // file. If the header is missing, the block words are never sent.
+                            while ((str12 != null) && !str12.ToUpper().Contains("ARINC 429 Words Block Transmissions".ToUpper()))
+                            {
+                                string[] strArray = str12.Split(separator);
+                                myCaption = strArray[0].ToString().ToUpper().Trim();
+                                list.Add(myCaption);
+                                // list, list2 and list3 are parallel, indexed by channel position.
+                                // They hold the channel name, the block rate, and the count of
+                                // words sent to that channel.
+                                list3.Add(0);
+                                string txCmd = (strArray[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
+                                string str3 = "TX_429_SPEED = " + strArray[2].ToString().ToUpper().Trim();
+                                string str4 = "TX_429_PARITY = " + strArray[3].ToString().ToUpper().Trim();
+                                item = strArray[4].ToString().ToUpper().Trim();
+                                // Convert.ToInt32 throws on a non-numeric rate, which aborts the
+                                // whole load after the earlier commands were already sent.
+                                list2.Add(Convert.ToInt32(item));
+                                this.frm.SendCommand(myCaption + "_DO", txCmd, false, true);
+                                this.frm.SendCommand(myCaption + "_DO", str3, false, true);
+                                this.frm.SendCommand(myCaption + "_DO", str4, false, true);
+                                str12 = sr.ReadLine();
+                            }
+                            if (str12 != null)
+                            {
+                                str12 = sr.ReadLine();
+                                str12 = sr.ReadLine();
+                                foreach (string str13 in list)
+                                {
+                                    myCaption = str13;
+                                    // Every listed channel's block is deactivated before any words
+                                    // are sent.
+                                    this.frm.Tx429_Inactive_Block(0, myCaption);
+                                }
+                                while (str12 != null)
+                                {
+                                    string[] strArray2 = str12.Split(separator);
+                                    myCaption = strArray2[0].ToString().ToUpper().Trim();
+                                    // A channel that was not listed in the first section gives -1,
+                                    // so list3[-1] throws.
+                                    index = list.IndexOf(myCaption);
+                                    str7 = strArray2[1].ToString().Trim().PadLeft(3, '0');
+                                    str8 = strArray2[2].ToString().Trim().PadLeft(6, '0');
+                                    // label is this channel's next word slot, starting at 0. Words
+                                    // past slot 0xFF (256 per channel) are read and ignored.
+                                    label = (int) list3[index];
+                                    if (label <= 0xff)
+                                    {
+                                        object[] objArray1 = new object[] { str7, ", 0x", str8, ", ", label };
+                                        str9 = string.Concat(objArray1);
+                                        str9 = constGlobal.TX_429_BLK + " = " + str9;
+                                        this.frm.SendCommand(myCaption + "_DO", str9, false, true);
+                                        label++;
+                                        list3[index] = label;
+                                    }
+                                    str12 = sr.ReadLine();
+                                }
+                                foreach (string str14 in list)
+                                {
+                                    myCaption = str14;
+                                    index = list.IndexOf(myCaption);
+                                    if ((int) list3[index] > 0)
+                                    {
+                                        // The end marker gets the word count, cast to byte.
+                                        // Exactly 256 words wraps to 0. Channels with no words are
+                                        // left inactive.
+                                        this.frm.Tx429_End_Block((byte) ((int) list3[index]), myCaption);
+                                        this.frm.Tx429_Active_Block((int) list2[index], myCaption);
+                                    }
+                                }
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Invalid File", "MADAC VI");
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Load429TxFile()
+        {
+            string inputString = "";
+            string myCaption = "";
+            string txCmd = "";
+            string str4 = "";
+            string str5 = "";
+            string str6 = "";
+            string str7 = "";
+            string delayTx429 = "";
+            string str9 = "";
+            char[] separator = new char[] { ',' };
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Title = "Load a 429 Transmitter Queue File";
+                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                ofd.Filter = "csv files (*.csv)|*.csv";
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    inputString = ofd.FileName;
+                    using (StreamReader sr = new StreamReader(inputString))
+                    {
+                        inputString = sr.ReadLine();
+                        if (inputString.ToUpper().Contains("429 Transmitter Queue".ToUpper()))
+                        {
+                            inputString = sr.ReadLine();
+                            inputString = sr.ReadLine();
+                            while ((inputString != null) && !inputString.ToUpper().Contains("ARINC 429 Words Transmitter Queue".ToUpper()))
+                            {
+                                string[] strArray = inputString.Split(separator);
+                                myCaption = strArray[0].ToString().ToUpper().Trim();
+                                txCmd = (strArray[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
+                                str4 = "TX_429_SPEED = " + strArray[2].ToString().ToUpper().Trim();
+                                str5 = "TX_429_PARITY = " + strArray[3].ToString().ToUpper().Trim();
+                                this.frm.SendCommand(myCaption + "_DO", txCmd, false, true);
+                                this.frm.SendCommand(myCaption + "_DO", str4, false, true);
+                                this.frm.SendCommand(myCaption + "_DO", str5, false, true);
+                                inputString = sr.ReadLine();
+                            }
+                            if (inputString != null)
+                            {
+                                inputString = sr.ReadLine();
+                                inputString = sr.ReadLine();
+                                while (inputString != null)
+                                {
+                                    string[] strArray2 = inputString.Split(separator);
+                                    myCaption = strArray2[0].ToString().ToUpper().Trim();
+                                    str6 = strArray2[1].ToString().Trim().PadLeft(3, '0');
+                                    str7 = strArray2[2].ToString().Trim().PadLeft(6, '0');
+                                    delayTx429 = strArray2[3].ToString().Trim();
+                                    str9 = strArray2[4].ToString().ToUpper().Trim();
+                                    // Builds "TX_429 = lll, 0xdddddd, delay mS, ACTIVE". The label
+                                    // is padded to 3 digits and the data to 6.
+                                    str9 = constGlobal.TX_429 + " = " + str6 + ", 0x" + str7 + ", " + delayTx429 + " mS, " + str9;
+                                    this.frm.SendCommand(myCaption + "_DO", str9, false, true);
+                                    inputString = sr.ReadLine();
+                                }
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Invalid File", "MADAC VI");
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void LoadCompositeFile(string pathname, bool refresh, bool clear)
+        {
+            string inputString = "";
+            int index = 0;
+            try
+            {
+                if (pathname == string.Empty)
+                {
+                    OpenFileDialog ofd = new OpenFileDialog();
+                    ofd.Title = "Load a Composite File";
+                    ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                    ofd.Filter = "cpt files (*.cpt)|*.cpt";
+                    if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                        pathname = ofd.FileName;
+                    }
+                }
+                if (pathname != string.Empty)
+                {
+                    if (clear)
+                    {
+                        this.frm.cboLSequences.Items.Clear();
+                    }
+                    if (refresh)
+                    {
+                        this.frm.txtSequenceFile.Text = this.GetVisualPathName(pathname, 70);
+                        this.frm.txtSequenceFile.Tag = pathname;
+                    }
+                    if (File.Exists(pathname))
+                    {
+                        using (StreamReader sr = new StreamReader(pathname))
+                        {
+                            inputString = sr.ReadLine();
+                            while (inputString != null)
+                            {
+                                if (inputString.Contains(constGlobal.IncludeKeyWord))
+                                {
+                                    index = inputString.IndexOf(constGlobal.IncludeKeyWord, 0);
+                                    if (index >= 0)
+                                    {
+                                        // Skips the keyword and one separator character after it.
+                                        // The rest of the line, trimmed, is the included script
+                                        // name.
+                                        string item = inputString.Substring(index + (constGlobal.IncludeKeyWord.Length + 1));
+                                        this.frm.cboLSequences.Items.Add(item.Trim());
+                                    }
+                                }
+                                inputString = sr.ReadLine();
+                            }
+                            if (this.frm.cboLSequences.Items.Count > 0)
+                            {
+                                this.frm.cboLSequences.SelectedIndex = 0;
+                                // Start controls are enabled only when at least one include was
+                                // found. They are never disabled here.
+                                this.frm.cmdStartTest.Enabled = true;
+                                this.frm.runSequenceToolStripMenuItem.Enabled = true;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // A missing file is reported as a results row, not a message box. The
+                        // combo is still cleared and the path is shown before the check.
+                        string[] values = new string[] { "The suite file < " + pathname + " > does not exist.", string.Empty };
+                        this.frm.datasetResults.Tables[0].Rows.Add(values);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void LoadPartNumberFile(string pathname)
+        {
+            string inputString = "";
+            string[] strArray = new string[4];
+            char[] separator = new char[] { '=' };
+            try
+            {
+                if (pathname != string.Empty)
+                {
+                    if (File.Exists(pathname))
+                    {
+                        using (StreamReader sr = new StreamReader(pathname))
+                        {
+                            inputString = sr.ReadLine();
+                            while (inputString != null)
+                            {
+                                // Lines without '=' leave strArray with a single element, so
+                                // strArray[1] throws and stops the load partway, keeping the items
+                                // already added. Existing combo items are never cleared, so
+                                // repeated calls append.
+                                strArray = inputString.Split(separator);
+                                string item = strArray[0].Trim() + " = " + strArray[1].Trim();
+                                this.frm.cboPartNumberList.Items.Add(item);
+                                inputString = sr.ReadLine();
+                            }
+                            if (this.frm.cboPartNumberList.Items.Count > 0)
+                            {
+                                this.frm.cboPartNumberList.SelectedIndex = 0;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        string[] values = new string[] { "The composite file does not exist.", string.Empty };
+                        this.frm.datasetResults.Tables[0].Rows.Add(values);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void LoadRS232TxFile()
+        {
+            string inputString = "";
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Title = "Load File";
+                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\"));
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    inputString = ofd.FileName;
+                    using (StreamReader sr = new StreamReader(inputString))
+                    {
+                        string conversationType = sr.ReadLine();
+                        while (conversationType != null)
+                        {
+                            // Several controls can share one channel. Comparing with the
+                            // previously sent index skips only consecutive duplicates, not ones
+                            // separated by another channel.
+                            int selectedIndex = -1;
+                            foreach (ATGRS232.UCtrlTxRs232 ctrl in this.frm.myUCtrlTxRS232)
+                            {
+                                if ((ctrl.ListChannelCtrl.SelectedItem != null) && (ctrl.ListChannelCtrl.SelectedIndex != selectedIndex))
+                                {
+                                    // Each file line is sent as its own command to every selected
+                                    // channel, in file order.
+                                    this.frm.SendCommand(ctrl.ListChannelCtrl.SelectedItem.ToString() + "_DO", ctrl.TextBoxCharacters.Tag.ToString() + " = " + conversationType, false, true);
+                                    // Set after every send. Its use lies outside this class.
+                                    this.frm.rs232txtick = 30;
+                                    selectedIndex = ctrl.ListChannelCtrl.SelectedIndex;
+                                }
+                            }
+                            conversationType = sr.ReadLine();
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void LoadSequenceFile(string pathname, bool refresh, bool clear)
+        {
+            string str3 = ">>";
+            string inputString = string.Empty;
+            string messageInputString = string.Empty;
+            try
+            {
+                if (pathname == string.Empty)
+                {
+                    OpenFileDialog ofd = new OpenFileDialog();
+                    ofd.Title = "Load a Sequence File";
+                    ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                    ofd.Filter = "std files (*.std)|*.std";
+                    if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                        pathname = ofd.FileName;
+                    }
+                }
+                if (pathname != string.Empty)
+                {
+                    // The step grid is cleared even when the file turns out to be missing.
+                    this.frm.dgdSequenceSteps.Rows.Clear();
+                    if (clear)
+                    {
+                        this.frm.cboLSequences.Items.Clear();
+                    }
+                    if (refresh)
+                    {
+                        this.frm.txtSequenceFile.Text = this.GetVisualPathName(pathname, 70);
+                        this.frm.txtSequenceFile.Tag = pathname;
+                    }
+                    if (File.Exists(pathname))
+                    {
+                        using (StreamReader sr = new StreamReader(pathname))
+                        {
+                            System.Windows.Forms.DataGridViewRow row;
+                            inputString = sr.ReadLine();
+                            while (inputString != null)
+                            {
+                                if (inputString.Contains(constGlobal.MessageKeyWord))
+                                {
+                                    // Message steps may span several lines. Lines are accumulated
+                                    // until one contains ">>", and the whole block becomes one
+                                    // grid row.
+                                    messageInputString = messageInputString + inputString;
+                                    if (inputString.Contains(str3))
+                                    {
+                                        row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
+                                        row.Cells[0].Value = messageInputString;
+                                        messageInputString = string.Empty;
+                                    }
+                                }
+                                else if ((inputString.Contains(constGlobal.CommandKeyWord) || inputString.Contains(constGlobal.CommentKeyWord)) || (inputString.Contains(constGlobal.TestKeyWord) || inputString.Contains(constGlobal.DelayKeyWord)))
+                                {
+                                    row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
+                                    row.Cells[0].Value = inputString;
+                                }
+                                else if (!inputString.Contains(constGlobal.IncludeKeyWord) && (messageInputString != string.Empty))
+                                {
+                                    messageInputString = messageInputString + "\r\n" + inputString;
+                                    if (inputString.Contains(str3))
+                                    {
+                                        row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
+                                        row.Cells[0].Value = messageInputString;
+                                        messageInputString = string.Empty;
+                                    }
+                                }
+                                else if (!inputString.Contains(constGlobal.IncludeKeyWord))
+                                {
+                                    row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
+                                    row.Cells[0].Value = inputString;
+                                }
+                                inputString = sr.ReadLine();
+                            }
+                            // A message with no closing ">>" is flushed as a final row so its text
+                            // is not lost.
+                            if (messageInputString != string.Empty)
+                            {
+                                row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
+                                row.Cells[0].Value = messageInputString;
+                                messageInputString = string.Empty;
+                            }
+                            // When no suite is loaded, the script's own file name becomes the
+                            // single sequence entry.
+                            if (this.frm.cboLSequences.Items.Count <= 0)
+                            {
+                                string item = pathname.Substring(pathname.LastIndexOf(@"\") + 1);
+                                this.frm.cboLSequences.Items.Add(item.Trim());
+                                this.frm.cboLSequences.SelectedIndex = 0;
+                                this.frm.cmdStartTest.Enabled = true;
+                                this.frm.runSequenceToolStripMenuItem.Enabled = true;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        string[] values = new string[] { "The sequence file < " + pathname + " > does not exist.", string.Empty };
+                        this.frm.datasetResults.Tables[0].Rows.Add(values);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Save429RxSummaryFile()
+        {
+            string outputString = "";
+            string packString = "";
+            string text2 = "";
+            string text3 = "";
+            string item = "";
+            uint num = 0;
+            byte num2 = 0;
+            byte num3 = 0;
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save Receiver File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                if (!Directory.Exists(sfd.InitialDirectory))
+                {
+                    Directory.CreateDirectory(sfd.InitialDirectory);
+                }
+                sfd.Filter = "csv files (*.csv)|*.csv";
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        file.WriteLine("429 Receiver Summary");
+                        file.WriteLine("Channel,Label(Octal),Data,Time(Ms)");
+                        item = "";
+                        foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
+                        {
+                            if (ctrl.RxListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                            // item is a space-separated list of channels already written. Contains
+                            // is a substring match, so a channel whose name appears inside an
+                            // earlier one is also skipped.
+                            if (item.Contains(packString))
+                            {
+                                continue;
+                            }
+                            // Saves only the selected rows when more than one row is selected. A
+                            // single selection, or none, saves every row of the grid.
+                            if (ctrl.RxDataGridView.SelectedRows.Count > 1)
+                            {
+                                foreach (System.Windows.Forms.DataGridViewRow row in ctrl.RxDataGridView.SelectedRows)
+                                {
+                                    switch (ctrl.RxDataFormat)
+                                    {
+                                        case ATG429RX.rxdataformat.decimalformat:
+                                            num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            // In decimal format, cell 1 holds hex data for bits
+                                            // 0-20 and cell 3 holds a binary pair that is ORed in
+                                            // at bit 21. Example: cell 1 "1F", cell 3 "10" gives
+                                            // 0x1F | 0x400000 = 0x40001F.
+                                            num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            // Keeps the text before the first '-' only when the
+                                            // dash is past index 0. A leading dash, or no dash at
+                                            // all, keeps the whole cell. Leading spaces are then
+                                            // trimmed.
+                                            text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            outputString = row.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.octalformat:
+                                            num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            // Packs the receiver word as bits 0-1 from num3, bits
+                                            // 2-20 from the cell 2 field shifted left by 2, and
+                                            // bits 21-22 from num2 shifted left by 0x15 (21).
+                                            // Example: num3=1, field=3, num2=2 gives 1 | 12 |
+                                            // 0x400000 = 0x40000D, written as "40000D". Values up
+                                            // to 0x7FFFFF fit the six-digit pad, and wider values
+                                            // are written unpadded.
+                                            num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row.Cells[4].Value.ToString();
+                                            outputString = row.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.hexformat:
+                                            text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            text3 = row.Cells[2].Value.ToString();
+                                            outputString = row.Cells[3].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.binaryformat:
+                                            // In binary format, cells 22 and 23 form bits 0-1.
+                                            // Cell 23 is the least significant bit.
+                                            num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            // Cells 21 down to 3 fill bits 0-18 of this 19-bit
+                                            // field, with cell 21 as the least significant bit.
+                                            // The field is later shifted left by 2 so it lands on
+                                            // word bits 2-20.
+                                            num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            // Cells 1 and 2 form the two top bits, with cell 1 as
+                                            // the high bit. They are placed at bits 21-22 below.
+                                            num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row.Cells[24].Value.ToString();
+                                            outputString = row.Cells[25].Value.ToString();
+                                            break;
+                                    }
+                                    // The summary format prefixes the channel with "_BUFFER" and
+                                    // writes the data with "0x". The trap format at 773 writes
+                                    // neither, so the two files are not interchangeable.
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + text3 + ",0x" + text2 + "," + outputString + " MS";
+                                    file.WriteLine(packString.ToUpper());
+                                }
+                            }
+                            else
+                            {
+                                foreach (System.Windows.Forms.DataGridViewRow row2 in ctrl.RxDataGridView.Rows)
+                                {
+                                    switch (ctrl.RxDataFormat)
+                                    {
+                                        case ATG429RX.rxdataformat.decimalformat:
+                                            num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
+                                            num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[0].Value.ToString().Substring(0, (row2.Cells[0].Value.ToString().IndexOf('-') > 0) ? row2.Cells[0].Value.ToString().IndexOf('-') : row2.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            outputString = row2.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.octalformat:
+                                            num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
+                                            num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
+                                            num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[4].Value.ToString();
+                                            outputString = row2.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.hexformat:
+                                            text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            text3 = row2.Cells[2].Value.ToString();
+                                            outputString = row2.Cells[3].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.binaryformat:
+                                            num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
+                                            num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
+                                            num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
+                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[24].Value.ToString();
+                                            outputString = row2.Cells[25].Value.ToString();
+                                            break;
+                                    }
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + text3 + ",0x" + text2 + "," + outputString + " MS";
+                                    file.WriteLine(packString.ToUpper());
+                                }
+                            }
+                            // Records the channel only after all its rows are written, so a second
+                            // control on the same channel is skipped.
+                            item = item + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Save429RxTrapFile()
+        {
+            string outputString = "";
+            string packString = "";
+            string text2 = "";
+            string text3 = "";
+            string item = "";
+            uint num = 0;
+            byte num2 = 0;
+            byte num3 = 0;
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save Receiver File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                if (!Directory.Exists(sfd.InitialDirectory))
+                {
+                    Directory.CreateDirectory(sfd.InitialDirectory);
+                }
+                sfd.Filter = "csv files (*.csv)|*.csv";
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        file.WriteLine("429 Receiver Multi Label Trap");
+                        file.WriteLine("Channel,Label(Octal),Data,Rate(Ms)");
+                        item = "";
+                        foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Trap)
+                        {
+                            if (ctrl.RxListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                            if (item.Contains(packString))
+                            {
+                                continue;
+                            }
+                            if (ctrl.RxDataGridView.SelectedRows.Count > 1)
+                            {
+                                foreach (System.Windows.Forms.DataGridViewRow row in ctrl.RxDataGridView.SelectedRows)
+                                {
+                                    switch (ctrl.RxDataFormat)
+                                    {
+                                        case ATG429RX.rxdataformat.decimalformat:
+                                            num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            outputString = row.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.octalformat:
+                                            num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row.Cells[4].Value.ToString();
+                                            outputString = row.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.hexformat:
+                                            text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            text3 = row.Cells[2].Value.ToString();
+                                            outputString = row.Cells[3].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.binaryformat:
+                                            num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row.Cells[24].Value.ToString();
+                                            outputString = row.Cells[25].Value.ToString();
+                                            break;
+                                    }
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2 + "," + outputString + " MS";
+                                    file.WriteLine(packString.ToUpper());
+                                }
+                            }
+                            else
+                            {
+                                foreach (System.Windows.Forms.DataGridViewRow row2 in ctrl.RxDataGridView.Rows)
+                                {
+                                    switch (ctrl.RxDataFormat)
+                                    {
+                                        case ATG429RX.rxdataformat.decimalformat:
+                                            num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
+                                            num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[0].Value.ToString().Substring(0, (row2.Cells[0].Value.ToString().IndexOf('-') > 0) ? row2.Cells[0].Value.ToString().IndexOf('-') : row2.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            outputString = row2.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.octalformat:
+                                            num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
+                                            num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
+                                            num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[4].Value.ToString();
+                                            outputString = row2.Cells[5].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.hexformat:
+                                            text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            text3 = row2.Cells[2].Value.ToString();
+                                            outputString = row2.Cells[3].Value.ToString();
+                                            break;
+
+                                        case ATG429RX.rxdataformat.binaryformat:
+                                            num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
+                                            num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
+                                            num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
+                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            text3 = row2.Cells[24].Value.ToString();
+                                            outputString = row2.Cells[25].Value.ToString();
+                                            break;
+                                    }
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2 + "," + outputString + " MS";
+                                    file.WriteLine(packString.ToUpper());
+                                }
+                            }
+                            item = item + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Save429TxBlockFile()
+        {
+            string packString = "";
+            string text2 = "";
+            string text3 = "";
+            string item = "";
+            uint num = 0;
+            byte num2 = 0;
+            byte num3 = 0;
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save Block Transmissions File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                if (!Directory.Exists(sfd.InitialDirectory))
+                {
+                    Directory.CreateDirectory(sfd.InitialDirectory);
+                }
+                sfd.Filter = "csv files (*.csv)|*.csv";
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        file.WriteLine("429 Block Transmissions");
+                        file.WriteLine("Channel Name, Enable(Yes|No), Speed(Low|High), Parity(Odd|Even), Block Rate(ms)");
+                        item = "";
+                        foreach (ATG429TX.UCtrlTx429BLK blk in this.frm.myUCtrlTx429Blk)
+                        {
+                            if (blk.TxBlkListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            packString = blk.TxBlkListChannelCtrl.SelectedItem.ToString();
+                            if (!item.Contains(packString))
+                            {
+                                string str3 = blk.TxBlkEnableChannelCheckBox.Checked ? "Yes" : "No";
+                                string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkBitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
+                                string str5 = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                text3 = blk.TxBlkRateNumericCtrl.Value.ToString();
+                                packString = packString + "," + str3 + "," + str4 + "," + str5 + "," + text3;
+                                file.WriteLine(packString);
+                                // Two spaces are used as the separator here. Lookups are by
+                                // substring, so the separator width does not matter.
+                                item = item + "  " + blk.TxBlkListChannelCtrl.SelectedItem.ToString();
+                            }
+                        }
+                        file.WriteLine("ARINC 429 Words Block Transmissions");
+                        file.WriteLine("Channel Name,Label(Octal),Data(Hex)");
+                        item = "";
+                        foreach (ATG429TX.UCtrlTx429BLK blk2 in this.frm.myUCtrlTx429Blk)
+                        {
+                            if (blk2.TxBlkListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            packString = blk2.TxBlkListChannelCtrl.SelectedItem.ToString();
+                            if (item.Contains(packString))
+                            {
+                                continue;
+                            }
+                            // IsNewRow skips the grid's blank entry row. Receiver saves do not do
+                            // this check.
+                            foreach (System.Windows.Forms.DataGridViewRow row in blk2.TxBlkDataGridView.Rows)
+                            {
+                                if (row.IsNewRow)
+                                {
+                                    continue;
+                                }
+                                switch (blk2.TxBlkDataFormat)
+                                {
+                                    case ATG429TX.blkdataformat.decimalformat:
+                                        num2 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                                        num = (Convert.ToUInt32(row.Cells[2].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[1].Value.ToString().Substring(0, (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                        break;
+
+                                    case ATG429TX.blkdataformat.octalformat:
+                                        num2 = Convert.ToByte(row.Cells[2].Value.ToString(), 2);
+                                        num3 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                                        num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[5].Value.ToString();
+                                        break;
+
+                                    case ATG429TX.blkdataformat.hexformat:
+                                        text2 = row.Cells[2].Value.ToString().PadLeft(6, '0');
+                                        text3 = row.Cells[3].Value.ToString();
+                                        break;
+
+                                    case ATG429TX.blkdataformat.binaryformat:
+                                        // The block grid has one more leading column than the
+                                        // queue grid, so every cell index here is shifted by one.
+                                        num3 = (byte) (Convert.ToByte(row.Cells[24].Value.ToString(), 2) | (Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1));
+                                        num = (uint) (Convert.ToByte(row.Cells[22].Value.ToString(), 2) | (Convert.ToByte(row.Cells[21].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 18));
+                                        num2 = (byte) (Convert.ToByte(row.Cells[3].Value.ToString(), 2) | (Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1));
+                                        num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[25].Value.ToString();
+                                        break;
+                                }
+                                packString = blk2.TxBlkListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2;
+                                file.WriteLine(packString);
+                            }
+                            item = item + " " + blk2.TxBlkListChannelCtrl.SelectedItem.ToString();
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be saved.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void Save429TxFile()
+        {
+            string outputString = "";
+            string packString = "";
+            string text2 = "";
+            string text3 = "";
+            string text4 = "";
+            string item = "";
+            uint num = 0;
+            byte num2 = 0;
+            byte num3 = 0;
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save 429 Transmitter Queue File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                sfd.Filter = "csv files (*.csv)|*.csv";
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        file.WriteLine("429 Transmitter Queue");
+                        file.WriteLine("Channel Name, Enable(Yes|No), Speed(Low|High), Parity(Odd|Even)");
+                        foreach (ATG429TX.UCtrlTx429 tx in this.frm.myUCtrlTx429)
+                        {
+                            if (tx.ListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            string channel = tx.ListChannelCtrl.SelectedItem.ToString();
+                            if (!item.Contains(channel))
+                            {
+                                string str3 = tx.EnableChannelCheckBox.Checked ? "Yes" : "No";
+                                string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) tx.BitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
+                                string str5 = ((NationalInstruments.UI.WindowsForms.Boolean) tx.ParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                packString = channel + "," + str3 + "," + str4 + "," + str5;
+                                file.WriteLine(packString);
+                                item = item + "  " + channel;
+                            }
+                        }
+                        file.WriteLine("ARINC 429 Words Transmitter Queue");
+                        file.WriteLine("Channel Name,Label(Octal),Data(Hex),Rate(ms),Active(Active|Inactive)");
+                        item = "";
+                        foreach (ATG429TX.UCtrlTx429 tx2 in this.frm.myUCtrlTx429)
+                        {
+                            if (tx2.ListChannelCtrl.SelectedItem == null)
+                            {
+                                continue;
+                            }
+                            string channel2 = tx2.ListChannelCtrl.SelectedItem.ToString();
+                            if (item.Contains(channel2))
+                            {
+                                continue;
+                            }
+                            foreach (System.Windows.Forms.DataGridViewRow row in tx2.TxDataGridView.Rows)
+                            {
+                                if (row.IsNewRow)
+                                {
+                                    continue;
+                                }
+                                switch (tx2.TxDataFormat)
+                                {
+                                    case ATG429TX.dataformat.decimalformat:
+                                        num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                        num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                        outputString = row.Cells[5].Value.ToString();
+                                        // A red background on the status cell means INACTIVE. The
+                                        // status column index depends on the display format.
+                                        text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        break;
+
+                                    case ATG429TX.dataformat.octalformat:
+                                        num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                        num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                        num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[4].Value.ToString();
+                                        outputString = row.Cells[5].Value.ToString();
+                                        text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        break;
+
+                                    case ATG429TX.dataformat.hexformat:
+                                        text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                        text3 = row.Cells[2].Value.ToString();
+                                        outputString = row.Cells[3].Value.ToString();
+                                        text4 = (row.Cells[4].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        break;
+
+                                    case ATG429TX.dataformat.binaryformat:
+                                        num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                        num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                        num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                        num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
+                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                        text3 = row.Cells[24].Value.ToString();
+                                        outputString = row.Cells[25].Value.ToString();
+                                        text4 = (row.Cells[26].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        break;
+                                }
+                                packString = channel2 + "," + text3 + "," + text2 + "," + outputString + "," + text4;
+                                file.WriteLine(packString);
+                            }
+                            item = item + " " + channel2;
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                // Unlike the other handlers, this shows the message with no caption or icon.
+                MessageBox.Show("The file could not be saved : " + exception.Message);
+            }
+        }
+
+        public void SaveLogFailsFile()
+        {
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save Log Fails File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Log Fails";
+                // The filter is labelled "std" but matches *.txt files.
+                sfd.Filter = "std files (*.txt)|*.txt";
+                if (!Directory.Exists(sfd.InitialDirectory))
+                {
+                    Directory.CreateDirectory(sfd.InitialDirectory);
+                }
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        file.WriteLine("Log Fails on " + DateTime.Now.ToLongDateString());
+                        foreach (object obj2 in this.frm.lstLogFails.Items)
+                        {
+                            file.WriteLine(obj2.ToString());
+                        }
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be saved.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void SaveSequenceFile()
+        {
+            string outputString = "";
+            try
+            {
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Title = "Save Sequence File As";
+                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                sfd.Filter = "std files (*.std)|*.std";
+                if (!Directory.Exists(sfd.InitialDirectory))
+                {
+                    Directory.CreateDirectory(sfd.InitialDirectory);
+                }
+                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    // The shown path is set only when the text box is empty, so saving under a new
+                    // name keeps the old path displayed.
+                    if (this.frm.txtSequenceFile.Text.Length <= 0)
+                    {
+                        this.frm.txtSequenceFile.Text = this.GetVisualPathName(sfd.FileName, 70);
+                        this.frm.txtSequenceFile.Tag = sfd.FileName;
+                    }
+                    using (StreamWriter file = new StreamWriter(sfd.FileName))
+                    {
+                        foreach (System.Windows.Forms.DataGridViewRow row in this.frm.dgdSequenceSteps.Rows)
+                        {
+                            if (!row.IsNewRow)
+                            {
+                                // Cell values must be non-null. An empty cell throws, leaving a
+                                // partly written file.
+                                outputString = row.Cells[0].Value.ToString();
+                                file.WriteLine(outputString);
+                            }
+                        }
+                    }
+                    // With a sequence loaded, the user is asked before the script is appended. The
+                    // default button is No. With no sequence loaded, the script is added and
+                    // selected at once.
+                    if (this.frm.cboLSequences.Items.Count > 0)
+                    {
+                        string item = sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1);
+                        // The check compares bare file names, so scripts with the same name in
+                        // different folders count as duplicates.
+                        if (!this.frm.cboLSequences.Items.Contains(item))
+                        {
+                            string str3 = "Would you like to add the test script < " + item + " > to the current sequence?";
+                            if (MessageBox.Show(str3, "MADAC VI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                            {
+                                this.frm.cboLSequences.Items.Add(sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1));
+                                this.frm.cboLSequences.SelectedIndex = this.frm.cboLSequences.Items.Count - 1;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        this.frm.cboLSequences.Items.Add(sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1));
+                        this.frm.cboLSequences.SelectedIndex = 0;
+                        this.frm.cmdStartTest.Enabled = true;
+                        this.frm.runSequenceToolStripMenuItem.Enabled = true;
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("The file could not be saved.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Shortens a path for display when it exceeds chsize characters. It keeps the part of the
+        /// first half up to its last backslash, adds "...", then appends the last backslash and
+        /// file name. Example: a 90-character path keeps the folders within its first 45
+        /// characters, then "...", then "\name.std". The result can still be longer than chsize
+        /// when the file name is long. If there is no backslash in the first half, or none at all,
+        /// the Substring calls throw.
+        /// </summary>
+        public string GetVisualPathName(string name, int chsize)
+        {
+            if (name.Length > chsize)
+            {
+                // Integer division, so for an odd length the first half is the shorter one.
+                int num = name.Length / 2;
+                string str = name.Substring(0, num);
+                // LastIndexOf returns -1 when the first half holds no backslash, and Substring(0,
+                // -1) then throws.
+                string str2 = str.Substring(0, str.LastIndexOf(@"\")) + "...";
+                string str3 = name.Substring(name.LastIndexOf(@"\"), name.Length - name.LastIndexOf(@"\"));
+                name = str2 + str3;
+            }
+            return name;
+        }
+    }
+}

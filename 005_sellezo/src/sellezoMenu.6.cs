@@ -1,0 +1,697 @@
+using System;
+using System.Windows.Forms;
+using System.Collections;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
+using ATGUI;
+using ATGUtility;
+
+namespace sellezo
+{
+    public partial class sellezoMenu : Form
+    {
+          
+        private const int connectionrequesttick = 20;
+
+        private static int txtick = 0;
+        private static int txblktick = 0;
+
+        public SplitContainer splitTxBlk1 = null;
+        public SplitContainer splitTxBlk2 = null;
+
+        private ToolStripMenuItem mnuVerticalTxBlkPanes;
+        private ToolStripMenuItem mnuHorizontalTxBlkPanes;
+
+        private ArrayList myTxBlkSplitters = null;
+        public ArrayList myUCtrlTx429Blk = null;
+        public ArrayList myTxChannels = null;
+        
+#region ------------------------------------------------ ROUTINES Tx_429
+
+        #region ------------------- TRANSMIT Arinc Word Record from Table data_grid_view
+
+        private void TransmitArincWord(DataGridViewRow row, string channel, ATG429TX.dataformat format, bool delete)
+        {
+            byte blabel = 0;
+            byte ssm = 0;
+            uint sdi32b = 0;
+
+            string slabel = "";
+            string mode = "";
+            string rate = "";
+
+            try
+            {
+                // A row not yet bound to a data item, such as the grid's new row, is ignored.
+                if (row.DataBoundItem != null)
+                {
+                    string strPar;
+
+                    switch (format)
+                    {
+                        case ATG429TX.dataformat.HEX:
+                            // In HEX the cell holds ssm in bits 0-1 and sdi32b above them. Nothing
+                            // here masks off bits 21-22, so they stay in sdi32b and are later ORed
+                            // with blabel from cell 3.
+                            sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
+                            ssm = (byte)(sdi32b & 0x3);
+                            sdi32b >>= 2;
+
+                            // The label is the text before the first '-' with leading spaces
+                            // trimmed, or the whole cell when it has no '-'. A '-' at index 0 is
+                            // treated as if there were no dash.
+                            int pos = (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length;
+                            slabel = row.Cells[0].Value.ToString().Substring(0, pos).TrimStart(new char[] { ' ' });
+
+                            blabel = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                            rate = row.Cells[5].Value.ToString();
+                            // When delete is set the mode is always "DELETE", whatever the active
+                            // checkbox says. This is the only way a row removal reaches the
+                            // channel.
+                            mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
+                            break;
+                        case ATG429TX.dataformat.ENGINEERING_UNIT:
+                            blabel = System.Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 2);
+                            ssm = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                            slabel = row.Cells[4].Value.ToString();
+                            rate = row.Cells[5].Value.ToString();
+                            mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
+                            break;
+                        case ATG429TX.dataformat.BINARY:
+                            sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
+                            ssm = (byte)(sdi32b & 0x3);
+                            // In BINARY the cell holds the whole packed word in hex. Bits 21-22
+                            // become blabel, bits 0-1 become ssm, and the 0x7ffff mask keeps the
+                            // 19 bits in between. Example: 0x400041 gives blabel 2, ssm 1, sdi32b
+                            // 0x10.
+                            blabel = (byte)((sdi32b >> 21) & 0x3);
+                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+
+                            slabel = row.Cells[2].Value.ToString();
+                            rate = row.Cells[3].Value.ToString();
+                            mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[4].Value)) ? "ACTIVE" : "INACTIVE";
+                            break;
+                       case ATG429TX.dataformat.FIELDS:
+                            // Cell 1 is the high blabel bit and cell 2 the low one. Each cell must
+                            // parse as base-2 text, or the whole row fails.
+                            blabel = (byte)(System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) |
+                                            System.Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1);
+                            // Cells 21 down to 3 are sdi32b bits 0 to 18, one binary digit per
+                            // cell, so cell 3 is the most significant bit of the 19-bit field.
+                            sdi32b = (UInt32)(System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) |
+                                           System.Convert.ToUInt32(row.Cells[20].Value.ToString(), 2) << 1 |
+                                           System.Convert.ToUInt32(row.Cells[19].Value.ToString(), 2) << 2 |
+                                           System.Convert.ToUInt32(row.Cells[18].Value.ToString(), 2) << 3 |
+                                           System.Convert.ToUInt32(row.Cells[17].Value.ToString(), 2) << 4 |
+                                           System.Convert.ToUInt32(row.Cells[16].Value.ToString(), 2) << 5 |
+                                           System.Convert.ToUInt32(row.Cells[15].Value.ToString(), 2) << 6 |
+                                           System.Convert.ToUInt32(row.Cells[14].Value.ToString(), 2) << 7 |
+                                           System.Convert.ToUInt32(row.Cells[13].Value.ToString(), 2) << 8 |
+                                           System.Convert.ToUInt32(row.Cells[12].Value.ToString(), 2) << 9 |
+                                           System.Convert.ToUInt32(row.Cells[11].Value.ToString(), 2) << 10 |
+                                           System.Convert.ToUInt32(row.Cells[10].Value.ToString(), 2) << 11 |
+                                           System.Convert.ToUInt32(row.Cells[9].Value.ToString(), 2) << 12 |
+                                           System.Convert.ToUInt32(row.Cells[8].Value.ToString(), 2) << 13 |
+                                           System.Convert.ToUInt32(row.Cells[7].Value.ToString(), 2) << 14 |
+                                           System.Convert.ToUInt32(row.Cells[6].Value.ToString(), 2) << 15 |
+                                           System.Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 16 |
+                                           System.Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 17 |
+                                           System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 18);
+                            // Cell 22 is the high ssm bit and cell 23 the low one.
+                            ssm = (byte)(System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) |
+                                           System.Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1);
+
+                            slabel = row.Cells[24].Value.ToString();
+                            rate = row.Cells[25].Value.ToString();
+                            mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[26].Value)) ? "ACTIVE" : "INACTIVE";
+                            break;
+                    }
+                    
+                    // The label is parsed as octal. A label of 0 sends nothing, and a non-octal
+                    // label throws and ends up in the error dialog.
+                    if (System.Convert.ToByte(slabel, 8) != 0)
+                    { 
+                        // Word packing: bits 0-1 hold ssm, bits 2-20 the 19-bit sdi32b field, bits
+                        // 21-22 blabel. Example: ssm=1, sdi32b=0x10, blabel=2 gives
+                        // 0x1|0x40|0x400000 = 0x400041, sent as "0x400041".
+                        UInt32 temppar = (UInt32)((UInt32)(ssm | sdi32b << 2) | ((UInt32)blabel << 21));
+
+                        strPar = slabel + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + ", "
+                               + rate + " mS, " + mode;
+                        strPar = constGlobal.TX_429 + " = " + strPar;
+                        // The "_DO" suffix on the channel name picks the command target. The same
+                        // suffix is used by every send in this file.
+                        SendCommand(channel + "_DO", strPar, false, true);         
+                    }
+                }
+            }
+            catch (Exception excpt)
+            {
+                // Any parse failure in any format, including a null cell, lands here. The dialog
+                // is shown and nothing is sent.
+                MessageBox.Show("Invalid Data.\n" + excpt.Message, "MADAC VI",
+                                       MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+        }
+        #endregion --------------------
+
+#region ------------------------------------------------------- EVENTS do DATA GRID VIEW
+
+        private void HandleCellValueChangedEvent(object sender,
+                                                 System.Windows.Forms.DataGridViewCellEventArgs e,
+                                                 object container)
+        {
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+            if ((tx.ListChannelCtrl.SelectedItem != null) && (e.ColumnIndex != -1) && (e.RowIndex != -1) && (tx.TxDataGridView.CurrentRow != null))
+            {
+                TransmitArincWord(tx.TxDataGridView.CurrentRow, tx.ListChannelCtrl.SelectedItem.ToString(), tx.TxDataFormat, false);
+            }
+         }
+
+        private void HandleCellBeginEditEvent(object sender,
+                                              System.Windows.Forms.DataGridViewCellCancelEventArgs e,
+                                              object container)
+        {
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+            string label = "000";
+            int cl = 0;
+            
+            // Periodic refresh is paused while a cell is being edited. Every exit path restores it
+            // from the refresh switch: a cancel here, a validation failure, or the end of the
+            // edit.
+            tx.TxDgdViewRefreshData = false;
+
+            switch (tx.TxDataFormat)
+            {
+                case ATG429TX.dataformat.HEX:
+                    label = (tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().IndexOf('-') > 0) ? 
+                    tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Substring(0,
+                       tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().IndexOf('-')).TrimStart(new char[] { ' ' }) :
+                    tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().TrimStart(new char[] { ' ' });
+                    cl = 0;
+                    break;
+                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                    label = tx.TxDataGridView.Rows[e.RowIndex].Cells[4].Value.ToString();
+                    cl = 4;
+                    break;
+                case ATG429TX.dataformat.BINARY:
+                    label = tx.TxDataGridView.Rows[e.RowIndex].Cells[2].Value.ToString();
+                    cl = 2;
+                    break;
+                case ATG429TX.dataformat.FIELDS:
+                    label = tx.TxDataGridView.Rows[e.RowIndex].Cells[24].Value.ToString();
+                    cl = 24;
+                    break;
+            }
+
+            // Editing any cell other than the label column is refused while the row's label is
+            // octal 0. Editing the label column itself is allowed so a label can be entered first.
+            if ((e.ColumnIndex != cl) && (System.Convert.ToByte(label, 8) == 0))
+            {
+                // The refresh flag is restored before the dialog because e.Cancel means no EndEdit
+                // event will follow to restore it.
+                tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
+                MessageBox.Show("Invalid Label", "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
+            }
+        }
+
+        private void HandleCellEndEditEvent(object sender,
+                                       System.Windows.Forms.DataGridViewCellEventArgs e,
+                                       object container)
+        {
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+            tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
+
+            // Setting the tick to 30 is done after every change here and in the block handlers
+            // below.
+            txtick = 30;
+
+        }
+
+        private void HandleCellValidatingEvent(object sender,
+                                               System.Windows.Forms.DataGridViewCellValidatingEventArgs e,
+                                               object container)
+        {
+            UInt32 vdata = 0;
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+
+            switch (tx.TxDataFormat)
+            {
+                case ATG429TX.dataformat.FIELDS:
+                    break;
+                case ATG429TX.dataformat.HEX:
+                case ATG429TX.dataformat.BINARY:
+                    if (e.ColumnIndex == 1)
+                    {
+                        vdata = System.Convert.ToUInt32(e.FormattedValue.ToString(), 16);
+                        // vdata is unsigned, so the < 0 test can never be true. Only values above
+                        // 0x7fffff, which is 23 bits, are rejected. Non-hex text throws out of
+                        // this handler instead of setting Cancel.
+                        if (vdata < 0 || vdata > 0x7fffff)
+                        {
+                            tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
+                            MessageBox.Show("Invalid Data", "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                        }
+                    }
+                    break;
+                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                    break;
+            }
+        }
+
+        #endregion -------------------------------- fim Events DGdView 
+
+        #region -------------------------------------------- Events DGdViewCtrl Deleting Rows
+
+        private void HandleUserDeletedRow(object sender, DataGridViewRowEventArgs e, object container)
+        {
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+            // The count subtracts 1 to leave out the grid's new-entry row.
+            tx.TxDgdViewCountRows = tx.TxDataGridView.Rows.Count - 1;
+            if (tx.TxDataGridView.SelectedRows.Count == 1)
+            {
+                tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
+            }
+        }
+
+        private void HandleUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e, object container)
+        {
+            DialogResult result;
+            string label = "";
+            string mens;
+
+            ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
+            // Refresh stays paused while the confirm dialog is open. If deletion goes ahead it is
+            // restored in HandleUserDeletedRow, but a "No" answer leaves it false here.
+            tx.TxDgdViewRefreshData = false;
+
+            switch (tx.TxDataFormat)
+            {
+                case ATG429TX.dataformat.HEX:
+                    int dash = e.Row.Cells[0].Value.ToString().IndexOf('-');
+                    label = e.Row.Cells[0].Value.ToString().Substring(0,
+                            (dash > 0) ? dash : e.Row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                    break;
+                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                    label = e.Row.Cells[4].Value.ToString();
+                    break;
+                case ATG429TX.dataformat.BINARY:
+                    label = e.Row.Cells[2].Value.ToString();
+                    break;
+                case ATG429TX.dataformat.FIELDS:
+                    label = e.Row.Cells[24].Value.ToString();
+                    break;
+            }
+
+            mens = "Are you sure want to remove the selected label ( Channel = " + tx.ListChannelCtrl.SelectedItem.ToString()
+                             + "  Label = " + label + " ) ?";
+            // The channel text is read without a null check, so a row deletion with no channel
+            // selected throws before the dialog appears.
+            result = MessageBox.Show(mens, "MADAC VI", MessageBoxButtons.YesNo);
+            if (result == DialogResult.Yes)
+            {
+                // Call to Transmit word with active deleted, in order to not be refresh the row deleted
+                // after button resfresh or refresh in periodic mode
+                // Call Routine to transmit Word
+                // Only delete job, set inactive (delete) state, cell Active flag don`t care
+                TransmitArincWord(e.Row, tx.ListChannelCtrl.SelectedItem.ToString(), tx.TxDataFormat, true);
+                txtick = 30;
+            }
+            else
+            {
+                // Cancelling keeps the row in the grid, and no DELETE command is sent.
+                e.Cancel = true;
+            }
+        }
+
+        #endregion ------------------------------- END --- HandlingDeletingRows
+
+#endregion -------------------------------------------------------------- END -- ROUTINES Tx_429 
+
+#region --------------------------------------------- ROUTINES Tx_429_Blocks
+
+#region ------------------------- EVENTS HANDLING UserControlTx429Blk
+        private void DoPopulateTxBlkListChannel()
+        {
+            ATG429TX.UCtrlTx429BLK myUCtrlBlk;
+
+            foreach (Object item in this.myUCtrlTx429Blk)
+            {
+                myUCtrlBlk = (ATG429TX.UCtrlTx429BLK)item;
+                // Only controls whose channel list is still empty are filled, so a list that is
+                // already populated keeps its selection.
+                if (myUCtrlBlk.TxBlkListChannelCtrl.Items.Count <= 0)
+                {
+                    myUCtrlBlk.PopulateListChannelTxBlk(this.myTxChannels);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Both splitters must be assigned before this runs. The first splitter's size is stored as
+        /// the shared reference size.
+        /// </summary>
+        private void InitMyTx429BlkCtrlList()
+        {
+            this.myTxBlkSplitters.Add(splitTxBlk1);
+            this.myTxBlkSplitters.Add(splitTxBlk2);
+
+            constGlobal.TxBlkSplitterWidth = splitTxBlk1.Width;
+            constGlobal.TxBlkSplitterHeight = splitTxBlk1.Height;
+
+            mnuHorizontalTxBlkPanes.Checked = false;
+            mnuVerticalTxBlkPanes.Checked = true;
+
+            AddUCtrlTx429Blk(splitTxBlk1.Panel1);
+            AddUCtrlTx429Blk(splitTxBlk2.Panel1);
+        }
+
+        private void AddUCtrlTx429Blk(SplitterPanel p)
+        {
+            ATG429TX.UCtrlTx429BLK me = new ATG429TX.UCtrlTx429BLK();
+
+            me.Dock = DockStyle.Fill;
+            me.PopulateListChannelTxBlk(this.myTxChannels);
+
+            me.TxBlkDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
+            me.TxBlkStateChangedOnBitRate += new ATG429TX.swhBitRate_TxBlkOnStateChamged(HandleTxBlkBitRateStateChangedEvent);
+            me.TxBlkStateChangedOnParity += new ATG429TX.swhParity_TxBlkOnStateChanged(HandleTxBlkParityStateChangedEvent);
+            me.TxBlkStateChangedOnRefreshData += new ATG429TX.swhRefresh_TxBlkOnStateChamged(HandleTxBlkRefreshDataStateChangedEvent);
+            me.TxBlkStateChangedOnEnableChannel += new ATG429TX.chkEnable_TxBlkOnCheckedChanged(HandleTxBlkEnableCheckedChangedEvent);
+            me.TxBlkSelecteIndexChangedOnListChannel += new ATG429TX.cboLChannel_TxBlkOnSelectedIndexChannel(HandleTxBlkChannelSelectedIndexEvent);
+            me.TxBlkClickOnResetChannel += new ATG429TX.cmdReset_TxBlkOnClick(HandleTxBlkResetChannelClickEvent);
+
+            me.TxBlkCheckedChangedOnFieldsFormat += new ATG429TX.optFields_TxBlkOnCheckedChanged(HandleTxBlkFieldFormatCheckedChangedEvent);
+            me.TxBlkCheckedChangedOnHexFormat += new ATG429TX.optHex_TxBlkOnCheckedChanged(HandleTxBlkHexFormatCheckedChangedEvent);
+            me.TxBlkCheckedChangedOnEngUnitsFormat += new ATG429TX.optEngUnits_TxBlkOnCheckedChanged(HandleTxBlkEngUFormatCheckedChangedEvent);
+            me.TxBlkCheckedChangedOnBinaryFormat += new ATG429TX.optBinary_TxBlkOnCheckedChanged(HandleTxBlkBinaryFormatCheckedChangedEvent);
+
+            me.TxBlkNotifyUserDeletRow += new ATG429TX.dgdTX429_TxBlkOnUserDeletingRow(HandleTxBlkUserDeletingRow);
+            me.TxBlkNotifyCellEndEdit += new ATG429TX.dgdTx429_TxBlkOnCellEndEdit(HandleTxBlkCellEndEditEvent);
+            me.TxBlkNotifyUserDeletedRow += new ATG429TX.dgdTx429_TxBlkOnUserDeletedRow(HandleTxBlkUserDeletedRow);
+            me.TxBlkNotifyCellBeginEdit += new ATG429TX.dgdTx429_TxBlkOnCellBeginEdit(HandleTxBlkCellBeginEditEvent);
+            me.TxBlkNotifyCellValidating += new ATG429TX.dgdTx429_TxBlkOnCellValidating(HandleTxBlkCellValidatingEvent);
+            me.TxBlkAfterChangeValueRate += new ATG429TX.numRate_TxBlkOnAfterChangeValue(HandleTxBlkAfterChangeValueRateEvent);
+            me.TxBlkNotifyCellValueChanged += new ATG429TX.dgdTxData_TxBlkOnCellValueChanged(HandleTxBlkCellValueChangedEvent);
+
+            me.TxBlkNotifyFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkMouseDown(HandleTxBlkNotifyFocusRateNumericCtrlEvent);
+            me.TxBlkNotifyLostFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkOnLeaveNumericRate(HandleTxBlkNotifyLostFocusRateNumericCtrlEvent);
+
+            // The Fields format is selected after all handlers are attached, so its
+            // checked-changed handler also runs during creation.
+            me.TxBlkFieldsFormatButton.Checked = true;
+
+            this.myUCtrlTx429Blk.Add(me);
+            p.Controls.Add(me);
+        }
+
+        private void HandleTxBlkBitRateStateChangedEvent(object sender, ActionEventArgs e, object container)
+        {
+            const bool myb_true = true;
+            
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+            bool b = tx.TxBlkBitRateSwitch.SwitchCtrl.Value;
+            
+            // A switch change with no channel selected still sets the tick to 30 but sends no
+            // command.
+            if (!b) 
+            {
+                if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+                {
+                    SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkBitRateSwitch.CommandOff, false, true);
+                }
+            }
+            else
+            {
+                // b is already true in this branch, so this test always passes.
+                if (b == myb_true)
+                {
+                    if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+                    {
+                        SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkBitRateSwitch.CommandOn, false, true);
+                    }
+                }
+            }
+            
+            txblktick = 30;
+        }
+
+        private void HandleTxBlkParityStateChangedEvent(object sender, ActionEventArgs e, object container)
+        {
+            const bool myb_true = true;
+
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+            bool b = tx.TxBlkParitySwitch.SwitchCtrl.Value;
+
+            if (!b)
+            {
+                if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+                {
+                    SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkParitySwitch.CommandOff, false, true);
+                }
+            }
+            else
+            {
+                if (b == myb_true)
+                {
+                    if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+                    {
+                        SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkParitySwitch.CommandOn, false, true);
+                    }
+                }
+            }
+
+            txblktick = 30;
+        }
+
+        private void HandleTxBlkRefreshDataStateChangedEvent(object sender, ActionEventArgs e, object container)
+        {
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+            tx.TxBlkDgdViewRefreshData = tx.TxBlkRefreshDataSwitch.SwitchCtrl.Value;                    
+            txblktick = 30;
+        }
+
+        private void HandleTxBlkFieldFormatCheckedChangedEvent(object sender, EventArgs e, object container)
+        {
+            txblktick = 30;
+        }
+        private void HandleTxBlkHexFormatCheckedChangedEvent(object sender, EventArgs e, object container)
+        {
+            txblktick = 30;
+        }
+        private void HandleTxBlkEngUFormatCheckedChangedEvent(object sender, EventArgs e, object container)
+        {
+            txblktick = 30;
+        }
+        private void HandleTxBlkBinaryFormatCheckedChangedEvent(object sender, EventArgs e, object container)
+        {
+            txblktick = 30;
+        }
+
+        private void HandleTxBlkChannelSelectedIndexEvent(object sender, EventArgs e, object container)
+        {
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+
+            tx.SetCommandControlsTxBlk();
+            // Changing channels clears the table and resets the row count and current row index to
+            // 0, so rows from the previous channel are never resent on the new one.
+            tx.Tx429Table.Tables[0].Rows.Clear();
+            tx.TxBlkDgdViewCountRows = 0;
+            tx.TxBlkDgdViewIndexCRow = 0;
+
+            txblktick = 30;
+        }
+
+        private void HandleTxBlkEnableCheckedChangedEvent(object sender, EventArgs e, object container)
+        {
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+
+            if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+            {
+                // The enable command text is stored in the checkbox Tag and then sent from there,
+                // so the Tag always holds the last command sent.
+                tx.TxBlkEnableChannelCheckBox.Tag = ((tx.TxBlkEnableChannelCheckBox.Checked) ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE");
+                SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkEnableChannelCheckBox.Tag.ToString(), false, true);
+                txblktick = 30;
+            }
+        }
+
+        private void HandleTxBlkResetChannelClickEvent(object sender, EventArgs e, object container)
+        {
+            ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
+                     
+            // The text of SelectedItem is read without a null check, so a reset with no channel
+            // selected throws.
+            Tx429_Delete_Block(tx.TxBlkListChannelCtrl.SelectedItem.ToString());
+                              
+            txblktick = 30;
+        }
+
+        public void Tx429_Active_Block(int rate, string channel)
+        {
+            string strPar;
+
+            // Activation is always sent at position 0 with value 0x1 and the rate in mS.
+            strPar = "0, 0x1, " + rate.ToString() + " mS";
+            strPar = constGlobal.TX_429_BLK + " = " + strPar;
+            SendCommand(channel + "_DO", strPar, false, true);
+            
+        }
+
+        public void Tx429_Inactive_Block(byte cpos, string channel)
+        {
+            string strPar;
+
+            // The 0xFFFFFFFF marker at a given position marks the block inactive. The resend
+            // always uses position 0.
+            strPar = "0, 0xFFFFFFFF, " + cpos.ToString();
+            strPar = constGlobal.TX_429_BLK + " = " + strPar;
+            SendCommand(channel + "_DO", strPar, false, true);
+        }
+
+        public void Tx429_Delete_Block(string channel)
+        {
+            string strPar;
+
+            // Position 0 with an all-zero word is the command used for a channel reset.
+            strPar = "0, 0x000000, 0";
+            strPar = constGlobal.TX_429_BLK + " = " + strPar;
+            SendCommand(channel + "_DO", strPar, false, true);
+           
+        }
+
+        public void Tx429_End_Block(byte cpos, string channel)
+        {
+            string strPar;
+
+            // A zero word placed at cpos marks the end of the block, one past the last slot used.
+            strPar = "0, 0x0, " + cpos.ToString();
+            strPar = constGlobal.TX_429_BLK + " = " + strPar;
+            SendCommand(channel + "_DO", strPar, false, true);
+        }
+
+        private void Tx429_ReSend_Block(ATG429TX.UCtrlTx429BLK tx, byte posdelete, bool delete)
+        {
+            byte ld = 0;
+            byte m = 0;
+            byte num = 0;
+            short pos = 0;
+            UInt32 sdi32b = 0;
+            string label = "";
+            string strPar;
+
+            // The block is first sent with the 0xFFFFFFFF marker at position 0 before any rows are
+            // rewritten. The rows then follow, and the end and active commands go last, so
+            // position numbers are always rebuilt from 0 in grid order.
+            Tx429_Inactive_Block(num, tx.TxBlkListChannelCtrl.SelectedItem.ToString());
+
+            foreach (DataGridViewRow row in tx.TxBlkDataGridView.Rows)
+            {
+                if (!row.IsNewRow)
+                {
+                    switch (tx.TxBlkDataFormat)
+                    {
+                        case ATG429TX.blkdataformat.HEX:
+                            // An empty position cell (DBNull) maps to -1, so such a row never
+                            // matches posdelete.
+                            pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
+                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
+                            m = (byte)(sdi32b & 0x3);
+                            sdi32b >>= 2;
+
+                            int pos2 = (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length;
+                            label = row.Cells[1].Value.ToString().Substring(0, pos2).TrimStart(new char[] { ' ' });
+
+                            // Block grid columns are shifted one to the right of the single-word
+                            // grid because column 0 holds the position.
+                            ld = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                            break;
+                        case ATG429TX.blkdataformat.ENGINEERING_UNIT:
+                            pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
+                            ld = System.Convert.ToByte(row.Cells[2].Value.ToString(), 2);
+                            sdi32b = System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
+                            m = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+
+                            label = row.Cells[5].Value.ToString();
+                            break;
+                        case ATG429TX.blkdataformat.BINARY:
+                            pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
+                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
+                            m = (byte)(sdi32b & 0x3);
+                            ld = (byte)((sdi32b >> 21) & 0x3);
+                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+
+                            label = row.Cells[3].Value.ToString();
+                            break;
+                        case ATG429TX.blkdataformat.FIELDS:
+                            pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
+                            ld = (byte)(System.Convert.ToByte(row.Cells[3].Value.ToString(), 2) |
+                                           System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1);
+                            sdi32b = System.Convert.ToUInt32(row.Cells[22].Value.ToString(), 2) |
+                                           System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) << 1 |
+                                           System.Convert.ToUInt32(row.Cells[20].Value.ToString(), 2) << 2 |
+                                           System.Convert.ToUInt32(row.Cells[19].Value.ToString(), 2) << 3 |
+                                           System.Convert.ToUInt32(row.Cells[18].Value.ToString(), 2) << 4 |
+                                           System.Convert.ToUInt32(row.Cells[17].Value.ToString(), 2) << 5 |
+                                           System.Convert.ToUInt32(row.Cells[16].Value.ToString(), 2) << 6 |
+                                           System.Convert.ToUInt32(row.Cells[15].Value.ToString(), 2) << 7 |
+                                           System.Convert.ToUInt32(row.Cells[14].Value.ToString(), 2) << 8 |
+                                           System.Convert.ToUInt32(row.Cells[13].Value.ToString(), 2) << 9 |
+                                           System.Convert.ToUInt32(row.Cells[12].Value.ToString(), 2) << 10 |
+                                           System.Convert.ToUInt32(row.Cells[11].Value.ToString(), 2) << 11 |
+                                           System.Convert.ToUInt32(row.Cells[10].Value.ToString(), 2) << 12 |
+                                           System.Convert.ToUInt32(row.Cells[9].Value.ToString(), 2) << 13 |
+                                           System.Convert.ToUInt32(row.Cells[8].Value.ToString(), 2) << 14 |
+                                           System.Convert.ToUInt32(row.Cells[7].Value.ToString(), 2) << 15 |
+                                           System.Convert.ToUInt32(row.Cells[6].Value.ToString(), 2) << 16 |
+                                           System.Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 17 |
+                                           System.Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 18;
+                            m = (byte)(System.Convert.ToByte(row.Cells[24].Value.ToString(), 2) |
+                                           System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1);
+                            label = row.Cells[25].Value.ToString();
+                            break;
+                    }
+
+                    // When delete is set, the row whose position cell equals posdelete is skipped
+                    // entirely and num does not advance, so later rows shift down one slot. A row
+                    // with an empty position cell has pos -1, which can never equal the byte
+                    // posdelete, so it is always resent.
+                    if ((!(delete)) || (pos != posdelete))
+                    {
+                        // Rows whose label is octal zero take no slot in the block but still
+                        // advance num, so block positions follow grid order and not the count of
+                        // sent words. Because num is a byte, the num <= 255 test is always true,
+                        // and a 257th counted row wraps num to 0.
+                        if (System.Convert.ToByte(label, 8) != 0x00 && num <= 255)
+                        {
+                            UInt32 temppar = (UInt32)((UInt32)(m | sdi32b << 2) | ((UInt32)ld << 21));
+                            strPar = label + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + "," + num;
+                            strPar = constGlobal.TX_429_BLK + " = " + strPar;
+                            SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", strPar, false, true);
+                        }
+
+                        num++;
+                    }
+                }
+            }
+
+            // The end marker carries num, the count of slots used, and activation uses the current
+            // rate value. Both are sent only when at least one row was counted. If the grid is
+            // empty, the block stays in the inactive state that was sent first.
+            if (num > 0)
+            {
+                Tx429_End_Block(num, tx.TxBlkListChannelCtrl.SelectedItem.ToString());
+                Tx429_Active_Block((int)tx.TxBlkRateNumericCtrl.Value, tx.TxBlkListChannelCtrl.SelectedItem.ToString());
+            }
+            
+        }
+        #endregion --------------------
+
+        #endregion ---------------------------- END --- ROUTINES Tx_429_BLOCK
+    }
+}
