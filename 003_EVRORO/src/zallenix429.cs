@@ -6,7 +6,7 @@ namespace EVRORO
 {
     
 	/// Class to manage the ARINC word 
-    public class zallenix429
+    public class atg429
     {
 		public const int maxGroups = 10; //-> maximum number of allowed groups
 
@@ -25,7 +25,7 @@ namespace EVRORO
         private uint _TxArincWord;
         ArrayList l = new ArrayList();
 		
-        public zallenix429()
+        public atg429()
         {
             _DiscreteGroups = new ArrayList();
             _BCDBNRGroups = new ArrayList();
