@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using ATGUI;
-using DataGridViewAutoFilter;
 
 namespace ATG429RX
 {

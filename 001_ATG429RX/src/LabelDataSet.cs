@@ -1,0 +1,6 @@
+namespace ATG429RX
+{
+    public class LabelDataSet : System.Data.DataSet
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using NationalInstruments.UI;
+
+namespace ATG422
+{
+    /// <summary>
+    /// Handler shapes of the RS-422 panes: the sub-control's sender and arguments, then the pane
+    /// that raised the event.
+    /// </summary>
+    public delegate void swhRefresh_OnStateChamged(object sender, ActionEventArgs e, object container);
+    public delegate void chkEnable_OnCheckedChanged(object sender, EventArgs e, object container);
+    public delegate void cboLChannel_OnSelectedIndexChannel(object sender, EventArgs e, object container);
+    public delegate void cboSpeed_OnSelectedIndexChanged(object sender, EventArgs e, object container);
+    public delegate void cmdReset_OnClick(object sender, EventArgs e, object container);
+    public delegate void swhRefresh_OnStateChangedRx(object sender, ActionEventArgs e, object container);
+    public delegate void chkEnable_OnCheckedChangedRx(object sender, EventArgs e, object container);
+    public delegate void cboLChannel_OnSelectedIndexRxChannel(object sender, EventArgs e, object container);
+    public delegate void cboSpeed_OnSelectedIndexChangedRx(object sender, EventArgs e, object container);
+    public delegate void cmdReset_OnClickRx(object sender, EventArgs e, object container);
+}
