@@ -27,6 +27,8 @@ namespace ATG429RX
         public ComboBox RxListChannelCtrl { get { return cbo_LChannel; } }
         public CheckBox EnableRxChannelCheckBox { get { return chk_Enable; } }
         public Button ResetRxChannelCtrl { get { return cmd_Reset; } }
+        // Each switch holds its caption label, so hiding a switch (trap panes hide parity) hides
+        // the caption too.
         public UCtrlHSwitch RxBitRateSwitch { get { return swh_BitRate; } }
         public UCtrlHSwitch RxParitySwitch { get { return swh_Parity; } }
         public UCtrlHSwitch RefreshRxDataSwitch { get { return swh_Refresh; } }
@@ -131,7 +133,11 @@ namespace ATG429RX
                 if (name == "datacol" && format != rxdataformat.fields) col = "datahex";
                 if (name == "labelcol" && format == rxdataformat.engunits) col = "labelname";
                 if (name == "unitscol") col = "units";
-                dgd_RxData.Columns[dgd_RxData.Columns.Add(col, name.Replace("col", "").ToUpper())].DataPropertyName = col;
+                // DataPropertyName is set before Add: Mono binds a column's cells only when it is added.
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.DataPropertyName = col;
+                column.HeaderText = name.Replace("col", "").ToUpper();
+                dgd_RxData.Columns.Add(column);
             }
         }
 

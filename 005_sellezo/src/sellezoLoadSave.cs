@@ -29,7 +29,7 @@ namespace sellezo
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "Load a Data Logging File";
-                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                ofd.InitialDirectory = Application.StartupPath + @"\Receiver";
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -110,7 +110,7 @@ namespace sellezo
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "Load a Multi Label Trap File";
-                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                ofd.InitialDirectory = Application.StartupPath + @"\Receiver";
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -180,7 +180,7 @@ namespace sellezo
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "Load a Block Transmissions File";
-                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                ofd.InitialDirectory = Application.StartupPath + @"\Transmitter";
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -293,7 +293,7 @@ namespace sellezo
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "Load a 429 Transmitter Queue File";
-                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                ofd.InitialDirectory = Application.StartupPath + @"\Transmitter";
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -360,7 +360,7 @@ namespace sellezo
                 {
                     OpenFileDialog ofd = new OpenFileDialog();
                     ofd.Title = "Load a Composite File";
-                    ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                    ofd.InitialDirectory = Application.StartupPath + @"\Test Scripts";
                     ofd.Filter = "cpt files (*.cpt)|*.cpt";
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -475,7 +475,7 @@ namespace sellezo
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "Load File";
-                ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\"));
+                ofd.InitialDirectory = Application.StartupPath;
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     inputString = ofd.FileName;
@@ -522,7 +522,7 @@ namespace sellezo
                 {
                     OpenFileDialog ofd = new OpenFileDialog();
                     ofd.Title = "Load a Sequence File";
-                    ofd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                    ofd.InitialDirectory = Application.StartupPath + @"\Test Scripts";
                     ofd.Filter = "std files (*.std)|*.std";
                     if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -597,7 +597,7 @@ namespace sellezo
                             // single sequence entry.
                             if (this.frm.cboLSequences.Items.Count <= 0)
                             {
-                                string item = pathname.Substring(pathname.LastIndexOf(@"\") + 1);
+                                string item = Path.GetFileName(pathname);
                                 this.frm.cboLSequences.Items.Add(item.Trim());
                                 this.frm.cboLSequences.SelectedIndex = 0;
                                 this.frm.cmdStartTest.Enabled = true;
@@ -632,7 +632,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save Receiver File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                sfd.InitialDirectory = Application.StartupPath + @"\Receiver";
                 if (!Directory.Exists(sfd.InitialDirectory))
                 {
                     Directory.CreateDirectory(sfd.InitialDirectory);
@@ -667,7 +667,7 @@ namespace sellezo
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
-                                        case ATG429RX.rxdataformat.decimalformat:
+                                        case ATG429RX.rxdataformat.engunits:
                                             num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                             // In decimal format, cell 1 holds hex data for bits
                                             // 0-20 and cell 3 holds a binary pair that is ORed in
@@ -683,7 +683,7 @@ namespace sellezo
                                             outputString = row.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.octalformat:
+                                        case ATG429RX.rxdataformat.fields:
                                             num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                             num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                             // Packs the receiver word as bits 0-1 from num3, bits
@@ -699,13 +699,13 @@ namespace sellezo
                                             outputString = row.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.hexformat:
+                                        case ATG429RX.rxdataformat.hex:
                                             text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
                                             text3 = row.Cells[2].Value.ToString();
                                             outputString = row.Cells[3].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.binaryformat:
+                                        case ATG429RX.rxdataformat.binary:
                                             // In binary format, cells 22 and 23 form bits 0-1.
                                             // Cell 23 is the least significant bit.
                                             num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
@@ -736,7 +736,7 @@ namespace sellezo
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
-                                        case ATG429RX.rxdataformat.decimalformat:
+                                        case ATG429RX.rxdataformat.engunits:
                                             num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
                                             num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
                                             text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
@@ -744,7 +744,7 @@ namespace sellezo
                                             outputString = row2.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.octalformat:
+                                        case ATG429RX.rxdataformat.fields:
                                             num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
                                             num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
                                             num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
@@ -753,13 +753,13 @@ namespace sellezo
                                             outputString = row2.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.hexformat:
+                                        case ATG429RX.rxdataformat.hex:
                                             text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
                                             text3 = row2.Cells[2].Value.ToString();
                                             outputString = row2.Cells[3].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.binaryformat:
+                                        case ATG429RX.rxdataformat.binary:
                                             num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
                                             num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
                                             num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
@@ -800,7 +800,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save Receiver File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Receiver";
+                sfd.InitialDirectory = Application.StartupPath + @"\Receiver";
                 if (!Directory.Exists(sfd.InitialDirectory))
                 {
                     Directory.CreateDirectory(sfd.InitialDirectory);
@@ -830,7 +830,7 @@ namespace sellezo
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
-                                        case ATG429RX.rxdataformat.decimalformat:
+                                        case ATG429RX.rxdataformat.engunits:
                                             num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                             num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
                                             text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
@@ -838,7 +838,7 @@ namespace sellezo
                                             outputString = row.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.octalformat:
+                                        case ATG429RX.rxdataformat.fields:
                                             num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                             num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                             num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
@@ -847,13 +847,13 @@ namespace sellezo
                                             outputString = row.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.hexformat:
+                                        case ATG429RX.rxdataformat.hex:
                                             text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
                                             text3 = row.Cells[2].Value.ToString();
                                             outputString = row.Cells[3].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.binaryformat:
+                                        case ATG429RX.rxdataformat.binary:
                                             num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                             num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                             num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
@@ -873,7 +873,7 @@ namespace sellezo
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
-                                        case ATG429RX.rxdataformat.decimalformat:
+                                        case ATG429RX.rxdataformat.engunits:
                                             num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
                                             num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
                                             text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
@@ -881,7 +881,7 @@ namespace sellezo
                                             outputString = row2.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.octalformat:
+                                        case ATG429RX.rxdataformat.fields:
                                             num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
                                             num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
                                             num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
@@ -890,13 +890,13 @@ namespace sellezo
                                             outputString = row2.Cells[5].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.hexformat:
+                                        case ATG429RX.rxdataformat.hex:
                                             text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
                                             text3 = row2.Cells[2].Value.ToString();
                                             outputString = row2.Cells[3].Value.ToString();
                                             break;
 
-                                        case ATG429RX.rxdataformat.binaryformat:
+                                        case ATG429RX.rxdataformat.binary:
                                             num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
                                             num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
                                             num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
@@ -934,7 +934,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save Block Transmissions File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                sfd.InitialDirectory = Application.StartupPath + @"\Transmitter";
                 if (!Directory.Exists(sfd.InitialDirectory))
                 {
                     Directory.CreateDirectory(sfd.InitialDirectory);
@@ -991,14 +991,14 @@ namespace sellezo
                                 }
                                 switch (blk2.TxBlkDataFormat)
                                 {
-                                    case ATG429TX.blkdataformat.decimalformat:
+                                    case ATG429TX.blkdataformat.engunits:
                                         num2 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
                                         num = (Convert.ToUInt32(row.Cells[2].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
                                         text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
                                         text3 = row.Cells[1].Value.ToString().Substring(0, (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length).TrimStart(new char[] { ' ' });
                                         break;
 
-                                    case ATG429TX.blkdataformat.octalformat:
+                                    case ATG429TX.blkdataformat.fields:
                                         num2 = Convert.ToByte(row.Cells[2].Value.ToString(), 2);
                                         num3 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
                                         num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
@@ -1006,12 +1006,12 @@ namespace sellezo
                                         text3 = row.Cells[5].Value.ToString();
                                         break;
 
-                                    case ATG429TX.blkdataformat.hexformat:
+                                    case ATG429TX.blkdataformat.hex:
                                         text2 = row.Cells[2].Value.ToString().PadLeft(6, '0');
                                         text3 = row.Cells[3].Value.ToString();
                                         break;
 
-                                    case ATG429TX.blkdataformat.binaryformat:
+                                    case ATG429TX.blkdataformat.binary:
                                         // The block grid has one more leading column than the
                                         // queue grid, so every cell index here is shifted by one.
                                         num3 = (byte) (Convert.ToByte(row.Cells[24].Value.ToString(), 2) | (Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1));
@@ -1051,7 +1051,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save 429 Transmitter Queue File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Transmitter";
+                sfd.InitialDirectory = Application.StartupPath + @"\Transmitter";
                 sfd.Filter = "csv files (*.csv)|*.csv";
                 if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -1098,7 +1098,7 @@ namespace sellezo
                                 }
                                 switch (tx2.TxDataFormat)
                                 {
-                                    case ATG429TX.dataformat.decimalformat:
+                                    case ATG429TX.dataformat.engunits:
                                         num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                         num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
                                         text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
@@ -1109,7 +1109,7 @@ namespace sellezo
                                         text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
-                                    case ATG429TX.dataformat.octalformat:
+                                    case ATG429TX.dataformat.fields:
                                         num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                         num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                         num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
@@ -1119,14 +1119,14 @@ namespace sellezo
                                         text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
-                                    case ATG429TX.dataformat.hexformat:
+                                    case ATG429TX.dataformat.hex:
                                         text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
                                         text3 = row.Cells[2].Value.ToString();
                                         outputString = row.Cells[3].Value.ToString();
                                         text4 = (row.Cells[4].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
-                                    case ATG429TX.dataformat.binaryformat:
+                                    case ATG429TX.dataformat.binary:
                                         num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                         num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                         num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
@@ -1158,7 +1158,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save Log Fails File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Log Fails";
+                sfd.InitialDirectory = Application.StartupPath + @"\Log Fails";
                 // The filter is labelled "std" but matches *.txt files.
                 sfd.Filter = "std files (*.txt)|*.txt";
                 if (!Directory.Exists(sfd.InitialDirectory))
@@ -1190,7 +1190,7 @@ namespace sellezo
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "Save Sequence File As";
-                sfd.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\")) + @"\Test Scripts";
+                sfd.InitialDirectory = Application.StartupPath + @"\Test Scripts";
                 sfd.Filter = "std files (*.std)|*.std";
                 if (!Directory.Exists(sfd.InitialDirectory))
                 {
@@ -1223,7 +1223,7 @@ namespace sellezo
                     // selected at once.
                     if (this.frm.cboLSequences.Items.Count > 0)
                     {
-                        string item = sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1);
+                        string item = Path.GetFileName(sfd.FileName);
                         // The check compares bare file names, so scripts with the same name in
                         // different folders count as duplicates.
                         if (!this.frm.cboLSequences.Items.Contains(item))
@@ -1231,14 +1231,14 @@ namespace sellezo
                             string str3 = "Would you like to add the test script < " + item + " > to the current sequence?";
                             if (MessageBox.Show(str3, "MADAC VI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                this.frm.cboLSequences.Items.Add(sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1));
+                                this.frm.cboLSequences.Items.Add(Path.GetFileName(sfd.FileName));
                                 this.frm.cboLSequences.SelectedIndex = this.frm.cboLSequences.Items.Count - 1;
                             }
                         }
                     }
                     else
                     {
-                        this.frm.cboLSequences.Items.Add(sfd.FileName.Substring(sfd.FileName.LastIndexOf(@"\") + 1));
+                        this.frm.cboLSequences.Items.Add(Path.GetFileName(sfd.FileName));
                         this.frm.cboLSequences.SelectedIndex = 0;
                         this.frm.cmdStartTest.Enabled = true;
                         this.frm.runSequenceToolStripMenuItem.Enabled = true;
@@ -1253,11 +1253,10 @@ namespace sellezo
 
         /// <summary>
         /// Shortens a path for display when it exceeds chsize characters. It keeps the part of the
-        /// first half up to its last backslash, adds "...", then appends the last backslash and
+        /// first half up to its last separator, adds "...", then appends the last separator and
         /// file name. Example: a 90-character path keeps the folders within its first 45
         /// characters, then "...", then "\name.std". The result can still be longer than chsize
-        /// when the file name is long. If there is no backslash in the first half, or none at all,
-        /// the Substring calls throw.
+        /// when the file name is long.
         /// </summary>
         public string GetVisualPathName(string name, int chsize)
         {
@@ -1266,10 +1265,8 @@ namespace sellezo
                 // Integer division, so for an odd length the first half is the shorter one.
                 int num = name.Length / 2;
                 string str = name.Substring(0, num);
-                // LastIndexOf returns -1 when the first half holds no backslash, and Substring(0,
-                // -1) then throws.
-                string str2 = str.Substring(0, str.LastIndexOf(@"\")) + "...";
-                string str3 = name.Substring(name.LastIndexOf(@"\"), name.Length - name.LastIndexOf(@"\"));
+                string str2 = Path.GetDirectoryName(str) + "...";
+                string str3 = name.Substring(Path.GetDirectoryName(name).Length);
                 name = str2 + str3;
             }
             return name;

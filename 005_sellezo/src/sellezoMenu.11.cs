@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using atg429;
 using ATGRS232;
-using ATG429Hardware;
 using ATG422;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -367,13 +365,13 @@ namespace sellezo
         private void mnuServerHelp_Click(object sender, System.EventArgs e)
         {
             // Help files are looked up in the folder that holds the executable.
-            string filepath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\")) + @"\MIO_SERVER.HLP";
+            string filepath = Application.StartupPath + @"\MIO_SERVER.HLP";
             appHelp.OpenHelpContents(this.Handle, filepath);
         }
 
         private void mnuVIHelp_Click(object sender, System.EventArgs e)
         {
-            string filepath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\")) + @"\MADAC.HLP";
+            string filepath = Application.StartupPath + @"\MADAC.HLP";
             appHelp.OpenHelpContents(this.Handle, filepath);
         }
 

@@ -22,11 +22,9 @@ using ATG429TX;
 
 using EVRORO;
 
-using ATGDiscrete;
 
 using ATGUI;
 
-using ATGUtilities;
 
 
 
@@ -38,7 +36,6 @@ using CrystalDecisions.Shared;
 
 using NationalInstruments.UI.WindowsForms;
 
-using ATG422TX;
 
 using Application = System.Windows.Forms.Application;
 
@@ -50,7 +47,6 @@ using MessageBox = System.Windows.Forms.MessageBox;
 
 
 
-using atgutilities;
 
 
 
@@ -59,7 +55,6 @@ using System.Xml.XPath;
 
 
 
-using ATGRS232.Conversation;
 
 using ATGRS232;
 
@@ -75,42 +70,6 @@ namespace sellezo
     public partial class sellezoMenu : Form
 
     {
-
-        const int connectionrequesttick = 20;
-
-        public sellezoTCP conversationHandle;
-
-        public bool ignoreTracing;
-
-        static int rxtick;
-
-        static int txtick;
-
-        static int txblktick;
-
-        public PictureBox connectionstatuspic;
-
-        TabControl tabCtrlTxBufferBlock;
-
-        TabControl tabCtrlRxTrapSummary;
-
-        ToolStripMenuItem enableCommandTracingToolStripMenuItem;
-
-        public TabPage tabPageTestExecutive;
-
-
-
-        public atg429[] hash429Labels;
-
-
-
-        public ArrayList myUCtrlTx429;
-
-        public ArrayList myUCtrlTx429Blk;
-
-        public ArrayList myUCtrlRx429Trap;
-
-        public ArrayList myUCtrlRx429Sum;
 
 
 

@@ -4,27 +4,12 @@ using System.Collections;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using ATGUI;
-using ATGUtility;
 
 namespace sellezo
 {
     public partial class sellezoMenu : Form
     {
           
-        private const int connectionrequesttick = 20;
-
-        private static int txtick = 0;
-        private static int txblktick = 0;
-
-        public SplitContainer splitTxBlk1 = null;
-        public SplitContainer splitTxBlk2 = null;
-
-        private ToolStripMenuItem mnuVerticalTxBlkPanes;
-        private ToolStripMenuItem mnuHorizontalTxBlkPanes;
-
-        private ArrayList myTxBlkSplitters = null;
-        public ArrayList myUCtrlTx429Blk = null;
-        public ArrayList myTxChannels = null;
         
 #region ------------------------------------------------ ROUTINES Tx_429
 
@@ -49,7 +34,7 @@ namespace sellezo
 
                     switch (format)
                     {
-                        case ATG429TX.dataformat.HEX:
+                        case ATG429TX.dataformat.engunits:
                             // In HEX the cell holds ssm in bits 0-1 and sdi32b above them. Nothing
                             // here masks off bits 21-22, so they stay in sdi32b and are later ORed
                             // with blabel from cell 3.
@@ -70,7 +55,7 @@ namespace sellezo
                             // channel.
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
-                        case ATG429TX.dataformat.ENGINEERING_UNIT:
+                        case ATG429TX.dataformat.fields:
                             blabel = System.Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                             sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 2);
                             ssm = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
@@ -78,7 +63,7 @@ namespace sellezo
                             rate = row.Cells[5].Value.ToString();
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
-                        case ATG429TX.dataformat.BINARY:
+                        case ATG429TX.dataformat.hex:
                             sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
                             ssm = (byte)(sdi32b & 0x3);
                             // In BINARY the cell holds the whole packed word in hex. Bits 21-22
@@ -92,7 +77,7 @@ namespace sellezo
                             rate = row.Cells[3].Value.ToString();
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[4].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
-                       case ATG429TX.dataformat.FIELDS:
+                       case ATG429TX.dataformat.binary:
                             // Cell 1 is the high blabel bit and cell 2 the low one. Each cell must
                             // parse as base-2 text, or the whole row fails.
                             blabel = (byte)(System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) |
@@ -185,22 +170,22 @@ namespace sellezo
 
             switch (tx.TxDataFormat)
             {
-                case ATG429TX.dataformat.HEX:
+                case ATG429TX.dataformat.engunits:
                     label = (tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().IndexOf('-') > 0) ? 
                     tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().Substring(0,
                        tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().IndexOf('-')).TrimStart(new char[] { ' ' }) :
                     tx.TxDataGridView.Rows[e.RowIndex].Cells[0].Value.ToString().TrimStart(new char[] { ' ' });
                     cl = 0;
                     break;
-                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                case ATG429TX.dataformat.fields:
                     label = tx.TxDataGridView.Rows[e.RowIndex].Cells[4].Value.ToString();
                     cl = 4;
                     break;
-                case ATG429TX.dataformat.BINARY:
+                case ATG429TX.dataformat.hex:
                     label = tx.TxDataGridView.Rows[e.RowIndex].Cells[2].Value.ToString();
                     cl = 2;
                     break;
-                case ATG429TX.dataformat.FIELDS:
+                case ATG429TX.dataformat.binary:
                     label = tx.TxDataGridView.Rows[e.RowIndex].Cells[24].Value.ToString();
                     cl = 24;
                     break;
@@ -240,10 +225,10 @@ namespace sellezo
 
             switch (tx.TxDataFormat)
             {
-                case ATG429TX.dataformat.FIELDS:
+                case ATG429TX.dataformat.binary:
                     break;
-                case ATG429TX.dataformat.HEX:
-                case ATG429TX.dataformat.BINARY:
+                case ATG429TX.dataformat.engunits:
+                case ATG429TX.dataformat.hex:
                     if (e.ColumnIndex == 1)
                     {
                         vdata = System.Convert.ToUInt32(e.FormattedValue.ToString(), 16);
@@ -258,7 +243,7 @@ namespace sellezo
                         }
                     }
                     break;
-                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                case ATG429TX.dataformat.fields:
                     break;
             }
         }
@@ -291,18 +276,18 @@ namespace sellezo
 
             switch (tx.TxDataFormat)
             {
-                case ATG429TX.dataformat.HEX:
+                case ATG429TX.dataformat.engunits:
                     int dash = e.Row.Cells[0].Value.ToString().IndexOf('-');
                     label = e.Row.Cells[0].Value.ToString().Substring(0,
                             (dash > 0) ? dash : e.Row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
                     break;
-                case ATG429TX.dataformat.ENGINEERING_UNIT:
+                case ATG429TX.dataformat.fields:
                     label = e.Row.Cells[4].Value.ToString();
                     break;
-                case ATG429TX.dataformat.BINARY:
+                case ATG429TX.dataformat.hex:
                     label = e.Row.Cells[2].Value.ToString();
                     break;
-                case ATG429TX.dataformat.FIELDS:
+                case ATG429TX.dataformat.binary:
                     label = e.Row.Cells[24].Value.ToString();
                     break;
             }
@@ -596,7 +581,7 @@ namespace sellezo
                 {
                     switch (tx.TxBlkDataFormat)
                     {
-                        case ATG429TX.blkdataformat.HEX:
+                        case ATG429TX.blkdataformat.engunits:
                             // An empty position cell (DBNull) maps to -1, so such a row never
                             // matches posdelete.
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
@@ -611,7 +596,7 @@ namespace sellezo
                             // grid because column 0 holds the position.
                             ld = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
                             break;
-                        case ATG429TX.blkdataformat.ENGINEERING_UNIT:
+                        case ATG429TX.blkdataformat.fields:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
                             ld = System.Convert.ToByte(row.Cells[2].Value.ToString(), 2);
                             sdi32b = System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
@@ -619,7 +604,7 @@ namespace sellezo
 
                             label = row.Cells[5].Value.ToString();
                             break;
-                        case ATG429TX.blkdataformat.BINARY:
+                        case ATG429TX.blkdataformat.hex:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
                             sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
                             m = (byte)(sdi32b & 0x3);
@@ -628,7 +613,7 @@ namespace sellezo
 
                             label = row.Cells[3].Value.ToString();
                             break;
-                        case ATG429TX.blkdataformat.FIELDS:
+                        case ATG429TX.blkdataformat.binary:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
                             ld = (byte)(System.Convert.ToByte(row.Cells[3].Value.ToString(), 2) |
                                            System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1);

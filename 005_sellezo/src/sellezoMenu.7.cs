@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using ATGUI;
-using smcenum;
 using EVRORO;
 using ATGRS232;
 using ATG422;
 using ATG429RX;
 using ATG429TX;
-using IEVRORO;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
@@ -39,8 +37,8 @@ namespace sellezo
                          // The numeric cell carries the pad in its low two bits, so they are split
                          // off and data shifted down to match the reassembly at line 87. The SSM
                          // comes separately from column 4 in binary.
-                         case ATG429TX.blkdataformat.o8_23bnr_num:
-                         			data = Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
+                         case ATG429TX.blkdataformat.engunits:
+                         			data = Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
                          			pad = (byte)(data & 3);
                          			data >>= 2;
                          			// The label is the text before the first '-'. With no '-' (or
@@ -51,7 +49,7 @@ namespace sellezo
                               break;
                          // Each field has its own column, entered in binary, and the label sits in
                          // column 5.
-                         case ATG429TX.blkdataformat.o8_23bnr_bin:
+                         case ATG429TX.blkdataformat.fields:
                               ssm = Convert.ToByte(row.Cells[2].Value.ToString(), 2); 
                               data = Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
                               pad = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
@@ -60,7 +58,7 @@ namespace sellezo
                          // The hex cell holds the whole 23-bit field, which is split here so line
                          // 87 can rebuild it. For example, 0x600005 gives pad 1, SSM 3 and data
                          // (0x600005 >> 2) & 0x7FFFF = 1, and it reassembles to 0x600005.
-                         case ATG429TX.blkdataformat.l8_19bdata_num:
+                         case ATG429TX.blkdataformat.hex:
 							data = (UInt32)Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
 							pad = (byte)((data & 3));
 							ssm = (byte)((data >> 21) & 3);
@@ -70,7 +68,7 @@ namespace sellezo
                          	 	label = row.Cells[3].Value.ToString();
                               break;
                          // Column 2 is the SSM high bit and column 3 the low bit.
-                         case ATG429TX.blkdataformat.disc_mode:
+                         case ATG429TX.blkdataformat.binary:
 					ssm = (byte)(Convert.ToByte(row.Cells[3].Value.ToString(),2) | Convert.ToByte(row.Cells[2].Value.ToString(),2) <<1);
                          	// Columns 4 to 22 are the 19 data bits, most significant first, so
                          	// column 22 is bit 0 and column 4 is bit 18. Each cell must be a
@@ -132,16 +130,16 @@ namespace sellezo
                              // Get the event, switch on the data format
                              switch (myControl.TxBlkDataFormat)
                              {
-                                  case ATG429TX.blkdataformat.o8_23bnr_num:
+                                  case ATG429TX.blkdataformat.engunits:
                                        position = myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value == System.DBNull.Value ? (Int16)(-1) : Convert.ToInt16(myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value);                                       
                                        break;
-                                  case ATG429TX.blkdataformat.o8_23bnr_bin:
+                                  case ATG429TX.blkdataformat.fields:
                                        position = myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value == System.DBNull.Value ? (Int16)(-1) : Convert.ToInt16(myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value);                                       
                                        break;
-                                  case ATG429TX.blkdataformat.l8_19bdata_num:
+                                  case ATG429TX.blkdataformat.hex:
                                        position = myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value == System.DBNull.Value ? (Int16)(-1) : Convert.ToInt16(myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value); 
                                        break;
-                                  case ATG429TX.blkdataformat.disc_mode:
+                                  case ATG429TX.blkdataformat.binary:
                                        position = myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value == System.DBNull.Value ? (Int16)(-1) : Convert.ToInt16(myControl.TxBlkDataGridView.CurrentRow.Cells[0].Value);                                          
                                        break;
                                   default: break;
@@ -176,7 +174,7 @@ namespace sellezo
                         myControl.TxBlkDgdViewRefreshData=false;
 		    		  switch (myControl.TxBlkDataFormat)
                               {
-                                   case ATG429TX.blkdataformat.o8_23bnr_num:
+                                   case ATG429TX.blkdataformat.engunits:
                                         // Same label extraction as in Tx429_Send_Item: the text
                                         // before '-', with leading spaces trimmed.
                                         if (myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString().IndexOf('-') > 0)
@@ -185,15 +183,15 @@ namespace sellezo
                                              blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString().TrimStart(' ');
                                         fileidxtolook = 1;
                                         break;
-                                   case ATG429TX.blkdataformat.o8_23bnr_bin:
+                                   case ATG429TX.blkdataformat.fields:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[5].Value.ToString();
                                         fileidxtolook = 5;
                                         break;
-                                   case ATG429TX.blkdataformat.l8_19bdata_num:
+                                   case ATG429TX.blkdataformat.hex:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[3].Value.ToString();
                                         fileidxtolook = 3;
                                         break;
-                                   case ATG429TX.blkdataformat.disc_mode:
+                                   case ATG429TX.blkdataformat.binary:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[25].Value.ToString();
                                         fileidxtolook = 25;
                                         break;
@@ -225,7 +223,7 @@ namespace sellezo
                    UCtrlTx429BLK myControl = (UCtrlTx429BLK) container;
                    switch (myControl.TxBlkDataFormat)
                    {
-                        case ATG429TX.blkdataformat.o8_23bnr_num:
+                        case ATG429TX.blkdataformat.engunits:
                         // validate the data to be only hex
                         if (e.ColumnIndex==2)
                              {
@@ -243,7 +241,7 @@ namespace sellezo
                                    }// invalid data
                               }// if valid column
                               break;
-                        case ATG429TX.blkdataformat.l8_19bdata_num:
+                        case ATG429TX.blkdataformat.hex:
                               // Validate the data
                               if (e.ColumnIndex==2)
                              {
@@ -282,7 +280,7 @@ namespace sellezo
                               myControl.TxBlkDgdViewRefreshData=false;
                          switch (myControl.TxBlkDataFormat)
                          {
-                              case ATG429TX.blkdataformat.o8_23bnr_num:
+                              case ATG429TX.blkdataformat.engunits:
                                    // This assumes a '-' is present in the text, unlike the other
                                    // label extractions in this file.
                                    label = e.Row.Cells[1].Value.ToString().Substring(0, e.Row.Cells[1].Value.ToString().IndexOf('-')).TrimStart(' ');
@@ -290,15 +288,15 @@ namespace sellezo
                                    // converts to 0.
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
-                              case ATG429TX.blkdataformat.o8_23bnr_bin:
+                              case ATG429TX.blkdataformat.fields:
                                    label = e.Row.Cells[5].Value.ToString();
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
-                              case ATG429TX.blkdataformat.l8_19bdata_num:
+                              case ATG429TX.blkdataformat.hex:
                                    label = e.Row.Cells[3].Value.ToString();
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
-                              case ATG429TX.blkdataformat.disc_mode:
+                              case ATG429TX.blkdataformat.binary:
                                    label = e.Row.Cells[25].Value.ToString();
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
@@ -390,7 +388,7 @@ namespace sellezo
          	 {
                    OpenFileDialog myOpenFileDialog = new OpenFileDialog();
                    myOpenFileDialog.Title = "Load File";
-                   myOpenFileDialog.InitialDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+                   myOpenFileDialog.InitialDirectory = Application.StartupPath;
                    if (myOpenFileDialog.ShowDialog() == DialogResult.OK)
                    {
                         sFileName = myOpenFileDialog.FileName;

@@ -9,8 +9,6 @@ using ATG429TX;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using Sellezo_51003;
-using Sellezo_51003.myRpts;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Security.Cryptography;
 using CrystalDecisions.Shared;

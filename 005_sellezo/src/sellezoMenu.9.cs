@@ -501,9 +501,8 @@ namespace sellezo
         {
             // The sequence file is looked up in the same folder as the path stored in
             // txtSequenceFile.Tag. For example, Tag "C:\Seq\a.std" and svalue "b.std" give
-            // "C:\Seq\b.std". A Tag with no backslash makes LastIndexOf return -1 and Substring
-            // throw.
-            string cfile = txtSequenceFile.Tag.ToString().Substring(0, txtSequenceFile.Tag.ToString().LastIndexOf("\\") ) + "\\" + svalue;
+            // "C:\Seq\b.std".
+            string cfile = Path.GetDirectoryName(txtSequenceFile.Tag.ToString()) + "\\" + svalue;
 
             // let's load the sequence file again
             sellezoLoadSave smcload = new sellezoLoadSave(this);
@@ -538,7 +537,7 @@ namespace sellezo
                 // The composite file is taken from the "Test Scripts" folder beside the
                 // executable. For example, "123-456 = Suite.cmp" becomes "<exe folder>\Test
                 // Scripts\Suite.cmp".
-                string spnfile = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"))
+                string spnfile = Application.StartupPath
                     + "\\Test Scripts\\" + pnset[1].Trim();
 
                 this.txtMessage.Text = "Loading Composite File ...";
@@ -575,7 +574,7 @@ namespace sellezo
                             {
                                 // let's load the pn file again
                                 sellezoLoadSave smcload = new sellezoLoadSave(this);
-                                string sfullpnpath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"))+ "\\Test Scripts\\Composite.dat";
+                                string sfullpnpath = Application.StartupPath+ "\\Test Scripts\\Composite.dat";
 
                                 this.txtMessage.Text = "Loading Part Number File ...";
                                 smcload.LoadPartNumberFile(sfullpnpath);

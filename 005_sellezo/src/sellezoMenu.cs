@@ -246,7 +246,7 @@ namespace sellezo
         {
             // The fail log lives beside the executable, unlike the ini and labels files, which
             // come from the working directory.
-            string mydir = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\")) +
+            string mydir = System.Windows.Forms.Application.StartupPath +
                            @"\Log Fails";
             if (!Directory.Exists(mydir)) Directory.CreateDirectory(mydir);
             mydir = mydir + "\\MyAppiLogFails.txt";
