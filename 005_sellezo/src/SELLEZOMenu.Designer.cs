@@ -1412,8 +1412,8 @@ namespace sellezo
             // 
             // lbldefbindsource
             // 
-            this.lbldefbindsource.DataMember = "Label Definition";
             this.lbldefbindsource.DataSource = this.lbldefset;
+            this.lbldefbindsource.DataMember = "Label Definition";
             // 
             // lbldefset
             // 
@@ -1901,8 +1901,8 @@ namespace sellezo
             // 
             // resultsBindingSource1
             // 
-            this.resultsBindingSource1.DataMember = "Results";
             this.resultsBindingSource1.DataSource = this.resultsBindingSource;
+            this.resultsBindingSource1.DataMember = "Results";
             // 
             // resultsBindingSource
             // 
