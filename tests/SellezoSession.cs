@@ -128,6 +128,22 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>Types this path into the next file dialog the program shows and clicks Open or Save.</summary>
+        public void AnswerFileDialog(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (box == null) return;
+                timer.Stop();
+                box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                box.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+        }
+
         /// <summary>The server goes first, so the program sees the link close while its window is there.</summary>
         public void Dispose()
         {

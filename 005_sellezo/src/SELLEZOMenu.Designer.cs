@@ -1083,7 +1083,7 @@ namespace sellezo
             // tabPageMultiLabelTrap
             // 
             this.tabPageMultiLabelTrap.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            this.tabPageMultiLabelTrap.ContextMenuStrip = this.mnuContextMenuTxSplit;
+            this.tabPageMultiLabelTrap.ContextMenuStrip = this.mnuContextMenuTrapSplit;
             this.tabPageMultiLabelTrap.Controls.Add(this.splitRxTrap1);
             this.tabPageMultiLabelTrap.Location = new System.Drawing.Point(4, 23);
             this.tabPageMultiLabelTrap.Name = "tabPageMultiLabelTrap";

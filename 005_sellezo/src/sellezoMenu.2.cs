@@ -418,15 +418,7 @@ namespace sellezo
 
             if (tctrl429.RxDgdViewCountRows <= 0) return;
 
-            // The grid is cleared only once it holds 14 or more rows. Below that, the new rows are
-            // inserted above the ones already there.
-            if (tctrl429.RxDataGridView.Rows.Count >= 14)
-
-            {
-
-                tctrl429.RxDataTables.FormatCols.Rows.Clear();
-
-            }
+            tctrl429.RxDataTables.FormatCols.Rows.Clear();
 
             while (totalshown < 14 && totalrows >= 0)
 

@@ -196,6 +196,8 @@ namespace sellezo
             SendCommand("ACK_ENABLE", "DISABLE", false, false);
             string strcmd = "madac_vi@" + System.Net.Dns.GetHostName();
             SendCommand("COMPUTER_NAME", strcmd, false, false);
+            myTxChannels.Clear();
+            myRxChannels.Clear();
             SendCommand("TX_NAMES", "", true, false);
             SendCommand("RX_NAMES", "", true, false);
         }

@@ -638,6 +638,7 @@ namespace sellezo
                 Splitter.Panel2Collapsed = true;
 
                 myTrapSplitters.RemoveAt(GrandTotal - 1);
+                myUCtrlRx429Trap.RemoveAt(myUCtrlRx429Trap.Count - 1);
 
                 GrandTotal = myTrapSplitters.Count;
                 int tempSplitterDistance = GetSplitterDistance(GrandTotal);
@@ -789,6 +790,7 @@ namespace sellezo
                 Splitter.Panel2Collapsed = true;
 
                 mySummarySplitters.RemoveAt(GrandTotal - 1);
+                myUCtrlRx429Sum.RemoveAt(myUCtrlRx429Sum.Count - 1);
 
                 GrandTotal = mySummarySplitters.Count;
                 int tempSplitterDistance = GetSplitterDistance(GrandTotal);

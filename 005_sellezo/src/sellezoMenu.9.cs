@@ -900,7 +900,7 @@ namespace sellezo
 
             // The break mark is detected by foreground colour alone. Any foreground other than
             // ControlText counts as marked and is reset to the normal colours.
-            if (drow.Cells[0].Style.ForeColor == System.Drawing.SystemColors.ControlText)
+            if (drow.Cells[0].InheritedStyle.ForeColor == System.Drawing.SystemColors.ControlText)
             {
                 // Selection colours are set to match, so a marked step stays red while selected.
                 drow.Cells[0].Style.ForeColor = System.Drawing.SystemColors.Window;
