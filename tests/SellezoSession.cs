@@ -138,6 +138,10 @@ namespace Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
                 if (box == null) return;
                 timer.Stop();
+                // Mono's dialog opens in the folder it remembers from the last use, and refuses any
+                // name while that folder is gone: the Personal button first goes to the home folder.
+                Control personal = box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Text == "Personal");
+                personal.GetType().GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(personal, null);
                 box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 box.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             };

@@ -42,7 +42,7 @@ namespace ATG429TX
             this.opt_Hex = new System.Windows.Forms.RadioButton();
             this.opt_EngUnits = new System.Windows.Forms.RadioButton();
             this.opt_Binary = new System.Windows.Forms.RadioButton();
-            this.dgd_TxData = new System.Windows.Forms.DataGridView();
+            this.dgd_TxData = new ATG429TX.UCtrlTx429.TxGrid();
             this.txlabelDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.txDataSet = new System.Data.DataSet();
             this.txTable = new System.Data.DataTable();
@@ -238,7 +238,7 @@ namespace ATG429TX
         private System.Windows.Forms.RadioButton opt_Hex;
         private System.Windows.Forms.RadioButton opt_EngUnits;
         private System.Windows.Forms.RadioButton opt_Binary;
-        private System.Windows.Forms.DataGridView dgd_TxData;
+        private ATG429TX.UCtrlTx429.TxGrid dgd_TxData;
         private System.Windows.Forms.BindingSource txlabelDataBindingSource;
         private System.Data.DataSet txDataSet;
         private System.Data.DataTable txTable;

@@ -173,6 +173,56 @@ namespace ATG429TX
             PaintActiveCells();
         }
 
+        /// <summary>
+        /// Mono turns the new-entry row into a pending row of the bound list when the current cell
+        /// lands on it, and its grid then shows that row twice once it is stored. Here a click on
+        /// that row adds a plain table row once the move is over and the current cell goes onto it
+        /// (on the label column editing starts at once, which holds the refresh that would drop
+        /// the row, and the next poll counts it among the rows it refreshes, as after a deletion);
+        /// any other move onto it goes back to the row above.
+        /// </summary>
+        internal class TxGrid : DataGridView
+        {
+            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+            {
+                bool click = MouseButtons != MouseButtons.None;
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (CurrentCell == null || CurrentCell.RowIndex != NewRowIndex) return;
+                    int column = CurrentCell.ColumnIndex;
+                    DataTable table = (DataTable)((BindingSource)DataSource).DataSource;
+                    if (click) table.Rows.Add(table.NewRow());
+                    ((UCtrlTx429)Parent).TxDgdViewCountRows = table.Rows.Count;
+                    CurrentCell = NewRowIndex > 0 ? Rows[NewRowIndex - 1].Cells[column] : null;
+                    if (click && Columns[column].HeaderText == "LABEL") BeginEdit(true);
+                });
+            }
+
+            /// <summary>
+            /// Mono's Delete key removes the selected rows without raising UserDeletingRow and
+            /// UserDeletedRow, so a row is removed here only when UserDeletingRow lets it. After the
+            /// last one the row in its place (or above) is selected, as the host expects of a
+            /// finished deletion.
+            /// </summary>
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows) return base.ProcessDataGridViewKey(e);
+                for (int i = SelectedRows.Count - 1; i >= 0; i--)
+                {
+                    DataGridViewRow row = SelectedRows[i];
+                    int index = row.Index;
+                    DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                    if (row.IsNewRow) continue;
+                    OnUserDeletingRow(deleting);
+                    if (deleting.Cancel) continue;
+                    ((BindingSource)DataSource).RemoveAt(index);
+                    if (i == 0 && NewRowIndex > 0) Rows[Math.Min(index, NewRowIndex - 1)].Selected = true;
+                    OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+                }
+                return true;
+            }
+        }
+
         private void swh_BitRate_UCtrlStateChanged(object sender, ActionEventArgs e)
         {
             if (StateChangedOnBitRate != null)

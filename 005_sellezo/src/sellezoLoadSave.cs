@@ -69,7 +69,6 @@ namespace sellezo
                                         {
                                             ctrl.RxDataTables.FormatColsAll.Rows.Clear();
                                             item = item + " " + myRxCtrl;
-                                            break;
                                         }
                                     }
                                 }

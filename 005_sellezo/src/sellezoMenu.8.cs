@@ -330,8 +330,9 @@ namespace sellezo
                 Splitter.Panel2Collapsed = true;
 
                 // The list is shortened after the UI change, so the recount below sees the
-                // remaining panes.
+                // remaining panes. The closed pane, the last added, is no longer polled or saved.
                 myTxSplitters.RemoveAt(GrandTotal-1);
+                myUCtrlTx429.RemoveAt(myUCtrlTx429.Count - 1);
 
                 GrandTotal = myTxSplitters.Count;
                 // The share is computed again for the smaller count, for example 2 panes over a

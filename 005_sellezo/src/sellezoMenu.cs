@@ -383,6 +383,8 @@ namespace sellezo
         {
             // Controls are built only on the first visit, while the channel list is refilled on
             // every call.
+            // The page opens in view, so its file menu items are on as when it is selected.
+            EnabledLoadSaveMenuItems(true);
             if (myUCtrlTx429.Count == 0) InitMy429CtrlList();
             DoPopulateTxListChannel();
             constGlobal.TabSubPageNameSelected = tabCtrlTxBufferBlock.SelectedTab.Name.ToString();

@@ -172,11 +172,11 @@ namespace MadacServer
             }
             else if (name == "TX_429_BLK" && query)
             {
-                // Slots as "label, 0xWORD, position", closed by label 0 carrying the slot count
-                // and the block rate.
+                // Slots as "label, 0xWORD, position", closed by label 0: while the block runs its
+                // data is above 1, which tells the program that the third field is the block rate.
                 foreach (KeyValuePair<int, Word> s in c.Block)
                     replies.Add(c.Name + "_BLK = " + Format(s.Value) + ", " + s.Key);
-                replies.Add(c.Name + "_BLK = 000, 0x" + c.Block.Count.ToString("x6") + ", " + c.BlockRate);
+                replies.Add(c.Name + "_BLK = 000, 0x" + (c.BlockActive ? "ffffff" : "000000") + ", " + c.BlockRate);
             }
             else if (name == "TX_429_BLK")
             {
