@@ -175,27 +175,26 @@ namespace ATG429TX
 
         /// <summary>
         /// Mono turns the new-entry row into a pending row of the bound list when the current cell
-        /// lands on it, and its grid then shows that row twice once it is stored. Here a click on
-        /// that row adds a plain table row once the move is over and the current cell goes onto it
-        /// (on the label column editing starts at once, which holds the refresh that would drop
-        /// the row, and the next poll counts it among the rows it refreshes, as after a deletion);
-        /// any other move onto it goes back to the row above.
+        /// lands on it, and its grid then shows that row twice once it is stored. Here no row is
+        /// added then, as in the block pane; a plain table row is added when an edit begins on the
+        /// new-entry row, and the edit goes to it.
         /// </summary>
         internal class TxGrid : DataGridView
         {
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
             {
-                bool click = MouseButtons != MouseButtons.None;
-                BeginInvoke((MethodInvoker)delegate
+            }
+
+            public override bool BeginEdit(bool selectAll)
+            {
+                if (CurrentCell != null && CurrentCell.RowIndex == NewRowIndex)
                 {
-                    if (CurrentCell == null || CurrentCell.RowIndex != NewRowIndex) return;
                     int column = CurrentCell.ColumnIndex;
                     DataTable table = (DataTable)((BindingSource)DataSource).DataSource;
-                    if (click) table.Rows.Add(table.NewRow());
-                    ((UCtrlTx429)Parent).TxDgdViewCountRows = table.Rows.Count;
-                    CurrentCell = NewRowIndex > 0 ? Rows[NewRowIndex - 1].Cells[column] : null;
-                    if (click && Columns[column].HeaderText == "LABEL") BeginEdit(true);
-                });
+                    table.Rows.Add(table.NewRow());
+                    CurrentCell = Rows[NewRowIndex - 1].Cells[column];
+                }
+                return base.BeginEdit(selectAll);
             }
 
             /// <summary>
