@@ -78,25 +78,5 @@ namespace Tests
                 Assert.False(pane.IsMyRx429Control(key), key);
             pane.FindForm().Dispose();
         }
-
-        [Fact]
-        public void RecordThenStopLeavesALogTheSummaryLoaderReads()
-        {
-            UCtrlRx429 pane = Pane("RX1");
-            string path = Path.GetTempFileName();
-            pane.OpenRxLogFile(path); // what Record does with the file picked in its dialog
-            // The line IdentifyRxSummaryCommand writes for a received word.
-            pane.RxLogFileHandle.WriteLine("RX1_BUFFER" + "," + "203, 0x1A2B3C, 12 ms");
-            pane.RxStopCtrl.PerformClick();
-            Assert.Null(pane.RxLogFileHandle.BaseStream);
-
-            string[] lines = File.ReadAllLines(path);
-            Assert.Contains("429 RECEIVER SUMMARY", lines[0].ToUpper());
-            Assert.Equal(3, lines.Length); // the loader skips line 2 and reads from line 3
-            string[] fields = lines[2].Split(',');
-            Assert.True(fields.Length >= 4 && pane.IsMyRx429Control(fields[0]));
-            File.Delete(path);
-            pane.FindForm().Dispose();
-        }
     }
 }

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using ATGUI;
 
-[assembly: InternalsVisibleTo("Tests")]
 
 namespace ATG429RX
 {
@@ -145,7 +143,7 @@ namespace ATG429RX
         /// Opens the data log with the two header lines the summary log loader expects; the
         /// program then writes one "CHANNEL_BUFFER,label, 0xdata, n MS" line per word.
         /// </summary>
-        internal void OpenRxLogFile(string fileName)
+        private void OpenRxLogFile(string fileName)
         {
             _RxLogFileHandle = new StreamWriter(fileName);
             _RxLogFileHandle.WriteLine("429 Receiver Summary");
