@@ -42,7 +42,7 @@ namespace ATG429TX
             this.opt_Hex = new System.Windows.Forms.RadioButton();
             this.opt_EngUnits = new System.Windows.Forms.RadioButton();
             this.opt_Binary = new System.Windows.Forms.RadioButton();
-            this.dgd_TxData = new ATG429TX.UCtrlTx429.TxGrid();
+            this.dgd_TxData = new ATG429TX.TxGrid();
             this.txlabelDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.txDataSet = new System.Data.DataSet();
             this.txTable = new System.Data.DataTable();
@@ -238,7 +238,7 @@ namespace ATG429TX
         private System.Windows.Forms.RadioButton opt_Hex;
         private System.Windows.Forms.RadioButton opt_EngUnits;
         private System.Windows.Forms.RadioButton opt_Binary;
-        private ATG429TX.UCtrlTx429.TxGrid dgd_TxData;
+        private ATG429TX.TxGrid dgd_TxData;
         private System.Windows.Forms.BindingSource txlabelDataBindingSource;
         private System.Data.DataSet txDataSet;
         private System.Data.DataTable txTable;

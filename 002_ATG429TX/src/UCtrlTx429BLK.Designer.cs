@@ -44,7 +44,7 @@ namespace ATG429TX
             this.opt_Binary = new System.Windows.Forms.RadioButton();
             this.lbl_Rate = new System.Windows.Forms.Label();
             this.num_Rate = new NationalInstruments.UI.WindowsForms.NumericEdit();
-            this.dgd_TxData = new ATG429TX.UCtrlTx429BLK.TxBlkGrid();
+            this.dgd_TxData = new ATG429TX.TxGrid();
             this.txBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.txDataSet = new System.Data.DataSet();
             this.txTable = new System.Data.DataTable();
@@ -262,7 +262,7 @@ namespace ATG429TX
         private System.Windows.Forms.RadioButton opt_Binary;
         private System.Windows.Forms.Label lbl_Rate;
         private NationalInstruments.UI.WindowsForms.NumericEdit num_Rate;
-        private ATG429TX.UCtrlTx429BLK.TxBlkGrid dgd_TxData;
+        private ATG429TX.TxGrid dgd_TxData;
         private System.Windows.Forms.BindingSource txBindingSource;
         private System.Data.DataSet txDataSet;
         private System.Data.DataTable txTable;

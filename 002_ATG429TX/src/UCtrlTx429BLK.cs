@@ -157,50 +157,6 @@ namespace ATG429TX
             dgd_TxData.AllowUserToAddRows = true;
         }
 
-        /// <summary>
-        /// Mono adds a pending row to the bound list whenever the current cell lands on the
-        /// new-entry row, and moving onto that pending row adds another. Here no row is added
-        /// then; a plain table row is added when an edit begins on the new-entry row, and the edit
-        /// goes to it. Mono also deletes the selected rows on the Delete key without
-        /// UserDeletingRow and UserDeletedRow; here they are raised around each removal.
-        /// </summary>
-        internal class TxBlkGrid : DataGridView
-        {
-            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
-            {
-            }
-
-            public override bool BeginEdit(bool selectAll)
-            {
-                if (CurrentCell != null && CurrentCell.RowIndex == NewRowIndex)
-                {
-                    int column = CurrentCell.ColumnIndex;
-                    DataTable table = (DataTable)((BindingSource)DataSource).DataSource;
-                    table.Rows.Add(table.NewRow());
-                    CurrentCell = Rows[NewRowIndex - 1].Cells[column];
-                }
-                return base.BeginEdit(selectAll);
-            }
-
-            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
-            {
-                if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows)
-                    return base.ProcessDataGridViewKey(e);
-                foreach (DataGridViewRow row in new ArrayList(SelectedRows))
-                {
-                    if (row.IsNewRow)
-                        continue;
-                    DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
-                    OnUserDeletingRow(deleting);
-                    if (deleting.Cancel)
-                        continue;
-                    ((BindingSource)DataSource).RemoveAt(row.Index);
-                    OnUserDeletedRow(new DataGridViewRowEventArgs(row));
-                }
-                return true;
-            }
-        }
-
         private void swh_BitRate_UCtrlStateChanged(object sender, ActionEventArgs e)
         {
             if (TxBlkStateChangedOnBitRate != null)
