@@ -45,20 +45,20 @@ namespace Tests
             grid.WindowTarget.OnMessage(ref down);
         }
 
-        static void Toolbar(SellezoSession s, string button)
+        static void Toolbar(SellezoBench s, string button)
         {
             ((ToolStrip)s.Form.Controls.Find("tstripMain", true)[0]).Items[button].PerformClick();
         }
 
         // True once the stand-in's TX1 block is these slots closed by this rate.
-        static bool Holds(SellezoSession s, int rate, params string[] slots)
+        static bool Holds(SellezoBench s, int rate, params string[] slots)
         {
             return s.Ask("TX1_DO = [TX_429_BLK ?]").SequenceEqual(slots.Concat(new[] { "TX1_BLK = 000, 0xffffff, " + rate }));
         }
 
         // Enables TX1, types rate 50 and the labels into the first pane, and waits until the grid
         // shows the slots' positions from the stand-in.
-        static UCtrlTx429BLK Start(SellezoSession s, params string[] labels)
+        static UCtrlTx429BLK Start(SellezoBench s, params string[] labels)
         {
             Select(s.Form.tabPageTxBlock);
             UCtrlTx429BLK pane = (UCtrlTx429BLK)s.Form.myUCtrlTx429Blk[0];
@@ -74,7 +74,7 @@ namespace Tests
         [Fact]
         public void SlotsEnteredRunAtTheRateAndShowInTheGridAndTheTrap()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 DataGridView grid = Start(s, "12", "13", "14").TxBlkDataGridView;
                 Assert.True(Holds(s, 50, Three));
@@ -91,7 +91,7 @@ namespace Tests
         [Fact]
         public void EditedDataChangesOnlyItsSlotAndTooLargeDataIsRefused()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 UCtrlTx429BLK pane = Start(s, "12", "13", "14");
                 DataGridView grid = pane.TxBlkDataGridView;
@@ -114,9 +114,25 @@ namespace Tests
         }
 
         [Fact]
+        public void SsmEditedInEngUnitsReplacesTheOldSsmBits()
+        {
+            using (SellezoBench s = new SellezoBench())
+            {
+                UCtrlTx429BLK pane = Start(s, "310");
+                DataGridView grid = pane.TxBlkDataGridView;
+                ((RadioButton)pane.Controls["opt_Hex"]).Checked = true;
+                Type(grid, 0, 2, "2003C3");
+                Assert.True(s.Pump(() => Holds(s, 50, "TX1_BLK = 310, 0x2003c3, 0"), 3000));
+                ((RadioButton)pane.Controls["opt_EngUnits"]).Checked = true;
+                Type(grid, 0, 4, "00");
+                Assert.True(s.Pump(() => Holds(s, 50, "TX1_BLK = 310, 0x0003c3, 0"), 3000));
+            }
+        }
+
+        [Fact]
         public void TypedRateResendsTheBlockAndRateLoadedFromFileSendsNothing()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 UCtrlTx429BLK pane = Start(s, "12", "13", "14");
                 string file = Path.Combine(Path.GetTempPath(), "block" + s.Port + ".csv");
@@ -142,7 +158,7 @@ namespace Tests
         [Fact]
         public void DeletedSlotIsResentWithoutAndResetEmptiesTheBlock()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 UCtrlTx429BLK pane = Start(s, "12", "13", "14");
                 pane.TxBlkDataGridView.ClearSelection();
@@ -159,7 +175,7 @@ namespace Tests
         [Fact]
         public void SavedBlockRateAndSettingsComeBackOnLoad()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 UCtrlTx429BLK pane = Start(s, "12", "13", "14");
                 pane.TxBlkParitySwitch.SwitchCtrl.Value = false;
@@ -187,7 +203,7 @@ namespace Tests
         [Fact]
         public void ContextMenuAddsClosesAndArrangesPanes()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 Select(s.Form.tabPageTxBlock);
                 ToolStripItemCollection menu = s.Form.splitTxBlk1.ContextMenuStrip.Items;
@@ -201,6 +217,7 @@ namespace Tests
                 Assert.Equal(Orientation.Vertical, s.Form.splitTxBlk1.Orientation);
                 menu["mnuCloseTxBlkPane"].PerformClick();
                 Assert.Equal(2, panes());
+                Assert.Equal(2, s.Form.myUCtrlTx429Blk.Count);
             }
         }
     }

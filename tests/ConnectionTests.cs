@@ -27,7 +27,7 @@ namespace Tests
         [Fact]
         public void ProgramConnectsAndListsChannels()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 sellezoMenu f = s.Form;
                 Assert.True(s.Pump(() => f.consolesystemState == statemachineStates.readytoquery));
@@ -55,7 +55,7 @@ namespace Tests
         [Fact]
         public void ProgramReconnectsAfterServerDropsWithContinuousConnection()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 sellezoMenu f = s.Form;
                 s.StopServer();

@@ -40,11 +40,11 @@ namespace Tests
 
         static readonly string[] Remarks = { "REM: one", "REM: two", "REM: three", "DELAY: DELAY = 1000", "REM: four" };
 
-        static T C<T>(SellezoSession s, string name) where T : Control { return (T)s.Form.Controls.Find(name, true)[0]; }
+        static T C<T>(SellezoBench s, string name) where T : Control { return (T)s.Form.Controls.Find(name, true)[0]; }
 
         static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
 
-        static ToolStripMenuItem M(SellezoSession s, string name)
+        static ToolStripMenuItem M(SellezoBench s, string name)
         {
             return Find(s.Form.MainMenuStrip.Items, name) ?? Find(s.Form.dgdSequenceSteps.ContextMenuStrip.Items, name);
         }
@@ -71,17 +71,17 @@ namespace Tests
             timer.Start();
         }
 
-        static string[] Steps(SellezoSession s)
+        static string[] Steps(SellezoBench s)
         {
             return s.Form.dgdSequenceSteps.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => "" + r.Cells[0].Value).ToArray();
         }
 
-        static string[] Results(SellezoSession s)
+        static string[] Results(SellezoBench s)
         {
             return s.Form.datasetResults.Tables[0].Rows.Cast<DataRow>().Select(r => (r[0] + " " + r[1]).Trim()).ToArray();
         }
 
-        static string Ask(SellezoSession s, string name) { return s.Ask(name + " ?")[0]; }
+        static string Ask(SellezoBench s, string name) { return s.Ask(name + " ?")[0]; }
 
         static string Folder()
         {
@@ -91,7 +91,7 @@ namespace Tests
         }
 
         /// <summary>The Test Executive tab, the sequence loaded by File > Load, serial and clock numbers.</summary>
-        static void Load(SellezoSession s, string std, string serial)
+        static void Load(SellezoBench s, string std, string serial)
         {
             s.Form.tabControlMain.SelectedTab = s.Form.tabPageTestExecutive;
             s.AnswerFileDialog(std);
@@ -100,7 +100,7 @@ namespace Tests
             C<TextBox>(s, "txtClockNumber").Text = "C7";
         }
 
-        static bool Run(SellezoSession s)
+        static bool Run(SellezoBench s)
         {
             s.Form.cmdStartTest.PerformClick();
             return s.Pump(() => !s.Form.runSequenceToolStripMenuItem.Checked, 20000);
@@ -111,7 +111,7 @@ namespace Tests
         {
             string dir = Folder();
             File.WriteAllLines(Path.Combine(dir, "Main.std"), Main);
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 // No serial number: the code's message and nothing runs.
                 Load(s, Path.Combine(dir, "Main.std"), "");
@@ -159,7 +159,7 @@ namespace Tests
         {
             string dir = Folder();
             File.WriteAllLines(Path.Combine(dir, "Steps.std"), Remarks);
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 Load(s, Path.Combine(dir, "Steps.std"), "SN1");
                 M(s, "breakAtFirstStepToolStripMenuItem").PerformClick();
@@ -196,7 +196,7 @@ namespace Tests
         {
             string dir = Folder();
             File.WriteAllLines(Path.Combine(dir, "Steps.std"), Remarks.Where(r => !r.StartsWith("DELAY")));
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 Load(s, Path.Combine(dir, "Steps.std"), "SN1");
                 DataGridView grid = s.Form.dgdSequenceSteps;
@@ -238,7 +238,7 @@ namespace Tests
             File.WriteAllLines(Path.Combine(dir, files[3]), new[] { "REM: second" });
             try
             {
-                using (SellezoSession s = new SellezoSession())
+                using (SellezoBench s = new SellezoBench())
                 {
                     s.Form.tabControlMain.SelectedTab = s.Form.tabPageTestExecutive;
                     Pick(C<ComboBox>(s, "cboTypeTests"), 1);
@@ -263,7 +263,7 @@ namespace Tests
         }
 
         /// <summary>Inserts a step by the steps' context menu, after the last step.</summary>
-        static void Insert(SellezoSession s, string item)
+        static void Insert(SellezoBench s, string item)
         {
             DataGridView grid = s.Form.dgdSequenceSteps;
             grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
@@ -274,7 +274,7 @@ namespace Tests
         public void EditSaveAndLoadBack()
         {
             string dir = Folder();
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 s.Form.tabControlMain.SelectedTab = s.Form.tabPageTestExecutive;
                 DataGridView grid = s.Form.dgdSequenceSteps;
@@ -346,7 +346,7 @@ namespace Tests
         [Fact]
         public void CommandTracingRecordsTransmitterEnable()
         {
-            using (SellezoSession s = new SellezoSession())
+            using (SellezoBench s = new SellezoBench())
             {
                 ATG429TX.UCtrlTx429 pane = (ATG429TX.UCtrlTx429)s.Form.myUCtrlTx429[0];
                 s.Pump(() => "TX1".Equals(pane.ListChannelCtrl.SelectedItem));

@@ -30,7 +30,7 @@ namespace Tests
             return g.EndEdit();
         }
 
-        static UCtrlTx429 Pane(SellezoSession s, int i)
+        static UCtrlTx429 Pane(SellezoBench s, int i)
         {
             return (UCtrlTx429)s.Form.myUCtrlTx429[i];
         }
@@ -41,15 +41,15 @@ namespace Tests
         }
 
         // True once the stand-in holds these replies to "name ?" on the channel.
-        static bool Holds(SellezoSession s, string channel, string name, params string[] replies)
+        static bool Holds(SellezoBench s, string channel, string name, params string[] replies)
         {
             return s.Pump(() => s.Ask(channel + "_DO = [" + name + " ?]").Where(l => !l.Contains("= 000,")).SequenceEqual(replies), 3000);
         }
 
-        // The session once its first polls are answered, so no old reply undoes what the test sets.
-        static SellezoSession Start()
+        // A running bench once its first polls are answered, so no old reply undoes what the test sets.
+        static SellezoBench Start()
         {
-            SellezoSession s = new SellezoSession();
+            SellezoBench s = new SellezoBench();
             s.Wait(500);
             return s;
         }
@@ -60,7 +60,7 @@ namespace Tests
         }
 
         // Words put on the stand-in by a second client; the pane shows them after its poll.
-        static void Queue(SellezoSession s, UCtrlTx429 tx, params string[] words)
+        static void Queue(SellezoBench s, UCtrlTx429 tx, params string[] words)
         {
             foreach (string w in words) s.Ask(tx.ListChannelCtrl.SelectedItem + "_DO = [TX_429 = " + w + "]");
             Assert.True(s.Pump(() => tx.TxDataGridView.Rows.Count == words.Length + 1));
@@ -83,7 +83,7 @@ namespace Tests
             return captions;
         }
 
-        static void Menu(SellezoSession s, string name)
+        static void Menu(SellezoBench s, string name)
         {
             s.Form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "File")
                 .DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == name).PerformClick();
@@ -92,7 +92,7 @@ namespace Tests
         [Fact]
         public void SettingsReachTheStandInAndComeBackWithThePoll()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 UCtrlTx429 tx = Pane(s, 0), other = Pane(s, 1);
                 tx.ListChannelCtrl.SelectedItem = "TX1";
@@ -114,7 +114,7 @@ namespace Tests
         [Fact]
         public void WordsTypedInHexReachTheStandInShowInEveryFormatAndTakeEditsInBinaryAndFields()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 UCtrlTx429 tx = Pane(s, 0);
                 DataGridView g = tx.TxDataGridView;
@@ -150,9 +150,22 @@ namespace Tests
         }
 
         [Fact]
+        public void SsmEditedInEngUnitsReplacesTheOldSsmBits()
+        {
+            using (SellezoBench s = Start())
+            {
+                UCtrlTx429 tx = Pane(s, 0);
+                Queue(s, tx, "310, 0x648d15, 100 mS, ACTIVE");
+                Format(tx, "Eng. Units");
+                Assert.True(Type(tx.TxDataGridView, 0, 3, "01"));
+                Assert.True(Holds(s, "TX1", "TX_429", "TX1 = 310, 0x248d15, 100 mS, ACTIVE"));
+            }
+        }
+
+        [Fact]
         public void DataAbove7FFFFFAndNonOctalLabelsAreRefusedAndNotSent()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 UCtrlTx429 tx = Pane(s, 0);
                 DataGridView g = tx.TxDataGridView;
@@ -170,7 +183,7 @@ namespace Tests
         [Fact]
         public void InactiveWordsAreSentShownRedAndSavedDeletedRowsGoAndResetEmptiesTheQueue()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 UCtrlTx429 tx = Pane(s, 0);
                 DataGridView g = tx.TxDataGridView;
@@ -210,7 +223,7 @@ namespace Tests
         [Fact]
         public void SavedPageComesBackOnLoad()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 UCtrlTx429 tx = Pane(s, 0), tx2 = Pane(s, 1);
                 tx2.ListChannelCtrl.SelectedItem = "TX2";
@@ -247,7 +260,7 @@ namespace Tests
         [Fact]
         public void ContextMenuAddsClosesAndArrangesPanes()
         {
-            using (SellezoSession s = Start())
+            using (SellezoBench s = Start())
             {
                 ToolStripItemCollection menu = s.Form.tabPageTxSingle.ContextMenuStrip.Items;
                 menu.OfType<ToolStripMenuItem>().First(m => m.Text == "New Pane").PerformClick();

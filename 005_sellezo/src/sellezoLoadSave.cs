@@ -668,7 +668,7 @@ namespace sellezo
                                     {
                                         case ATG429RX.rxdataformat.engunits:
                                             num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            // In decimal format, cell 1 holds hex data for bits
+                                            // In Eng. Units, cell 1 holds hex data for bits
                                             // 0-20 and cell 3 holds a binary pair that is ORed in
                                             // at bit 21. Example: cell 1 "1F", cell 3 "10" gives
                                             // 0x1F | 0x400000 = 0x40001F.

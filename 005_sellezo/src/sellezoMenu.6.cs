@@ -35,12 +35,11 @@ namespace sellezo
                     switch (format)
                     {
                         case ATG429TX.dataformat.engunits:
-                            // In HEX the cell holds ssm in bits 0-1 and sdi32b above them. Nothing
-                            // here masks off bits 21-22, so they stay in sdi32b and are later ORed
-                            // with blabel from cell 3.
+                            // In Eng. Units the cell holds ssm in bits 0-1 and sdi32b above them. The
+                            // mask drops bits 21-22, which come from blabel in cell 3.
                             sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
                             ssm = (byte)(sdi32b & 0x3);
-                            sdi32b >>= 2;
+                            sdi32b = (sdi32b >> 2) & 0x7ffff;
 
                             // The label is the text before the first '-' with leading spaces
                             // trimmed, or the whole cell when it has no '-'. A '-' at index 0 is
@@ -66,7 +65,7 @@ namespace sellezo
                         case ATG429TX.dataformat.hex:
                             sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
                             ssm = (byte)(sdi32b & 0x3);
-                            // In BINARY the cell holds the whole packed word in hex. Bits 21-22
+                            // In Hex the cell holds the whole packed word in hex. Bits 21-22
                             // become blabel, bits 0-1 become ssm, and the 0x7ffff mask keeps the
                             // 19 bits in between. Example: 0x400041 gives blabel 2, ssm 1, sdi32b
                             // 0x10.
@@ -587,7 +586,7 @@ namespace sellezo
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
                             sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
                             m = (byte)(sdi32b & 0x3);
-                            sdi32b >>= 2;
+                            sdi32b = (sdi32b >> 2) & 0x7ffff;
 
                             int pos2 = (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length;
                             label = row.Cells[1].Value.ToString().Substring(0, pos2).TrimStart(new char[] { ' ' });

@@ -40,7 +40,7 @@ namespace sellezo
                          case ATG429TX.blkdataformat.engunits:
                          			data = Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
                          			pad = (byte)(data & 3);
-                         			data >>= 2;
+                         			data = (UInt32)((data >> 2) & 524287);
                          			// The label is the text before the first '-'. With no '-' (or
                          			// one at index 0), the whole text is used.
                          			labelLength = row.Cells[1].Value.ToString().IndexOf('-') > 0 ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length;

@@ -489,6 +489,7 @@ namespace sellezo
                 Splitter.Panel2Collapsed = true;
 
                 myTxBlkSplitters.RemoveAt(GrandTotal - 1);
+                myUCtrlTx429Blk.RemoveAt(myUCtrlTx429Blk.Count - 1);
 
                 GrandTotal = myTxBlkSplitters.Count;
                 int tempSplitterDistance = GetSplitterDistance(GrandTotal);

@@ -15,7 +15,7 @@ namespace Tests
     /// The MADAC server stand-in on a free port, and the real program started in a folder of its
     /// own whose madac.ini points it at that port, as a user would run them.
     /// </summary>
-    sealed class SellezoSession : IDisposable
+    sealed class SellezoBench : IDisposable
     {
         private sellezoMenu form;
         public sellezoMenu Form { get { return form; } }
@@ -23,7 +23,7 @@ namespace Tests
         private string Folder;
         private Process server;
 
-        public SellezoSession()
+        public SellezoBench()
         {
             // The program reads the port as a 16-bit signed number: keep below 32768.
             Port = 20000 + Process.GetCurrentProcess().Id % 12000;
