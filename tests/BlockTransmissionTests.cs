@@ -108,6 +108,10 @@ namespace Tests
                 s.AnswerMessageBox("OK");
                 Assert.False(Type(grid, 0, 2, "800000"));
                 grid.CancelEdit();
+                Timer refusal = s.AnswerMessageBox("OK");
+                Assert.False(Type(grid, 0, 2, "zz"));
+                grid.CancelEdit();
+                Assert.False(refusal.Enabled);
                 s.Wait(300);
                 Assert.True(Holds(s, 50, Three[0], "TX1_BLK = 013, 0x123456, 1", "TX1_BLK = 014, 0x000004, 2"));
             }
@@ -163,10 +167,34 @@ namespace Tests
                 UCtrlTx429BLK pane = Start(s, "12", "13", "14");
                 pane.TxBlkDataGridView.ClearSelection();
                 pane.TxBlkDataGridView.Rows[1].Selected = true;
+                // No keeps the slot, and refresh goes on again.
+                s.AnswerMessageBox("No");
+                Press(pane.TxBlkDataGridView, Keys.Delete);
+                Assert.True(pane.TxBlkDgdViewRefreshData);
+                Assert.Equal(4, pane.TxBlkDataGridView.Rows.Count);
                 s.AnswerMessageBox("Yes");
                 Press(pane.TxBlkDataGridView, Keys.Delete);
                 Assert.True(s.Pump(() => Holds(s, 50, Three[0], "TX1_BLK = 014, 0x000000, 1"), 3000));
 
+                // In Eng. Units a label typed as its number alone is deleted by that number.
+                DataGridView grid = pane.TxBlkDataGridView;
+                pane.TxBlkRefreshDataSwitch.SwitchCtrl.Value = false;
+                ((RadioButton)pane.Controls["opt_EngUnits"]).Checked = true;
+                Type(grid, 1, 1, "14");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                s.AnswerMessageBox("Yes");
+                Press(grid, Keys.Delete);
+                Assert.True(s.Pump(() => !grid.Rows.Cast<DataGridViewRow>().Any(r => "14".Equals(r.Cells[1].Value)), 3000));
+
+                // Reset with no channel picked does nothing; on TX1 it empties the block.
+                s.Wait(500);
+                string[] block = s.Ask("TX1_DO = [TX_429_BLK ?]");
+                pane.TxBlkListChannelCtrl.SelectedIndex = -1;
+                ((Button)pane.Controls["cmd_Reset"]).PerformClick();
+                s.Wait(300);
+                Assert.Equal(block, s.Ask("TX1_DO = [TX_429_BLK ?]"));
+                pane.TxBlkListChannelCtrl.SelectedItem = "TX1";
                 ((Button)pane.Controls["cmd_Reset"]).PerformClick();
                 Assert.True(s.Pump(() => Holds(s, 50), 3000));
             }

@@ -28,8 +28,9 @@ namespace Tests
 
             word.EncodingArincDWord();
 
-            // label 203 octal mirrored = 0xC1, SDI at bit 8, data 5 at bit 10, SSM at bit 29.
-            Assert.Equal(0x600015C1u, word.TxArincWord);
+            // label 203 octal mirrored = 0xC1, SDI at bit 8, data 5 at bit 10, SSM at bit 29;
+            // eight ones, so odd parity (the default) sets bit 31.
+            Assert.Equal(0xE00015C1u, word.TxArincWord);
         }
 
         [Fact]

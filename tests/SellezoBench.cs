@@ -25,8 +25,8 @@ namespace Tests
 
         public SellezoBench()
         {
-            // The program reads the port as a 16-bit signed number: keep below 32768.
-            Port = 20000 + Process.GetCurrentProcess().Id % 12000;
+            // Above 32767, as a bench may set it, and below the ports handed out for outgoing links.
+            Port = 61000 + Process.GetCurrentProcess().Id % 4000;
             StartServer();
             try
             {
@@ -113,8 +113,11 @@ namespace Tests
             }
         }
 
-        /// <summary>Clicks the button with this text on the next message box the program shows.</summary>
-        public void AnswerMessageBox(string button)
+        /// <summary>
+        /// Clicks the button with this text on the next message box the program shows; the timer
+        /// returned stops once it has.
+        /// </summary>
+        public System.Windows.Forms.Timer AnswerMessageBox(string button)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -126,6 +129,7 @@ namespace Tests
                 box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Types this path into the next file dialog the program shows and clicks Open or Save.</summary>

@@ -207,6 +207,14 @@ namespace Tests
                 Assert.True(s.Pump(() => !M(s, "runSelectedStepsToolStripMenuItem").Checked));
                 Assert.Equal(new[] { "TWO", "THREE" }, Results(s).Where(r => r.Length == 3 || r.Length == 5).ToArray());
 
+                // Rows apart: only they run.
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                grid.Rows[3].Selected = true;
+                M(s, "runSelectedStepsToolStripMenuItem").PerformClick();
+                Assert.True(s.Pump(() => !M(s, "runSelectedStepsToolStripMenuItem").Checked));
+                Assert.Equal(new[] { "TWO", "FOUR" }, Results(s).Where(r => new[] { "ONE", "TWO", "THREE", "FOUR" }.Contains(r)).ToArray());
+
                 OnDialog("sellezoLoopConsole", f =>
                 {
                     C<NumericUpDown>(f, "numLoopCount").Value = 2;
@@ -216,6 +224,22 @@ namespace Tests
                 Assert.True(Run(s));
                 Assert.Equal(2, Results(s).Count(r => r == "ONE"));
                 Assert.Equal(2, Results(s).Count(r => r == "FOUR"));
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void OneDigitDelayWaitsAndMalformedStepsAreReportedAsTheRunGoesOn()
+        {
+            string dir = Folder();
+            File.WriteAllLines(Path.Combine(dir, "Odd.std"), new[] { "DELAY: DELAY = 5", "DELAY: DELAY = soon", "DELAY: 100", "MSG: no title", "REM: done" });
+            using (SellezoBench s = new SellezoBench())
+            {
+                Load(s, Path.Combine(dir, "Odd.std"), "SN1");
+                Assert.True(Run(s));
+                Assert.Contains("DONE", Results(s));
+                Assert.Equal(new[] { "DELAY: DELAY = SOON", "DELAY: 100", "MSG: NO TITLE" }.Select(c => "Test Executive : Syntax Error ( " + c + " )"),
+                    s.Form.lstLogFails.Items.Cast<object>().Select(i => i.ToString()));
             }
             Directory.Delete(dir, true);
         }
@@ -278,6 +302,16 @@ namespace Tests
             {
                 s.Form.tabControlMain.SelectedTab = s.Form.tabPageTestExecutive;
                 DataGridView grid = s.Form.dgdSequenceSteps;
+                // The label spun up from 7 reads 8, which is no octal label: no step.
+                OnDialog("sellezo429TestDialog", f =>
+                {
+                    C<NumericUpDown>(f, "numLabel").Value = 7;
+                    C<NumericUpDown>(f, "numLabel").UpButton();
+                    C<Button>(f, "cmdAdd").PerformClick();
+                    C<Button>(f, "cmdOkTest").PerformClick();
+                });
+                Insert(s, "mnuTest429");
+                Assert.Empty(Steps(s));
                 OnDialog("sellezo429TestDialog", f =>
                 {
                     C<RadioButton>(f, "optRx").Checked = true;
@@ -313,6 +347,17 @@ namespace Tests
                     C<Button>(f, "cmdOk").PerformClick();
                 });
                 M(s, "mnuEditMessage").PerformClick();
+                // A message step typed with no title: its text comes up as the message.
+                grid.Rows[2].Cells[0].Value = "MSG: <<Bye>>";
+                string message = null;
+                OnDialog("sellezoMessagePopupTestDialog", f =>
+                {
+                    message = C<TextBox>(f, "txtMessage").Text;
+                    C<TextBox>(f, "txtTitle").Text = "Operator";
+                    C<Button>(f, "cmdOk").PerformClick();
+                });
+                M(s, "mnuEditMessage").PerformClick();
+                Assert.Equal("<<Bye>>", message);
                 grid.ContextMenuStrip.Close();
 
                 grid.CurrentCell = grid.Rows[0].Cells[0];
@@ -335,6 +380,11 @@ namespace Tests
                 M(s, "saveToolStripMenuItem").PerformClick();
                 Assert.Equal(steps, File.ReadAllLines(std));
                 grid.Rows.Clear();
+                // Delete with no step current removes nothing.
+                grid.CurrentCell = null;
+                grid.ClearSelection();
+                s.AnswerMessageBox("Yes");
+                M(s, "mnuDeleteStep").PerformClick();
                 s.AnswerFileDialog(std);
                 M(s, "loadToolStripMenuItem").PerformClick();
                 // The loader leaves out sequence calls (CALL: lines are what a composite lists).

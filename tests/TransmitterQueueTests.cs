@@ -171,11 +171,13 @@ namespace Tests
                 DataGridView g = tx.TxDataGridView;
                 Format(tx, "Hex");
                 Queue(s, tx, "203, 0x001234, 100 mS, ACTIVE");
-                List<string> boxes = Answer("OK", 2);
+                List<string> boxes = Answer("OK", 3);
                 Assert.False(Type(g, 0, 1, "800000"));
                 g.CancelEdit();
+                Assert.False(Type(g, 0, 1, "zz"));
+                g.CancelEdit();
                 Assert.True(Type(g, g.NewRowIndex, 2, "209"));
-                Assert.Equal(new[] { "MADAC VI", "MADAC VI" }, boxes);
+                Assert.Equal(new[] { "MADAC VI", "MADAC VI", "MADAC VI" }, boxes);
                 Assert.True(Holds(s, "TX1", "TX_429", "TX1 = 203, 0x001234, 100 mS, ACTIVE"));
             }
         }
@@ -205,7 +207,8 @@ namespace Tests
                 g.Rows[1].Selected = true;
                 s.AnswerMessageBox("No");
                 PressDelete(g);
-                Assert.True(s.Pump(() => !tx.TxDgdViewRefreshData));
+                // Refresh goes on again.
+                Assert.True(tx.TxDgdViewRefreshData);
                 s.Wait(300);
                 Assert.True(Holds(s, "TX1", "TX_429", "TX1 = 203, 0x001234, 100 mS, INACTIVE", "TX1 = 310, 0x005678, 200 mS, ACTIVE"));
                 Assert.Equal(3, g.Rows.Count);
@@ -217,6 +220,15 @@ namespace Tests
                 tx.ResetChannelCtrl.PerformClick();
                 Assert.True(s.Pump(() => g.Rows.Count == 1));
                 Assert.True(Holds(s, "TX1", "TX_429"));
+
+                // With no channel picked, a row typed in only leaves the grid.
+                tx.ListChannelCtrl.SelectedIndex = -1;
+                Assert.True(Type(g, g.NewRowIndex, 2, "203"));
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                s.AnswerMessageBox("Yes");
+                PressDelete(g);
+                Assert.Equal(1, g.Rows.Count);
             }
         }
 

@@ -172,9 +172,8 @@ namespace EVRORO
         private static void DecodingGroup(ref group myGroup, uint value)
 		{
 			int ret = 0;
-			// comp2 is a ushort, so signed groups wider than 16 bits lose their upper bits when
-			// negated.
-			ushort comp2 = 0;
+			// comp2 holds the complement of the whole field, up to 32 bits.
+			uint comp2 = 0;
 			// InitialBit is the exclusive upper bit of the field; with InitialBit 29 and NBits 3
 			// the field is bits 26..28. InitialBit must be at least NBits, otherwise the byte
 			// wraps around.
@@ -185,9 +184,9 @@ namespace EVRORO
 			    // Negative value (2's complement method)
 			    if (((val >> (myGroup.NBits - 1)) & 1) == 1)
 			    {
-				    comp2 = (ushort)(~val & and);
+				    comp2 = ~val & and;
 				    // Example with 3 bits: val 0b110 gives comp2 0b001 and ret -2.
-				    ret = -1 * (comp2 + 1);
+				    ret = -1 * (int)(comp2 + 1);
 			    }
 			    else
 				    ret = (int)val;
@@ -277,7 +276,7 @@ namespace EVRORO
 		/// Arinc dword
 		private static void EncodingGroup(group myGroup, ref uint arincdword)
 		{
-			ushort value;
+			uint value;
 			uint and = GetAndValue(myGroup.NBits);
 			byte add;
 			uint value32;
@@ -285,20 +284,20 @@ namespace EVRORO
 			if ((myGroup.ValueGroup < 0) && myGroup.SignBit)
 			{
 				// The magnitude is negated by two's complement inside the field mask; for example
-				// -2 in 3 bits becomes 0b110. Values outside the Int16 range throw
+				// -2 in 3 bits becomes 0b110. Values outside the Int32 range throw
 				// OverflowException.
-				value = (ushort)Convert.ToInt16((myGroup.ValueGroup * -1) / myGroup.Resolution);	
-				value = (ushort)((~value + 1) & and);
+				value = (uint)Convert.ToInt32((myGroup.ValueGroup * -1) / myGroup.Resolution);	
+				value = (uint)((~value + 1) & and);
 			}
 			else
-				value = (ushort)Convert.ToInt32(myGroup.ValueGroup / myGroup.Resolution);
+				value = (uint)Convert.ToInt32(myGroup.ValueGroup / myGroup.Resolution) & and;
 			
 			value32 = value;
 			// to generate the complement of the shifting bits
 			add = (byte)(32 - (myGroup.InitialBit - myGroup.NBits));
-			// The three ORed terms are the bits below the field, the new field value, and the bits
-			// from InitialBit upward. The field must not already contain bits, because the new
-			// value is ORed in and the old value is not cleared. The shift by add is a shift by 32
+			// The three ORed terms are the bits below the field, the new field value (masked to the
+			// field), and the bits from InitialBit upward. The field must not already contain bits,
+			// because the new value is ORed in and the old value is not cleared. The shift by add is a shift by 32
 			// when the field starts at bit 0, and C# masks that count to 0, so the low part is not
 			// cleared.
 			arincdword = ((arincdword << add) >> add) | (value32 << (myGroup.InitialBit - myGroup.NBits)) | ((arincdword >> myGroup.InitialBit) << (myGroup.InitialBit));
@@ -317,7 +316,7 @@ namespace EVRORO
 			byte arinclabel = Convert.ToByte(LabelWord, 8);
 			Mirror429Label(ref arinclabel);
 			// The parity argument is 0 and is shifted into bit 10, which lies inside the data
-			// area, so it adds nothing. Parity bit 31 is never set in this path.
+			// area, so it adds nothing. Parity bit 31 is set last, from the Parity mode.
 			arincdword = (uint)(arinclabel | (SDI << 8) | (parity << 10) | (SSM << 29));
 
 			// 2nd) To process all the DISCRETE GROUPS
@@ -332,7 +331,7 @@ namespace EVRORO
 				}
 			}
 
-			TxArincWord = arincdword;
+			TxArincWord = CalculateArincWord(arincdword, Parity);
 		}
 
 		/// Method that gets the value of a group of discrete fields

@@ -42,7 +42,8 @@ namespace ATGUI
         private NationalInstruments.UI.WindowsForms.Switch _SwitchCtrl;
         public NationalInstruments.UI.WindowsForms.Switch SwitchCtrl
         {
-            get { return nihswitch; }
+            // The designer's switch until another one is assigned.
+            get { return _SwitchCtrl ?? nihswitch; }
             set { _SwitchCtrl = value; }
         }
 

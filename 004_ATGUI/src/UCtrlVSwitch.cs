@@ -52,8 +52,9 @@ namespace ATGUI
         private NationalInstruments.UI.WindowsForms.Switch _SwitchCtrl;
         public NationalInstruments.UI.WindowsForms.Switch SwitchCtrl
         {
-            // Returns the designer-created niSwitch, the same object as the public field.
-            get { return niSwitch; }
+            // Returns the designer-created niSwitch, the same object as the public field, until
+            // another switch is assigned.
+            get { return _SwitchCtrl ?? niSwitch; }
             set { _SwitchCtrl = value; }
         }
 

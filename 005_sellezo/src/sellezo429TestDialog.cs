@@ -99,10 +99,10 @@ namespace sellezo
 
         private void numericUpDown1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Tested against one key character at a time, so only 0 to 7 pass. With Maximum 377,
-            // the digits read as a three-digit octal label.
+            // Tested against one key character at a time, so only 0 to 7 and Backspace pass. With
+            // Maximum 377, the digits read as a three-digit octal label.
             Regex m = new System.Text.RegularExpressions.Regex("[0-7]+");
-            e.Handled = !m.Match(e.KeyChar.ToString()).Success;
+            e.Handled = !m.Match(e.KeyChar.ToString()).Success && e.KeyChar != '\b';
         }
 
         private void chkData_CheckedChanged(object sender, EventArgs e)
@@ -118,9 +118,10 @@ namespace sellezo
         private void cmdAdd_Click(object sender, EventArgs e)
         {
             String r = string.Empty;
-            // No channel or label 0 yields an empty string. That clears the preview, and Ok then
-            // leaves steptest unchanged.
-            if ((cboLChannels.SelectedItem != null) && numLabel.Value > 0)
+            // No channel, label 0 or a label with a digit 8 or 9 (not octal; the spin arrows and
+            // the mouse wheel step in decimal) yields an empty string. That clears the preview, and
+            // Ok then leaves steptest unchanged.
+            if ((cboLChannels.SelectedItem != null) && numLabel.Value > 0 && Regex.IsMatch(numLabel.Value.ToString(), "^[0-7]+$"))
             {
                 if (optTx.Checked)
                 {
@@ -171,13 +172,13 @@ namespace sellezo
         private void txtPattern_KeyPress(object sender, KeyPressEventArgs e)
         {
             Regex m = new System.Text.RegularExpressions.Regex("[0-9a-fA-F]+");
-            e.Handled = !m.Match(e.KeyChar.ToString()).Success;
+            e.Handled = !m.Match(e.KeyChar.ToString()).Success && e.KeyChar != '\b';
         }
 
         private void txtMask_KeyPress(object sender, KeyPressEventArgs e)
         {
             Regex m = new System.Text.RegularExpressions.Regex("[0-9a-fA-F]+");
-            e.Handled = !m.Match(e.KeyChar.ToString()).Success;
+            e.Handled = !m.Match(e.KeyChar.ToString()).Success && e.KeyChar != '\b';
         }
 
         #region Windows Form Designer generated code

@@ -15,9 +15,7 @@ namespace sellezo {
 		public sellezoCamera(){
 			initialposblock=-1;
 			for(byte i=0;i<10;i++){
-				// The name starts out as non-breaking spaces, while PutCameraName and
-				// InitCameraName use ordinary spaces.
-				this.camname[i]='\u00A0';
+				this.camname[i]=' ';
 			}
 		}
 		public string GetCameraName(){

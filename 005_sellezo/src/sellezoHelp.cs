@@ -12,6 +12,10 @@ namespace sellezo {
 		/// passed.
 		/// </summary>
 		private const uint HELP_CONTENTS = 0x0003;
+		/// <summary>
+		/// HELP_PARTIALKEY with an empty keyword opens the keyword search (index) dialog.
+		/// </summary>
+		private const uint HELP_PARTIALKEY = 0x0105;
 
 		/// <summary>
 		/// Chiamata alla funzione Windows che attiva il sistema di help.
@@ -19,7 +23,13 @@ namespace sellezo {
 		/// <param name="hWndMain">Handle del form chiamante.</param>
 		/// <param name="lpszHelp">Path al file di help.</param>
 		[DllImport("user32", EntryPoint="WinHelp")]
-		static extern bool WinHelp(System.IntPtr hWndMain, string lpszHelp, uint uCommand, ulong dwData); 
+		static extern bool WinHelp(System.IntPtr hWndMain, string lpszHelp, uint uCommand, System.UIntPtr dwData); 
+
+		/// <summary>
+		/// The same call with dwData pointing to a keyword string.
+		/// </summary>
+		[DllImport("user32", EntryPoint="WinHelp")]
+		static extern bool WinHelp(System.IntPtr hWndMain, string lpszHelp, uint uCommand, string dwData); 
 
 		/// <summary>
 		/// Apre il sistema di help sui contenuti.
@@ -28,7 +38,7 @@ namespace sellezo {
 			// Any failure of the native help call is swallowed, so a missing help file never
 			// reaches the form.
 			try{
-				WinHelp(hWndMain, pathname, HELP_CONTENTS, 0);
+				WinHelp(hWndMain, pathname, HELP_CONTENTS, System.UIntPtr.Zero);
 			}
 			catch{
 			}
@@ -39,9 +49,7 @@ namespace sellezo {
 		/// </summary>
 		public void OpenSearchHelp(System.IntPtr hWndMain, string pathname){
 			try{
-				// HELP_CONTEXT is called with 0 as the context id, so what the help system shows
-				// depends on the file's handling of id 0.
-				WinHelp(hWndMain, pathname, HELP_CONTEXT, 0);
+				WinHelp(hWndMain, pathname, HELP_PARTIALKEY, "");
 			}
 			catch{
 			}

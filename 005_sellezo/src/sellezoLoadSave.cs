@@ -59,9 +59,8 @@ namespace sellezo
                                 // item builds up the channel names already cleared. Each control's
                                 // table is cleared only on the first line for its channel, so
                                 // later lines append instead of wiping earlier rows. The match is
-                                // by substring, so one channel name contained in another stops the
-                                // second from clearing.
-                                if (!item.Contains(myRxCtrl))
+                                // on whole names.
+                                if (!(item + " ").Contains(" " + myRxCtrl + " "))
                                 {
                                     foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
                                     {
@@ -89,13 +88,12 @@ namespace sellezo
                             MessageBox.Show("Invalid File", "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
-                    // The cursor is only restored on the success path. An exception leaves the
-                    // wait cursor in place.
                     this.frm.Cursor = System.Windows.Forms.Cursors.Default;
                 }
             }
             catch (Exception exception)
             {
+                this.frm.Cursor = System.Windows.Forms.Cursors.Default;
                 MessageBox.Show("The file could not be read.\n" + exception.Message, "MADAC VI", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -127,7 +125,7 @@ namespace sellezo
                                 string myRxCtrl = strArray[0];
                                 string[] strArray2 = new string[] { strArray[1], ",", strArray[2], ",", strArray[3] };
                                 string rxCmd = string.Concat(strArray2);
-                                if (!item.Contains(myRxCtrl))
+                                if (!(item + " ").Contains(" " + myRxCtrl + " "))
                                 {
                                     foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Trap)
                                     {
@@ -483,20 +481,19 @@ namespace sellezo
                         string conversationType = sr.ReadLine();
                         while (conversationType != null)
                         {
-                            // Several controls can share one channel. Comparing with the
-                            // previously sent index skips only consecutive duplicates, not ones
-                            // separated by another channel.
-                            int selectedIndex = -1;
+                            // Several controls can share one channel; each channel gets the line
+                            // once.
+                            ArrayList selectedIndex = new ArrayList();
                             foreach (ATGRS232.UCtrlTxRs232 ctrl in this.frm.myUCtrlTxRS232)
                             {
-                                if ((ctrl.ListChannelCtrl.SelectedItem != null) && (ctrl.ListChannelCtrl.SelectedIndex != selectedIndex))
+                                if ((ctrl.ListChannelCtrl.SelectedItem != null) && !selectedIndex.Contains(ctrl.ListChannelCtrl.SelectedIndex))
                                 {
                                     // Each file line is sent as its own command to every selected
                                     // channel, in file order.
                                     this.frm.SendCommand(ctrl.ListChannelCtrl.SelectedItem.ToString() + "_DO", ctrl.TextBoxCharacters.Tag.ToString() + " = " + conversationType, false, true);
                                     // Set after every send. Its use lies outside this class.
                                     this.frm.rs232txtick = 30;
-                                    selectedIndex = ctrl.ListChannelCtrl.SelectedIndex;
+                                    selectedIndex.Add(ctrl.ListChannelCtrl.SelectedIndex);
                                 }
                             }
                             conversationType = sr.ReadLine();
@@ -651,10 +648,9 @@ namespace sellezo
                                 continue;
                             }
                             packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
-                            // item is a space-separated list of channels already written. Contains
-                            // is a substring match, so a channel whose name appears inside an
-                            // earlier one is also skipped.
-                            if (item.Contains(packString))
+                            // item is a space-separated list of channels already written, matched
+                            // on whole names.
+                            if ((item + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
@@ -819,7 +815,7 @@ namespace sellezo
                                 continue;
                             }
                             packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
-                            if (item.Contains(packString))
+                            if ((item + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
@@ -953,7 +949,7 @@ namespace sellezo
                                 continue;
                             }
                             packString = blk.TxBlkListChannelCtrl.SelectedItem.ToString();
-                            if (!item.Contains(packString))
+                            if (!(item + " ").Contains(" " + packString + " "))
                             {
                                 string str3 = blk.TxBlkEnableChannelCheckBox.Checked ? "Yes" : "No";
                                 string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkBitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
@@ -961,8 +957,8 @@ namespace sellezo
                                 text3 = blk.TxBlkRateNumericCtrl.Value.ToString();
                                 packString = packString + "," + str3 + "," + str4 + "," + str5 + "," + text3;
                                 file.WriteLine(packString);
-                                // Two spaces are used as the separator here. Lookups are by
-                                // substring, so the separator width does not matter.
+                                // Two spaces are used as the separator here. Lookups are on
+                                // whole names, so the separator width does not matter.
                                 item = item + "  " + blk.TxBlkListChannelCtrl.SelectedItem.ToString();
                             }
                         }
@@ -976,7 +972,7 @@ namespace sellezo
                                 continue;
                             }
                             packString = blk2.TxBlkListChannelCtrl.SelectedItem.ToString();
-                            if (item.Contains(packString))
+                            if ((item + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
@@ -1065,7 +1061,7 @@ namespace sellezo
                                 continue;
                             }
                             string channel = tx.ListChannelCtrl.SelectedItem.ToString();
-                            if (!item.Contains(channel))
+                            if (!(item + " ").Contains(" " + channel + " "))
                             {
                                 string str3 = tx.EnableChannelCheckBox.Checked ? "Yes" : "No";
                                 string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) tx.BitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
@@ -1085,7 +1081,7 @@ namespace sellezo
                                 continue;
                             }
                             string channel2 = tx2.ListChannelCtrl.SelectedItem.ToString();
-                            if (item.Contains(channel2))
+                            if ((item + " ").Contains(" " + channel2 + " "))
                             {
                                 continue;
                             }

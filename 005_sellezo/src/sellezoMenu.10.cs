@@ -214,21 +214,22 @@ namespace sellezo
 						this.resumeToolStripMenuItem.Enabled = false;
 						this.stepOverToolStripMenuItem.Enabled = false;
 					}
-					// Selected rows are not in grid order, so the lowest index is found. Running
-					// them as one block assumes the selection has no gaps: rows 2, 3 and 7 would
-					// run rows 2 to 4.
+					// Selected rows are not in grid order, so the lowest index is found. They are
+					// kept in grid order, and only they run: rows 2, 3 and 7 run 2, 3 and 7.
 					int firstrowtobeexecuted = this.dgdSequenceSteps.SelectedRows[0].Index;
+					this.rowstorun.Clear();
 					foreach (DataGridViewRow dgvr in this.dgdSequenceSteps.SelectedRows)
 					{
+						this.rowstorun.Add(dgvr.Index);
 						if (dgvr.Index < firstrowtobeexecuted)
 						{
 							firstrowtobeexecuted = dgvr.Index;
 						}
 					}
+					this.rowstorun.Sort();
 					this.firstrowtorun = firstrowtobeexecuted;
-					// The block covers as many rows as were selected, counted from the lowest
-					// selected index.
-					this.lastrowtorun = this.firstrowtorun + this.dgdSequenceSteps.SelectedRows.Count - 1;
+					// The run ends at the highest selected index.
+					this.lastrowtorun = (int)this.rowstorun[this.rowstorun.Count - 1];
 					this.dgdSequenceSteps.CurrentCell = this.dgdSequenceSteps.Rows[firstrowtobeexecuted].Cells[0];
 					this.loopcountused = this.loopcount;
 					this.timerRunStateMachine.Enabled = true;
@@ -508,7 +509,7 @@ namespace sellezo
 				if (singlestepcmd.Contains(constGlobal.CommentKeyWord))
 				{
 					indextoremove = singlestepcmd.IndexOf(constGlobal.CommentKeyWord, 0);
-					if (singlestepcmd.Length > constGlobal.CommentKeyWord.Length)
+					if (singlestepcmd.Length > indextoremove + constGlobal.CommentKeyWord.Length)
 					{
 						// Skips the keyword and one separator character. For "REM: x" with a
 						// four-character keyword "REM:" this would start at "x".
@@ -527,7 +528,7 @@ namespace sellezo
 				if (singlestepcmd.Contains(constGlobal.CommandKeyWord))
 				{
 					indextoremove = singlestepcmd.IndexOf(constGlobal.CommandKeyWord, 0);
-					if (singlestepcmd.Length > constGlobal.CommandKeyWord.Length)
+					if (singlestepcmd.Length > indextoremove + constGlobal.CommandKeyWord.Length)
 					{
 						string singlecmdline = singlestepcmd.Substring(indextoremove + constGlobal.CommandKeyWord.Length + 1);
 						SendCmdValues = new string[4];
@@ -543,7 +544,7 @@ namespace sellezo
 								if (SendCmdValues.Length >= 3)
 								{	// TX_429 is the Module Identifier
 									indextoremove = SendCmdValues[1].IndexOf("[");
-									if (indextoremove > 0)
+									if (indextoremove >= 0)
 									{
 										SendCmdValues[1] = SendCmdValues[1].Substring(indextoremove + 1);
 									}
@@ -560,11 +561,11 @@ namespace sellezo
 									// TX_429 is the Module Identifier
 									indextoremove = SendCmdValues[1].IndexOf("[");
 									// The two-part form expects a bracketed "[<module>]". Without
-									// a ']' IndexOf returns -1, Substring throws, and the
-									// exception is not caught here.
+									// a ']' the text is sent as it stands.
 									SendCmdValues[1] = SendCmdValues[1].Substring(indextoremove + 1);
 									indextoremove = SendCmdValues[1].IndexOf("]");
-									SendCmdValues[1] = SendCmdValues[1].Substring(0, indextoremove);
+									if (indextoremove >= 0)
+										SendCmdValues[1] = SendCmdValues[1].Substring(0, indextoremove);
 									this.SendCommand(SendCmdValues[0].Trim(), SendCmdValues[1].Trim(), false, true);
 								}
 								else
@@ -598,14 +599,14 @@ namespace sellezo
 					// The index is taken from the original-case text so the message text keeps its
 					// casing. The title is the text before the first ':'.
 					indextoremove = singlestepcmdtokeep.IndexOf(constGlobal.MessageKeyWord, 0); // remove it manually to keep case sensitive test
-					if (singlestepcmdtokeep.Length > constGlobal.MessageKeyWord.Length)
+					if (singlestepcmdtokeep.Length > indextoremove + constGlobal.MessageKeyWord.Length)
 					{
 						string singlemessagecmd = singlestepcmdtokeep.Substring(indextoremove + constGlobal.MessageKeyWord.Length + 1);
 						SendCmdParts = new string[4];
 						SendCmdParts = singlemessagecmd.Trim().Split(new char[] { ':' });
 						// Only the text between ':' and the next ':' is searched, so a message
-						// that contains ':' is cut at that point.
-						if (SendCmdParts[1].Trim().Length > 1)	// "MSG: <<Should it work ?>>"
+						// that contains ':' is cut at that point. Without a ':' it is a syntax error.
+						if (SendCmdParts.Length > 1 && SendCmdParts[1].Trim().Length > 1)	// "MSG: <<Should it work ?>>"
 						{
 							indextoremove = SendCmdParts[1].IndexOf("<<");
 							if (indextoremove >= 0)
@@ -648,11 +649,11 @@ namespace sellezo
 					{
 						SendCmdValues = new string[4];
 						SendCmdValues = singlestepcmd.Trim().Split(new char[] { '=' });
-						if (SendCmdValues[1].Trim().Length > 1)
+						uint delayvalue;
+						if (SendCmdValues.Length > 1 && UInt32.TryParse(SendCmdValues[1].Trim(), out delayvalue))
 						{
-							// The delay is read as a number after '='. The length check needs at
-							// least two characters, so a one-digit delay is reported as a syntax
-							// error.
+							// The delay is read as a number after '='. A missing '=' or a value that
+							// is not a number is reported as a syntax error.
 							this.numberOfMilliseconds = Convert.ToUInt32(SendCmdValues[1].Trim());
 							// A zero delay leaves the state unchanged. Otherwise the machine waits
 							// on triggerwatch and then goes back to the state it had on entry.
@@ -677,7 +678,13 @@ namespace sellezo
 			int currentrowindex = this.dgdSequenceSteps.CurrentRow.Index;
 			if (currentrowindex < this.lastrowtorun)
 			{
-				this.dgdSequenceSteps.CurrentCell = this.dgdSequenceSteps.Rows[currentrowindex + 1].Cells[0];
+				int nextrowindex = currentrowindex + 1;
+				// Run Selected Steps passes over the rows that were not selected.
+				while (this.runSelectedStepsToolStripMenuItem.Checked && !this.rowstorun.Contains(nextrowindex))
+				{
+					nextrowindex++;
+				}
+				this.dgdSequenceSteps.CurrentCell = this.dgdSequenceSteps.Rows[nextrowindex].Cells[0];
 				DataGridViewRow dgvr = this.dgdSequenceSteps.CurrentRow;
 				// A row with a red background acts as a breakpoint: execution pauses before it
 				// runs.
@@ -704,6 +711,13 @@ namespace sellezo
 					// first file or stops.
 					if (this.cboLSequences.SelectedIndex == this.cboLSequences.Items.Count - 1)
 					{
+						// The last case's failures count as one failed case, as the others' do.
+						if (this.numberfailsincase > 0)
+						{
+							this.numbercasefails++;
+							this.SendCommand(constGlobal.TestCaseFails, this.numbercasefails.ToString(), false, false);
+							this.numberfailsincase = 0;
+						}
 						if (this.chkLoopOnTest.Checked)
 						{
 							// means go back to first

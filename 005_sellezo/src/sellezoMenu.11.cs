@@ -220,10 +220,10 @@ namespace sellezo
                 }
             }
             // Formula text is a Crystal Reports expression, so each value is wrapped in single
-            // quotes to form a string literal.
-            cryobject.DataDefinition.FormulaFields["UnboundString1"].Text = "'" + constGlobal.CompanyName + "'"; ;
-            cryobject.DataDefinition.FormulaFields["UnboundString2"].Text = "'UUT P/N : " + partnumber + "'";
-            cryobject.DataDefinition.FormulaFields["UnboundString3"].Text = "'S/N : " + txtUUTSerialNumber.Text + "'";
+            // quotes to form a string literal, a quote inside it doubled.
+            cryobject.DataDefinition.FormulaFields["UnboundString1"].Text = "'" + constGlobal.CompanyName.Replace("'", "''") + "'"; ;
+            cryobject.DataDefinition.FormulaFields["UnboundString2"].Text = "'UUT P/N : " + partnumber.Replace("'", "''") + "'";
+            cryobject.DataDefinition.FormulaFields["UnboundString3"].Text = "'S/N : " + txtUUTSerialNumber.Text.Replace("'", "''") + "'";
             crvTestResults.ReportSource = cryobject;
             this.Cursor = Cursors.Default;
         }
@@ -321,16 +321,16 @@ namespace sellezo
             if (steptoestimate.Contains(constGlobal.MessageKeyWord))
             {
                 index = steptoestimate.IndexOf(constGlobal.MessageKeyWord, 0);
-                if (steptoestimate.Length > constGlobal.MessageKeyWord.Length)
+                if (steptoestimate.Length > index + constGlobal.MessageKeyWord.Length)
                 {
                     // The step text is expected as keyword, space, then "title:message". The +1
                     // skips that space.
                     StepxEstimated = steptoestimate.Substring(index + constGlobal.MessageKeyWord.Length + 1);
                     string[] myparameters = new string[4];
                     myparameters = StepxEstimated.Trim().Split(new char[] { ':' });
-                    // At least one ':' is required, or index 1 does not exist.
-                    this.messagesteptitle = myparameters[0].Trim();
-                    this.messagestep = myparameters[1].Trim();
+                    // Without a ':' the whole text is the message and the title is empty.
+                    this.messagesteptitle = (myparameters.Length > 1) ? myparameters[0].Trim() : String.Empty;
+                    this.messagestep = (myparameters.Length > 1) ? myparameters[1].Trim() : myparameters[0].Trim();
                     sellezoMessagePopupTestDialog dialog = new sellezoMessagePopupTestDialog(this);
                     dialog.ShowDialog(this);
                     // The dialog edits these fields. The row is rewritten only when both are

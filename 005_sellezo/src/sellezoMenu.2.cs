@@ -480,6 +480,8 @@ namespace sellezo
 
                 bgroup defaultgroup = new bgroup();
 
+                odataval = 0;
+
                 var hasdefaultgroup = hash429Labels[decodelabel].GetDefaultGroup(ref defaultgroup);
 
                 if (hasdefaultgroup)

@@ -574,11 +574,11 @@ namespace sellezo
 								{	
 									myUCtrl.TextBoxCharacters.Text += rcvdvalue;
 									myUCtrl.TextBoxCharacters.Text+="\r\n";
-									// The log line holds the whole box text, which already ends
-									// with this value, followed by the value again.
+									// The log line holds the command name and this value, as the
+									// receiver summary log does.
 									if ((myUCtrl.RxLogFileHandle != null) && (myUCtrl.RxLogFileHandle.BaseStream != null))
 									{	
-										myUCtrl.RxLogFileHandle.WriteLine(myUCtrl.TextBoxCharacters.Text + ","+ rcvdvalue);
+										myUCtrl.RxLogFileHandle.WriteLine(cmdname + ","+ rcvdvalue);
 									}	
 								}
 								break;

@@ -83,11 +83,19 @@ namespace sellezo
                         break;
                     case "Knob":
                         Knob myKnob = (Knob)ctrl;
-                        myKnob.Value = Convert.ToDouble(strvalue);
+                        try
+                        {
+                            myKnob.Value = Convert.ToDouble(strvalue);
+                        }
+                        catch { }
                         break;
                     case "NumericEdit":
                         NumericEdit myNumeric = (NumericEdit)ctrl;
-                        myNumeric.Value = Convert.ToDouble(strvalue);
+                        try
+                        {
+                            myNumeric.Value = Convert.ToDouble(strvalue);
+                        }
+                        catch { }
                         break;
                     case "CheckBox":
                         CheckBox myCheckBox = (CheckBox)ctrl;

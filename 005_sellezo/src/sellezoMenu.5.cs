@@ -111,6 +111,7 @@ namespace sellezo
                         SendCommand(curChannel, newUCtrl.RxParitySwitch.CommandOn, false, true);
                     }
                 }
+                srxtick = 5;
             }
 
         /// <summary>
@@ -155,8 +156,9 @@ namespace sellezo
                 hash429Labels[lbl429].Parity = (byte)((hash429Labels[lbl429].CalculateArincWord(hash429Labels[lbl429].RxArincWord, Convert.ToByte(newUCtrl.RxParitySwitch.SwitchCtrl.Value)) >> 31) & 0x0001);
 
                 bgroup decLabel = new bgroup();
+                dValue = 0.00;
                 // GetDefaultGroup reports whether a decoding group exists; when it returns false,
-                // the row falls back to the label's own name and unit below.
+                // the row falls back to the label's own name and unit below, and its value is 0.
                 b429LabelToDecode = hash429Labels[lbl429].GetDefaultGroup(ref decLabel);
                 if (b429LabelToDecode)
                 {

@@ -230,10 +230,11 @@ namespace sellezo
                 case ATG429TX.dataformat.hex:
                     if (e.ColumnIndex == 1)
                     {
-                        vdata = System.Convert.ToUInt32(e.FormattedValue.ToString(), 16);
+                        // Text that is not hex, or an empty cell, counts as invalid data.
+                        try { vdata = System.Convert.ToUInt32(e.FormattedValue.ToString(), 16); }
+                        catch { vdata = UInt32.MaxValue; }
                         // vdata is unsigned, so the < 0 test can never be true. Only values above
-                        // 0x7fffff, which is 23 bits, are rejected. Non-hex text throws out of
-                        // this handler instead of setting Cancel.
+                        // 0x7fffff, which is 23 bits, are rejected.
                         if (vdata < 0 || vdata > 0x7fffff)
                         {
                             tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
@@ -270,7 +271,7 @@ namespace sellezo
 
             ATG429TX.UCtrlTx429 tx = (ATG429TX.UCtrlTx429)container;
             // Refresh stays paused while the confirm dialog is open. If deletion goes ahead it is
-            // restored in HandleUserDeletedRow, but a "No" answer leaves it false here.
+            // restored in HandleUserDeletedRow, and a "No" answer restores it here.
             tx.TxDgdViewRefreshData = false;
 
             switch (tx.TxDataFormat)
@@ -291,10 +292,8 @@ namespace sellezo
                     break;
             }
 
-            mens = "Are you sure want to remove the selected label ( Channel = " + tx.ListChannelCtrl.SelectedItem.ToString()
+            mens = "Are you sure want to remove the selected label ( Channel = " + Convert.ToString(tx.ListChannelCtrl.SelectedItem)
                              + "  Label = " + label + " ) ?";
-            // The channel text is read without a null check, so a row deletion with no channel
-            // selected throws before the dialog appears.
             result = MessageBox.Show(mens, "MADAC VI", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
@@ -302,12 +301,15 @@ namespace sellezo
                 // after button resfresh or refresh in periodic mode
                 // Call Routine to transmit Word
                 // Only delete job, set inactive (delete) state, cell Active flag don`t care
-                TransmitArincWord(e.Row, tx.ListChannelCtrl.SelectedItem.ToString(), tx.TxDataFormat, true);
+                // With no channel selected the row only leaves the grid.
+                if (tx.ListChannelCtrl.SelectedItem != null)
+                    TransmitArincWord(e.Row, tx.ListChannelCtrl.SelectedItem.ToString(), tx.TxDataFormat, true);
                 txtick = 30;
             }
             else
             {
                 // Cancelling keeps the row in the grid, and no DELETE command is sent.
+                tx.TxDgdViewRefreshData = tx.RefreshDataSwitch.SwitchCtrl.Value;
                 e.Cancel = true;
             }
         }
@@ -509,11 +511,12 @@ namespace sellezo
         {
             ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
                      
-            // The text of SelectedItem is read without a null check, so a reset with no channel
-            // selected throws.
-            Tx429_Delete_Block(tx.TxBlkListChannelCtrl.SelectedItem.ToString());
+            if (tx.TxBlkListChannelCtrl.SelectedItem != null)
+            {
+                Tx429_Delete_Block(tx.TxBlkListChannelCtrl.SelectedItem.ToString());
                               
-            txblktick = 30;
+                txblktick = 30;
+            }
         }
 
         public void Tx429_Active_Block(int rate, string channel)
@@ -649,9 +652,9 @@ namespace sellezo
                     {
                         // Rows whose label is octal zero take no slot in the block but still
                         // advance num, so block positions follow grid order and not the count of
-                        // sent words. Because num is a byte, the num <= 255 test is always true,
-                        // and a 257th counted row wraps num to 0.
-                        if (System.Convert.ToByte(label, 8) != 0x00 && num <= 255)
+                        // sent words. num is a byte and the end marker takes the slot after the
+                        // last word, so words fill slots 0 to 254 and later rows are not sent.
+                        if (System.Convert.ToByte(label, 8) != 0x00 && num < 255)
                         {
                             UInt32 temppar = (UInt32)((UInt32)(m | sdi32b << 2) | ((UInt32)ld << 21));
                             strPar = label + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + "," + num;
@@ -659,7 +662,7 @@ namespace sellezo
                             SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", strPar, false, true);
                         }
 
-                        num++;
+                        if (num < 255) num++;
                     }
                 }
             }

@@ -227,8 +227,9 @@ namespace sellezo
                         // validate the data to be only hex
                         if (e.ColumnIndex==2)
                              {
-                                   // Do the check 
-                                   temp = Convert.ToUInt32(e.FormattedValue.ToString(), 16);
+                                   // Do the check; text that is not hex, or an empty cell, is invalid
+                                   try { temp = Convert.ToUInt32(e.FormattedValue.ToString(), 16); }
+                                   catch { temp = UInt32.MaxValue; }
                                    // 0x7FFFFF is the largest 23-bit value, the full pad/data/SSM
                                    // field built in Tx429_Send_Item.
                                    if (temp < 0 || temp > 0x7fffff)
@@ -246,7 +247,8 @@ namespace sellezo
                               if (e.ColumnIndex==2)
                              {
                                    // Do the check 
-                                   temp = Convert.ToUInt32(e.FormattedValue.ToString(), 16);
+                                   try { temp = Convert.ToUInt32(e.FormattedValue.ToString(), 16); }
+                                   catch { temp = UInt32.MaxValue; }
                                    if (temp < 0 || temp > 0x7fffff)
                                    {
                                         myControl.TxBlkDgdViewRefreshData = myControl.TxBlkRefreshDataSwitch.SwitchCtrl.Value;
@@ -281,9 +283,8 @@ namespace sellezo
                          switch (myControl.TxBlkDataFormat)
                          {
                               case ATG429TX.blkdataformat.engunits:
-                                   // This assumes a '-' is present in the text, unlike the other
-                                   // label extractions in this file.
-                                   label = e.Row.Cells[1].Value.ToString().Substring(0, e.Row.Cells[1].Value.ToString().IndexOf('-')).TrimStart(' ');
+                                   // The text before '-', or the whole text when it has none.
+                                   label = e.Row.Cells[1].Value.ToString().Substring(0, (e.Row.Cells[1].Value.ToString().IndexOf('-') > 0) ? e.Row.Cells[1].Value.ToString().IndexOf('-') : e.Row.Cells[1].Value.ToString().Length).TrimStart(' ');
                                    // Positions are taken as a byte here, and a DBNull position
                                    // converts to 0.
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
@@ -301,15 +302,21 @@ namespace sellezo
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
                          }           
-                         buff = "Are you sure want to remove the selected label ( Channel = " + myControl.TxBlkListChannelCtrl.SelectedItem.ToString() + "  Label = " +  label + " Position = " + position.ToString() + " ) ?" ;
+                         buff = "Are you sure want to remove the selected label ( Channel = " + Convert.ToString(myControl.TxBlkListChannelCtrl.SelectedItem) + "  Label = " +  label + " Position = " + position.ToString() + " ) ?" ;
                          DialogResult boutonClique=MessageBox.Show(buff, "MADAC VI", MessageBoxButtons.YesNo);
                          if (boutonClique == DialogResult.Yes)
                          {
-                                   // Remove the label
-                                   Tx429_ReSend_Block(myControl, position, true);
+                                   // Remove the label; with no channel selected it only leaves the grid
+                                   if (myControl.TxBlkListChannelCtrl.SelectedItem != null)
+                                        Tx429_ReSend_Block(myControl, position, true);
 				       		txblktick = 30;
 						}
-						else e.Cancel=true;
+						else
+						{
+							// No keeps the row and turns refresh back on.
+							myControl.TxBlkDgdViewRefreshData = myControl.TxBlkRefreshDataSwitch.SwitchCtrl.Value;
+							e.Cancel=true;
+						}
 					}
      /// <summary>
      /// Resends the whole block when the user changes the rate. Changes made in code (Programmatic)

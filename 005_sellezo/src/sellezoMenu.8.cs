@@ -154,6 +154,31 @@ namespace sellezo
         }
 
         /// <summary>
+        /// The serial panes' share: the first container's width or height, as its orientation
+        /// says, divided by n panes.
+        /// </summary>
+        private int GetSplitterDistance(System.Collections.ArrayList splitters, int n)
+        {
+            SplitContainer Splitter = (SplitContainer)splitters[0];
+            if (Splitter.Orientation == Orientation.Vertical)
+            {
+                return Splitter.Width / n;
+            }
+            return Splitter.Height / n;
+        }
+
+        /// <summary>
+        /// Writes one distance to every serial container in the list.
+        /// </summary>
+        private void SetSplitterDistance(System.Collections.ArrayList splitters, int value)
+        {
+            foreach (SplitContainer mySplitContainers in splitters)
+            {
+                mySplitContainers.SplitterDistance = value;
+            }
+        }
+
+        /// <summary>
         /// Lays the transmit panes out side by side and resizes them to equal widths.
         /// </summary>
         private void mnuVerticalPanes_Click(object sender, EventArgs e)
@@ -331,6 +356,7 @@ namespace sellezo
 
                 // The list is shortened after the UI change, so the recount below sees the
                 // remaining panes. The closed pane, the last added, is no longer polled or saved.
+                ((SplitContainer)myTxSplitters[GrandTotal-1]).Dispose();
                 myTxSplitters.RemoveAt(GrandTotal-1);
                 myUCtrlTx429.RemoveAt(myUCtrlTx429.Count - 1);
 
@@ -488,6 +514,7 @@ namespace sellezo
                 Splitter.Panel2.Controls.Clear();
                 Splitter.Panel2Collapsed = true;
 
+                ((SplitContainer)myTxBlkSplitters[GrandTotal - 1]).Dispose();
                 myTxBlkSplitters.RemoveAt(GrandTotal - 1);
                 myUCtrlTx429Blk.RemoveAt(myUCtrlTx429Blk.Count - 1);
 
@@ -639,6 +666,7 @@ namespace sellezo
                 Splitter.Panel2.Controls.Clear();
                 Splitter.Panel2Collapsed = true;
 
+                ((SplitContainer)myTrapSplitters[GrandTotal - 1]).Dispose();
                 myTrapSplitters.RemoveAt(GrandTotal - 1);
                 myUCtrlRx429Trap.RemoveAt(myUCtrlRx429Trap.Count - 1);
 
@@ -791,6 +819,7 @@ namespace sellezo
                 Splitter.Panel2.Controls.Clear();
                 Splitter.Panel2Collapsed = true;
 
+                ((SplitContainer)mySummarySplitters[GrandTotal - 1]).Dispose();
                 mySummarySplitters.RemoveAt(GrandTotal - 1);
                 myUCtrlRx429Sum.RemoveAt(myUCtrlRx429Sum.Count - 1);
 
@@ -820,9 +849,7 @@ namespace sellezo
                 SplitContainer Splitter = (SplitContainer)myTxRS232Splitters[0];
                 // The orientation is set on the first container before the share is requested.
                 Splitter.Orientation = Orientation.Vertical;
-                // GetSplitterDistance only computes a share for the 429 sub-tabs, so for any other
-                // selection it returns 0.
-                tempSplitterDistance = GetSplitterDistance(n);
+                tempSplitterDistance = GetSplitterDistance(myTxRS232Splitters, n);
             }
 
             foreach (SplitContainer mySplitContainers in myTxRS232Splitters)
@@ -866,7 +893,7 @@ namespace sellezo
                 // Duplicated settings - only use the 1st Splitter Container
                 SplitContainer Splitter = (SplitContainer)myTxRS232Splitters[0];
                 Splitter.Orientation = Orientation.Horizontal;
-                tempSplitterDistance = GetSplitterDistance(n);
+                tempSplitterDistance = GetSplitterDistance(myTxRS232Splitters, n);
             }
 
             foreach (SplitContainer mySplitContainers in myTxRS232Splitters)
@@ -905,11 +932,9 @@ namespace sellezo
             GrandTotal = myTxRS232Splitters.Count;
             if (GrandTotal > 0 && GrandTotal <= 9)
             {
-                // The share comes from GetSplitterDistance, which gives 0 unless a 429 sub-tab is
-                // selected.
-                int tempSplitterDistance = GetSplitterDistance(GrandTotal + 1);
+                int tempSplitterDistance = GetSplitterDistance(myTxRS232Splitters, GrandTotal + 1);
 
-                SetSplitterDistance(tempSplitterDistance);
+                SetSplitterDistance(myTxRS232Splitters, tempSplitterDistance);
 
                 // The tail container is reopened so it can hold the new one.
                 Splitter = (SplitContainer)myTxRS232Splitters[GrandTotal - 1];
@@ -948,13 +973,12 @@ namespace sellezo
                 Splitter.Panel2.Controls.Clear();
                 Splitter.Panel2Collapsed = true;
 
+                ((SplitContainer)myTxRS232Splitters[GrandTotal - 1]).Dispose();
                 myTxRS232Splitters.RemoveAt(GrandTotal - 1);
 
                 GrandTotal = myTxRS232Splitters.Count;
-                int tempSplitterDistance = GetSplitterDistance(GrandTotal);
-                // SetSplitterDistance only writes to the 429 container lists, so these
-                // serial-transmit containers keep their current distance.
-                SetSplitterDistance(tempSplitterDistance);
+                int tempSplitterDistance = GetSplitterDistance(myTxRS232Splitters, GrandTotal);
+                SetSplitterDistance(myTxRS232Splitters, tempSplitterDistance);
             }
         }
 
@@ -978,7 +1002,7 @@ namespace sellezo
                 SplitContainer Splitter = (SplitContainer)myRxRS232Splitters[0];
                 // The orientation is set on the first container before the share is requested.
                 Splitter.Orientation = Orientation.Vertical;
-                tempSplitterDistance = GetSplitterDistance(n);
+                tempSplitterDistance = GetSplitterDistance(myRxRS232Splitters, n);
             }
 
             foreach (SplitContainer mySplitContainers in myRxRS232Splitters)

@@ -43,7 +43,7 @@ namespace sellezo
             {
                 SplitContainer sp = (SplitContainer)myRxRS232Splitters[0];
                 sp.Orientation = Orientation.Horizontal;
-                istep = GetSplitterDistance(nsplitters);
+                istep = GetSplitterDistance(myRxRS232Splitters, nsplitters);
             }
 
             foreach(SplitContainer sp in myRxRS232Splitters )
@@ -94,10 +94,10 @@ namespace sellezo
             {
                 // The distance is computed for the count after the add, and existing splitters are
                 // resized before the new one joins the list.
-                int ndistance = GetSplitterDistance(ncount+1);
+                int ndistance = GetSplitterDistance(myRxRS232Splitters, ncount+1);
 
                 // setting up new step in all panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myRxRS232Splitters, ndistance);
 
                 // lets use previous pane to get properties
                 SplitContainer sp2 = (SplitContainer)myRxRS232Splitters[(ncount-1)];
@@ -140,15 +140,16 @@ namespace sellezo
                 sp1.Panel2.Controls.Clear();
                 sp1.Panel2Collapsed= true;
 
+                ((SplitContainer)myRxRS232Splitters[ncount - 1]).Dispose();
                 myRxRS232Splitters.RemoveAt(ncount -1);
                 ncount = myRxRS232Splitters.Count;
 
                 // The distance is recomputed for the reduced count and applied to the remaining
                 // splitters.
-                int ndistance = GetSplitterDistance(ncount);
+                int ndistance = GetSplitterDistance(myRxRS232Splitters, ncount);
 
                 // adjust panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myRxRS232Splitters, ndistance);
             }
         }
 
@@ -168,7 +169,7 @@ namespace sellezo
             {
                 SplitContainer sp = (SplitContainer)myTxRS422Splitters[0];
                 sp.Orientation = Orientation.Vertical;
-                istep = GetSplitterDistance(nsplitters);
+                istep = GetSplitterDistance(myTxRS422Splitters, nsplitters);
             }
 
             foreach(SplitContainer sp in myTxRS422Splitters )
@@ -222,7 +223,7 @@ namespace sellezo
             {
                 SplitContainer sp = (SplitContainer)myTxRS422Splitters[0];
                 sp.Orientation = Orientation.Horizontal;
-                istep = GetSplitterDistance(nsplitters);
+                istep = GetSplitterDistance(myTxRS422Splitters, nsplitters);
             }
 
             foreach(SplitContainer sp in myTxRS422Splitters )
@@ -268,10 +269,10 @@ namespace sellezo
 
             if ( ncount > 0 && ncount <= 9 )
             {
-                int ndistance = GetSplitterDistance(ncount+1);
+                int ndistance = GetSplitterDistance(myTxRS422Splitters, ncount+1);
 
                 // setting up new step in all panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myTxRS422Splitters, ndistance);
 
                 // lets use previous pane to get properties
                 SplitContainer sp2 = (SplitContainer)myTxRS422Splitters[(ncount-1)];
@@ -310,13 +311,14 @@ namespace sellezo
                 sp1.Panel2.Controls.Clear();
                 sp1.Panel2Collapsed= true;
 
+                ((SplitContainer)myTxRS422Splitters[ncount - 1]).Dispose();
                 myTxRS422Splitters.RemoveAt(ncount -1);
                 ncount = myTxRS422Splitters.Count;
 
-                int ndistance = GetSplitterDistance(ncount);
+                int ndistance = GetSplitterDistance(myTxRS422Splitters, ncount);
 
                 // adjust panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myTxRS422Splitters, ndistance);
             }
         }
 
@@ -336,7 +338,7 @@ namespace sellezo
             {
                 SplitContainer sp = (SplitContainer)myRxRS422Splitters[0];
                 sp.Orientation = Orientation.Vertical;
-                istep = GetSplitterDistance(nsplitters);
+                istep = GetSplitterDistance(myRxRS422Splitters, nsplitters);
             }
 
             foreach(SplitContainer sp in myRxRS422Splitters )
@@ -388,7 +390,7 @@ namespace sellezo
             {
                 SplitContainer sp = (SplitContainer)myRxRS422Splitters[0];
                 sp.Orientation = Orientation.Horizontal;
-                istep = GetSplitterDistance(nsplitters);
+                istep = GetSplitterDistance(myRxRS422Splitters, nsplitters);
             }
 
             foreach(SplitContainer sp in myRxRS422Splitters )
@@ -434,10 +436,10 @@ namespace sellezo
 
             if ( ncount > 0 && ncount <= 9 )
             {
-                int ndistance = GetSplitterDistance(ncount+1);
+                int ndistance = GetSplitterDistance(myRxRS422Splitters, ncount+1);
 
                 // setting up new step in all panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myRxRS422Splitters, ndistance);
 
                 // lets use previous pane to get properties
                 SplitContainer sp2 = (SplitContainer)myRxRS422Splitters[(ncount-1)];
@@ -476,13 +478,14 @@ namespace sellezo
                 sp1.Panel2.Controls.Clear();
                 sp1.Panel2Collapsed= true;
 
+                ((SplitContainer)myRxRS422Splitters[ncount - 1]).Dispose();
                 myRxRS422Splitters.RemoveAt(ncount -1);
                 ncount = myRxRS422Splitters.Count;
 
-                int ndistance = GetSplitterDistance(ncount);
+                int ndistance = GetSplitterDistance(myRxRS422Splitters, ncount);
 
                 // adjust panes
-                SetSplitterDistance(ndistance);
+                SetSplitterDistance(myRxRS422Splitters, ndistance);
             }
         }
 
@@ -880,7 +883,7 @@ namespace sellezo
 
             if (dlgResult == DialogResult.Yes)
             {
-                // With no selected rows, only the current row is removed.
+                // With no selected rows, only the current row is removed, if there is one.
                 if (dgdSequenceSteps.SelectedRows.Count > 0)
                 {
                     foreach (DataGridViewRow drow in dgdSequenceSteps.SelectedRows)
@@ -888,7 +891,7 @@ namespace sellezo
                         dgdSequenceSteps.Rows.RemoveAt(drow.Index);
                     }
                 }
-                else {
+                else if (dgdSequenceSteps.CurrentRow != null) {
                     dgdSequenceSteps.Rows.RemoveAt(dgdSequenceSteps.CurrentRow.Index);
                 }
             }

@@ -133,6 +133,10 @@ namespace sellezo
         /// </summary>
         int firstrowtorun = -1;
         int lastrowtorun = -1;
+        /// <summary>
+        /// The rows picked for Run Selected Steps, in grid order.
+        /// </summary>
+        ArrayList rowstorun = new ArrayList();
 
         /// <summary>
         /// When loopindefinitely is true, loopcount is not the limit. loopcountused tracks how many
@@ -226,9 +230,8 @@ namespace sellezo
             {
                 IniFile myINI = new IniFile();
                 conversationHandle.ipAddress = myINI.IniReadValue("Server", "IP Address", iniPath);
-                // The port is parsed as a 16-bit signed value, so a port above 32767 overflows and
-                // throws here in the constructor. Text that is not a number throws as well.
-                conversationHandle.portNumber = Convert.ToInt16(myINI.IniReadValue("Server", "Port Number", iniPath));
+                // Text that is not a number throws here in the constructor.
+                conversationHandle.portNumber = Convert.ToInt32(myINI.IniReadValue("Server", "Port Number", iniPath));
                 constGlobal.CompanyName = myINI.IniReadValue("Company", "Name", iniPath);
             }
 

@@ -456,10 +456,10 @@ namespace sellezo {
 		/// Metodo pubblico in grado di far terminare il thread parser.
 		/// </summary>
 		public void RequestStop() {
-			// The signal wakes a thread waiting in DoDecoding. It runs before the flag is set, so
-			// a thread woken first may loop back into the wait.
-			conversation.doInterpret.Set();
+			// The flag is set before the signal wakes a thread waiting in DoDecoding, so the woken
+			// thread sees it and ends.
 			_shouldStop=true;
+			conversation.doInterpret.Set();
 		}
 	}
 }

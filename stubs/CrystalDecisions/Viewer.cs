@@ -62,7 +62,8 @@ namespace CrystalDecisions.Windows.Forms
                 if (report != null)
                 {
                     foreach (FormulaFieldDefinition field in report.DataDefinition.FormulaFields)
-                        text.AppendLine(field.Text.Trim('\''));
+                        // A string literal: the outer quotes go, and a doubled quote stands for one.
+                        text.AppendLine(field.Text.Substring(1, field.Text.Length - 2).Replace("''", "'"));
                     text.AppendLine();
                     if (report.DataTable != null)
                         foreach (DataRow row in report.DataTable.Rows)
