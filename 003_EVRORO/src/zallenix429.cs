@@ -297,9 +297,9 @@ namespace EVRORO
 			add = (byte)(32 - (myGroup.InitialBit - myGroup.NBits));
 			// The three ORed terms are the bits below the field, the new field value (masked to the
 			// field), and the bits from InitialBit upward. The field must not already contain bits,
-			// because the new value is ORed in and the old value is not cleared. The shift by add is a shift by 32
-			// when the field starts at bit 0, and C# masks that count to 0, so the low part is not
-			// cleared.
+			// because the new value is ORed in and the old value is not cleared. The shift by add
+			// is a shift by 32 when the field starts at bit 0, and C# masks that count to 0, so the
+			// low part is not cleared.
 			arincdword = ((arincdword << add) >> add) | (value32 << (myGroup.InitialBit - myGroup.NBits)) | ((arincdword >> myGroup.InitialBit) << (myGroup.InitialBit));
 		}
 
