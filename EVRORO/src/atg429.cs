@@ -164,7 +164,7 @@ namespace EVRORO
 			if (numbits == 1)
 				r = 1;
 			else
-				r = (uint)((2 * GetAndValue((byte)(numbits - 1))) + 1);
+				r = (2 * GetAndValue((byte)(numbits - 1))) + 1;
 
 			return r;
 		}
@@ -200,9 +200,7 @@ namespace EVRORO
         public void DecodingArincDWord()
 		{
 			// DECODING THE ARINC DWORD
-			uint receiveddwarinc = 0;     // reading the value of the 32 bits	
-
-			receiveddwarinc = RxArincWord;
+			uint receiveddwarinc = RxArincWord;     // reading the value of the 32 bits
 			// Label bits arrive bit-reversed in the low byte, so they are mirrored before being
 			// shown in octal.
 			byte arincLabel = (byte)(receiveddwarinc & 0xFF);
@@ -265,7 +263,7 @@ namespace EVRORO
             for (i = 0; i < 32; i++)
             {
                 //mirror logic
-                arincdwordmirror |= (uint)(((arincdword >> i) & 1) << (31 - i));
+                arincdwordmirror |= ((arincdword >> i) & 1) << (31 - i);
             }
             arincdword = arincdwordmirror;
         }
@@ -279,7 +277,6 @@ namespace EVRORO
 			uint value;
 			uint and = GetAndValue(myGroup.NBits);
 			byte add;
-			uint value32;
 
 			if ((myGroup.ValueGroup < 0) && myGroup.SignBit)
 			{
@@ -287,12 +284,11 @@ namespace EVRORO
 				// -2 in 3 bits becomes 0b110. Values outside the Int32 range throw
 				// OverflowException.
 				value = (uint)Convert.ToInt32((myGroup.ValueGroup * -1) / myGroup.Resolution);	
-				value = (uint)((~value + 1) & and);
+				value = (~value + 1) & and;
 			}
 			else
 				value = (uint)Convert.ToInt32(myGroup.ValueGroup / myGroup.Resolution) & and;
 			
-			value32 = value;
 			// to generate the complement of the shifting bits
 			add = (byte)(32 - (myGroup.InitialBit - myGroup.NBits));
 			// The three ORed terms are the bits below the field, the new field value (masked to the
@@ -300,7 +296,7 @@ namespace EVRORO
 			// because the new value is ORed in and the old value is not cleared. The shift by add
 			// is a shift by 32 when the field starts at bit 0, and C# masks that count to 0, so the
 			// low part is not cleared.
-			arincdword = ((arincdword << add) >> add) | (value32 << (myGroup.InitialBit - myGroup.NBits)) | ((arincdword >> myGroup.InitialBit) << (myGroup.InitialBit));
+			arincdword = ((arincdword << add) >> add) | (value << (myGroup.InitialBit - myGroup.NBits)) | ((arincdword >> myGroup.InitialBit) << (myGroup.InitialBit));
 		}
 
 		/// This is the method where the encoding of the ARINC429 file is done
@@ -428,7 +424,7 @@ namespace EVRORO
 			byte SignDigit = (byte)((BNRGroup >> 20) & 1);
 			BNRGroup = (BNRGroup & 0xFFFFF) >> (20 - myGroup.SigBits); 
 			if (SignDigit == 1)
-				BNRGroup = (~BNRGroup + 1) & (uint)(0xFFFFFFFF >> (32 - myGroup.SigBits));
+				BNRGroup = (~BNRGroup + 1) & (0xFFFFFFFF >> (32 - myGroup.SigBits));
 			
 			ret = BNRGroup * myGroup.Resolution;
 			if (SignDigit == 1) //--> negative value
@@ -450,7 +446,7 @@ namespace EVRORO
 				ret = (value & 15) + ((value >> 4) & 15) * 10 + ((value >> 8) & 15) * 100 + ((value >> 12) & 15) * 1000 + ((value >> 16) & 15) * 10000;
 			}
 			else //--> we are inside two ARINC fields
-				ret = (value & (uint)15) + ((value >> 4) & 15) * 10 + ((value >> 8) & 15) * 100 + ((value >> 12) & 15) * 1000 + ((value >> 16) & 15) * 10000 + ((value >> 20) & 15) * 100000;
+				ret = (value & 15) + ((value >> 4) & 15) * 10 + ((value >> 8) & 15) * 100 + ((value >> 12) & 15) * 1000 + ((value >> 16) & 15) * 10000 + ((value >> 20) & 15) * 100000;
 
 			return ret;
 		}
