@@ -3,14 +3,14 @@ namespace ATGUI
     partial class UCtrlVSwitch
     {
         /// <summary> 
-        /// Variable nÃ©cessaire au concepteur.
+        /// Variable nécessaire au concepteur.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary> 
-        /// Nettoyage des ressources utilisÃ©es.
+        /// Nettoyage des ressources utilisées.
         /// </summary>
-        /// <param name="disposing">true si les ressources managÃ©es doivent Ãªtre supprimÃ©es ; sinon, false.</param>
+        /// <param name="disposing">true si les ressources managées doivent être supprimées ; sinon, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -20,11 +20,11 @@ namespace ATGUI
             base.Dispose(disposing);
         }
 
-        #region Code gÃ©nÃ©rÃ© par le Concepteur de composants
+        #region Code généré par le Concepteur de composants
 
         /// <summary> 
-        /// MÃ©thode requise pour la prise en charge du concepteur - ne modifiez pas 
-        /// le contenu de cette mÃ©thode avec l'Ã©diteur de code.
+        /// Méthode requise pour la prise en charge du concepteur - ne modifiez pas 
+        /// le contenu de cette méthode avec l'éditeur de code.
         /// </summary>
         private void InitializeComponent()
         {
