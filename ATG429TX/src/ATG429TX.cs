@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ATGUI;
-using System.Net.Sockets;
-using System.Runtime.Serialization.Formatters.Binary;
 
 
 namespace ATG429TX
@@ -66,13 +63,13 @@ namespace ATG429TX
         ratecol = 3,
         activecol = 4
     }
+    /// <summary>
+    /// Bits 32 down to 9 each get their own column, in descending order, so bit N sits at index
+    /// 32 - N (bit 32 at 0, bit 9 at 23). Bits 1 to 8 are not split out here; they appear
+    /// together in labelcol at 24, which in ARINC 429 is the 8-bit label field.
+    /// </summary>
     public enum bincols
     {
-        /// <summary>
-        /// Bits 32 down to 9 each get their own column, in descending order, so bit N sits at index
-        /// 32 - N (bit 32 at 0, bit 9 at 23). Bits 1 to 8 are not split out here; they appear
-        /// together in labelcol at 24, which in ARINC 429 is the 8-bit label field.
-        /// </summary>
         bit32col = 0,
         bit31col = 1,
         bit30col = 2,
