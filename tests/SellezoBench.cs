@@ -42,7 +42,7 @@ namespace Tests
         private void Start()
         {
 
-            string main = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../005_sellezo"));
+            string main = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../sellezo"));
             Folder = Path.Combine(Path.GetTempPath(), "sellezo" + Port);
             Directory.CreateDirectory(Path.Combine(Folder, "Labels"));
             File.Copy(Path.Combine(main, "Labels/Labels.csv"), Path.Combine(Folder, "Labels/Labels.csv"), true);

@@ -15,7 +15,7 @@ namespace Tests
         // The program starts where Labels/Labels.csv is found, beside its main code.
         static sellezoMenu StartForm()
         {
-            Directory.SetCurrentDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../005_sellezo"));
+            Directory.SetCurrentDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../sellezo"));
             return new sellezoMenu();
         }
 
