@@ -542,8 +542,7 @@ namespace sellezo
 
                 tmprow[19] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 8) & 1, 2);
 
-                // connectionrequesttick is 20, so this fills column 20 with data bit 7.
-                tmprow[connectionrequesttick] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
+                tmprow[20] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
 
                 tmprow[21] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 6) & 1, 2);
 
@@ -961,8 +960,7 @@ namespace sellezo
 
                         row[19] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 8) & 1, 2);
 
-                        // Column 20, data bit 7, as in the summary rows.
-                        row[connectionrequesttick] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
+                        row[20] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
 
                         row[21] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 6) & 1, 2);
 
@@ -1076,7 +1074,7 @@ namespace sellezo
 
                         myrows[19] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 8) & 1, 2);
 
-                        myrows[connectionrequesttick] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
+                        myrows[20] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 7) & 1, 2);
 
                         myrows[21] = Convert.ToString((hash429Labels[decodelabel].DataWord >> 6) & 1, 2);
 

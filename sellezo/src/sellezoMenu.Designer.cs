@@ -36,7 +36,7 @@ namespace sellezo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
             WrapperClientStateMachineTimer = new System.Windows.Forms.Timer(this.components);
             WrapperClientStateMachineTimer.Enabled = true;
-            WrapperClientStateMachineTimer.Interval = triggeringtick;
+            WrapperClientStateMachineTimer.Interval = 50;
 #pragma warning disable 0612, 0618
             WrapperClientStateMachineTimer.Tick += new System.EventHandler(this.clientstatemachineTimer_Tick);
 #pragma warning restore 0612, 0618
@@ -368,7 +368,7 @@ namespace sellezo
             this.toolStripSeparator1,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Size = new System.Drawing.Size(36, connectionrequesttick);
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(36, 20);
             this.fileToolStripMenuItem.Text = "File";
             // 
             // loadToolStripMenuItem
@@ -410,7 +410,7 @@ namespace sellezo
             this.breakAtFirstStepToolStripMenuItem});
             this.executeToolStripMenuItem.Enabled = false;
             this.executeToolStripMenuItem.Name = "executeToolStripMenuItem";
-            this.executeToolStripMenuItem.Size = new System.Drawing.Size(64, connectionrequesttick);
+            this.executeToolStripMenuItem.Size = new System.Drawing.Size(64, 20);
             this.executeToolStripMenuItem.Text = "Execute";
             // 
             // runSequenceToolStripMenuItem
@@ -465,7 +465,7 @@ namespace sellezo
             this.terminateToolStripMenuItem});
             this.debugToolStripMenuItem.Enabled = false;
             this.debugToolStripMenuItem.Name = "debugToolStripMenuItem";
-            this.debugToolStripMenuItem.Size = new System.Drawing.Size(55, connectionrequesttick);
+            this.debugToolStripMenuItem.Size = new System.Drawing.Size(55, 20);
             this.debugToolStripMenuItem.Text = "Debug";
             // 
             // resumeToolStripMenuItem
@@ -519,7 +519,7 @@ namespace sellezo
             this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.dataCommunicationToolStripMenuItem});
             this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(64, connectionrequesttick);
+            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(64, 20);
             this.settingsToolStripMenuItem.Text = "Settings";
             // 
             // dataCommunicationToolStripMenuItem
@@ -555,7 +555,7 @@ namespace sellezo
             this.toolStripSeparator3,
             this.refreshToolStripMenuItem});
             this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
-            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(61, connectionrequesttick);
+            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
             this.optionsToolStripMenuItem.Text = "Options";
             // 
             // enableCommandTracingToolStripMenuItem
@@ -589,7 +589,7 @@ namespace sellezo
             this.aboutSELLEZOToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
-            this.helpToolStripMenuItem.Size = new System.Drawing.Size(43, connectionrequesttick);
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.helpToolStripMenuItem.Text = "Help";
             // 
             // mnuServerHelp
@@ -717,7 +717,7 @@ namespace sellezo
             this.textBox3.Location = new System.Drawing.Point(98, 31);
             this.textBox3.MaxLength = 8;
             this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new System.Drawing.Size(126, connectionrequesttick);
+            this.textBox3.Size = new System.Drawing.Size(126, 20);
             this.textBox3.TabIndex = 2;
             this.toolTipControls.SetToolTip(this.textBox3, "IDENT");
             // 
@@ -1766,7 +1766,7 @@ namespace sellezo
             this.lblNumberTest.Location = new System.Drawing.Point(730, 572);
             this.lblNumberTest.Name = "lblNumberTest";
             this.lblNumberTest.Size = new System.Drawing.Size(118, 17);
-            this.lblNumberTest.TabIndex = connectionrequesttick;
+            this.lblNumberTest.TabIndex = 20;
             this.lblNumberTest.Text = "Number of Tests";
             // 
             // txtNumTests
@@ -2313,7 +2313,7 @@ namespace sellezo
             this.cmdBrowseSeqFile.Image = global::sellezo.Properties.Resources.open;
             this.cmdBrowseSeqFile.Location = new System.Drawing.Point(959, 34);
             this.cmdBrowseSeqFile.Name = "cmdBrowseSeqFile";
-            this.cmdBrowseSeqFile.Size = new System.Drawing.Size(hardwarestatustick, 23);
+            this.cmdBrowseSeqFile.Size = new System.Drawing.Size(40, 23);
             this.cmdBrowseSeqFile.TabIndex = 5;
             this.cmdBrowseSeqFile.UseVisualStyleBackColor = true;
             this.cmdBrowseSeqFile.Click += new System.EventHandler(this.cmdBrowseSeqFile_Click);
@@ -2346,7 +2346,7 @@ namespace sellezo
             this.numericEdit3.Location = new System.Drawing.Point(139, 90);
             this.numericEdit3.Name = "numericEdit3";
             this.numericEdit3.Range = new NationalInstruments.UI.Range(0, 1);
-            this.numericEdit3.Size = new System.Drawing.Size(33, connectionrequesttick);
+            this.numericEdit3.Size = new System.Drawing.Size(33, 20);
             this.numericEdit3.TabIndex = 5;
             // 
             // label36
@@ -2442,7 +2442,7 @@ namespace sellezo
             // 
             // timerRunStateMachine
             // 
-            this.timerRunStateMachine.Interval = triggeringtick;
+            this.timerRunStateMachine.Interval = 50;
             this.timerRunStateMachine.Tick += new System.EventHandler(this.timerRunStateMachine_Tick);
             // 
             // panelMain
