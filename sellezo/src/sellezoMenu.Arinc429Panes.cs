@@ -414,7 +414,7 @@ namespace sellezo
                     SendCommand(curChannel, newUCtrl.RxBitRateSwitch.CommandOn, false, true);
                 }
             }
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxParityStateChangedEvent(object sender, NationalInstruments.UI.ActionEventArgs e, object container)
@@ -439,7 +439,7 @@ namespace sellezo
                     SendCommand(curChannel, newUCtrl.RxParitySwitch.CommandOn, false, true);
                 }
             }
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxRefreshDataStateChangedEvent(object sender, NationalInstruments.UI.ActionEventArgs e, object container)
@@ -447,27 +447,27 @@ namespace sellezo
             UCtrlRx429 newUCtrl = (UCtrlRx429)container;
 
             newUCtrl.RxDgdViewRefreshData = newUCtrl.RefreshRxDataSwitch.SwitchCtrl.Value;
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxFieldFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxHexFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxEngUFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxBinaryFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace sellezo
             newUCtrl.RxBindingSource.Filter = "";
             newUCtrl.RxDgdViewCountRows = 0;
             newUCtrl.RxDgdViewIndexCRow = 0;
-            rxtick = 30;
+            rxtick = receivertick;
         }
 
         private void HandleRxEnableCheckedChangedEvent(object sender, EventArgs e, object container)
@@ -495,7 +495,7 @@ namespace sellezo
                 newUCtrl.EnableRxChannelCheckBox.Tag = enableCommand;
                 string curChannel = newUCtrl.RxListChannelCtrl.SelectedItem.ToString() + "_DO";
                 SendCommand(curChannel, newUCtrl.EnableRxChannelCheckBox.Tag.ToString(), false, true);
-                rxtick = 30;
+                rxtick = receivertick;
             }
         }
 
@@ -506,7 +506,7 @@ namespace sellezo
             {
                 string curChannel = newUCtrl.RxListChannelCtrl.SelectedItem.ToString() + "_DO";
                 SendCommand(curChannel, newUCtrl.ResetRxChannelCtrl.Tag.ToString(), false, true);
-                rxtick = 30;
+                rxtick = receivertick;
             }
         }
         #endregion
@@ -606,7 +606,7 @@ namespace sellezo
                     SendCommand(curICD, newUCtrl.BitRateSwitch.CommandOn, false, true);
                 }
             }
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleParityStateChangedEvent(object sender, NationalInstruments.UI.ActionEventArgs e, object container)
@@ -631,7 +631,7 @@ namespace sellezo
                     SendCommand(curICD, newUCtrl.ParitySwitch.CommandOn, false, true);
                 }
             }
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleRefreshDataStateChangedEvent(object sender, NationalInstruments.UI.ActionEventArgs e, object container)
@@ -639,27 +639,27 @@ namespace sellezo
             UCtrlTx429 newUCtrl = (UCtrlTx429)container;
             
             newUCtrl.TxDgdViewRefreshData = newUCtrl.RefreshDataSwitch.SwitchCtrl.Value;
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleFieldFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleHexFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleEngUFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleBinaryFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txtick = 30;
+            txtick = transmittertick;
         }
 
         private void HandleDataBindingSourceCompleted(object sender, BindingCompleteEventArgs e, object container)
@@ -680,7 +680,7 @@ namespace sellezo
             newUCtrl.Tx429Table.Tables[0].Rows.Clear();            
             newUCtrl.TxDgdViewCountRows = 0;
             newUCtrl.TxDgdViewIndexCRow = 0;            
-            txtick = 30;
+            txtick = transmittertick;
         }
                                                                                                             
         private void HandleEnableCheckedChangedEvent(object sender, EventArgs e, object container)
@@ -692,7 +692,7 @@ namespace sellezo
                 newUCtrl.EnableChannelCheckBox.Tag = enableCommand;
                 string curDSC = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
                 SendCommand(curDSC, newUCtrl.EnableChannelCheckBox.Tag.ToString(), false, true);
-                txtick = 30;
+                txtick = transmittertick;
             }
         }
 
@@ -703,7 +703,7 @@ namespace sellezo
             {
                 string curDSC = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
                 SendCommand(curDSC, newUCtrl.ResetChannelCtrl.Tag.ToString(), false, true);
-                txtick = 30;
+                txtick = transmittertick;
             }
         }
         #endregion

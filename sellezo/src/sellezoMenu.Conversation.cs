@@ -96,7 +96,7 @@ namespace sellezo
                     DoPopulateTxListChannel();
 
                     // Setting the tick to 30 restarts the countdown for this tab.
-                    txtick = 30;
+                    txtick = transmittertick;
 
                     break;
 
@@ -108,7 +108,7 @@ namespace sellezo
 
                     DoPopulateTxBlkListChannel();
 
-                    txblktick = 30;
+                    txblktick = txblocktick;
 
                     break;
 
@@ -136,7 +136,7 @@ namespace sellezo
 
                     DoPopulateRxTrapListChannel();
 
-                    rxtick = 30;
+                    rxtick = receivertick;
 
                     break;
 
@@ -148,7 +148,7 @@ namespace sellezo
 
                     DoPopulateRxSumListChannel();
 
-                    rxtick = 30;
+                    rxtick = receivertick;
 
                     break;
 

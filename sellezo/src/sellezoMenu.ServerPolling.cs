@@ -446,7 +446,7 @@ namespace sellezo
         }
 
         /// <summary>
-        /// Moves to readytoquery. Setting statustick to hardwarestatustick and txtick to 30 makes
+        /// Moves to readytoquery. Setting statustick to hardwarestatustick and txtick to transmittertick makes
         /// the first query tick poll the hardware status and the transmitters right away, instead
         /// of waiting a full period.
         /// </summary>
@@ -460,7 +460,7 @@ namespace sellezo
 
             neworder = statemachineStates.readytoquery;
             statustick = hardwarestatustick;
-            txtick = 30;
+            txtick = transmittertick;
             txtMessage.Text = "";
             this.UseWaitCursor = false;
             cfgPrg.Visible = false;
@@ -520,19 +520,19 @@ namespace sellezo
                     {
                         // 30 counts as one polling period in ticks. The counter is reset only when
                         // the query runs.
-                        if ((constGlobal.TabSubPageNameSelected == tabPageTxSingle.Name.ToString()) && (txtick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageTxSingle.Name.ToString()) && (txtick >= transmittertick))
                         {
                             AllTransmitterQuery();
                             txtick = 0;
                         }
 
-                        if ((constGlobal.TabSubPageNameSelected == tabPageTxBlock.Name.ToString()) && (txblktick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageTxBlock.Name.ToString()) && (txblktick >= txblocktick))
                         {
                             AllTransmitterBlocksQuery();
                             txblktick = 0;
                         }
 
-                        if ((constGlobal.TabSubPageNameSelected == tabPageMultiLabelTrap.Name.ToString()) && (rxtick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageMultiLabelTrap.Name.ToString()) && (rxtick >= receivertick))
                         {
                             AllTrapReceiverQuery();
                             rxtick = 0;
@@ -607,19 +607,19 @@ namespace sellezo
 
                     if (constGlobal.TabPageNameSelected == tabPage429.Name.ToString())
                     {
-                        if ((constGlobal.TabSubPageNameSelected == tabPageTxSingle.Name.ToString()) && (txtick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageTxSingle.Name.ToString()) && (txtick >= transmittertick))
                         {
                             AllTransmitterQuery();
                             txtick = 0;
                         }
 
-                        if ((constGlobal.TabSubPageNameSelected == tabPageTxBlock.Name.ToString()) && (txblktick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageTxBlock.Name.ToString()) && (txblktick >= txblocktick))
                         {
                             AllTransmitterBlocksQuery();
                             txblktick = 0;
                         }
 
-                        if ((constGlobal.TabSubPageNameSelected == tabPageMultiLabelTrap.Name.ToString()) && (rxtick >= 30))
+                        if ((constGlobal.TabSubPageNameSelected == tabPageMultiLabelTrap.Name.ToString()) && (rxtick >= receivertick))
                         {
                             AllTrapReceiverQuery();
                             rxtick = 0;

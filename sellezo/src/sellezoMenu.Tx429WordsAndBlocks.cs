@@ -211,7 +211,7 @@ namespace sellezo
 
             // Setting the tick to 30 is done after every change here and in the block handlers
             // below.
-            txtick = 30;
+            txtick = transmittertick;
 
         }
 
@@ -304,7 +304,7 @@ namespace sellezo
                 // With no channel selected the row only leaves the grid.
                 if (tx.ListChannelCtrl.SelectedItem != null)
                     TransmitArincWord(e.Row, tx.ListChannelCtrl.SelectedItem.ToString(), tx.TxDataFormat, true);
-                txtick = 30;
+                txtick = transmittertick;
             }
             else
             {
@@ -424,7 +424,7 @@ namespace sellezo
                 }
             }
             
-            txblktick = 30;
+            txblktick = txblocktick;
         }
 
         private void HandleTxBlkParityStateChangedEvent(object sender, ActionEventArgs e, object container)
@@ -452,31 +452,31 @@ namespace sellezo
                 }
             }
 
-            txblktick = 30;
+            txblktick = txblocktick;
         }
 
         private void HandleTxBlkRefreshDataStateChangedEvent(object sender, ActionEventArgs e, object container)
         {
             ATG429TX.UCtrlTx429BLK tx = (ATG429TX.UCtrlTx429BLK)container;
             tx.TxBlkDgdViewRefreshData = tx.TxBlkRefreshDataSwitch.SwitchCtrl.Value;                    
-            txblktick = 30;
+            txblktick = txblocktick;
         }
 
         private void HandleTxBlkFieldFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txblktick = 30;
+            txblktick = txblocktick;
         }
         private void HandleTxBlkHexFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txblktick = 30;
+            txblktick = txblocktick;
         }
         private void HandleTxBlkEngUFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txblktick = 30;
+            txblktick = txblocktick;
         }
         private void HandleTxBlkBinaryFormatCheckedChangedEvent(object sender, EventArgs e, object container)
         {
-            txblktick = 30;
+            txblktick = txblocktick;
         }
 
         private void HandleTxBlkChannelSelectedIndexEvent(object sender, EventArgs e, object container)
@@ -490,7 +490,7 @@ namespace sellezo
             tx.TxBlkDgdViewCountRows = 0;
             tx.TxBlkDgdViewIndexCRow = 0;
 
-            txblktick = 30;
+            txblktick = txblocktick;
         }
 
         private void HandleTxBlkEnableCheckedChangedEvent(object sender, EventArgs e, object container)
@@ -503,7 +503,7 @@ namespace sellezo
                 // so the Tag always holds the last command sent.
                 tx.TxBlkEnableChannelCheckBox.Tag = ((tx.TxBlkEnableChannelCheckBox.Checked) ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE");
                 SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", tx.TxBlkEnableChannelCheckBox.Tag.ToString(), false, true);
-                txblktick = 30;
+                txblktick = txblocktick;
             }
         }
 
@@ -515,7 +515,7 @@ namespace sellezo
             {
                 Tx429_Delete_Block(tx.TxBlkListChannelCtrl.SelectedItem.ToString());
                               
-                txblktick = 30;
+                txblktick = txblocktick;
             }
         }
 

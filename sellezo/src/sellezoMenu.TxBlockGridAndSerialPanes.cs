@@ -155,7 +155,7 @@ namespace sellezo
                              // the switch was before the edit.
                              myControl.TxBlkDgdViewRefreshData = myControl.TxBlkRefreshDataSwitch.SwitchCtrl.Value;
 		    		    	// Every change to the block reloads the tick counter to 30.
-		    		    	txblktick = 30;
+		    		    	txblktick = txblocktick;
                         }// if valid row
 		    	    }// if valid editor
 	}
@@ -309,7 +309,7 @@ namespace sellezo
                                    // Remove the label; with no channel selected it only leaves the grid
                                    if (myControl.TxBlkListChannelCtrl.SelectedItem != null)
                                         Tx429_ReSend_Block(myControl, position, true);
-				       		txblktick = 30;
+				       		txblktick = txblocktick;
 						}
 						else
 						{
@@ -329,7 +329,7 @@ namespace sellezo
                    {
                         Tx429_ReSend_Block(myControl, 0, false);
                         myControl.TxBlkDgdViewRefreshData = myControl.TxBlkRefreshDataSwitch.SwitchCtrl.Value;
-		    			txblktick = 30;
+		    			txblktick = txblocktick;
                    }
      }
      /// <summary>
@@ -511,7 +511,7 @@ namespace sellezo
                if (myControl.ListChannelCtrl.SelectedItem != null)
                {
                     SendCommand(myControl.ListChannelCtrl.SelectedItem.ToString()+"_DO", myControl.NumericSizeBuffer.Tag.ToString() + " = " + myControl.NumericSizeBuffer.Value.ToString(), false, true);
-				rs232rxtick = 5;
+				rs232rxtick = rx232tick;
                }
           }
           private void HandleRefreshRxRS232DataStateChangedEvent(object sender, ActionEventArgs e, object container)
@@ -521,7 +521,7 @@ namespace sellezo
           private void HandleRxRS232ChannelSelectedIndexEvent(object sender, EventArgs e, object container)
           {
                UCtrlRxRs232 myControl = (UCtrlRxRs232) container;
-			rs232rxtick = 5;
+			rs232rxtick = rx232tick;
                myControl.SetCommandControls();
                // Clear the edit buffer
                myControl.TextBoxCharacters.Clear();
@@ -532,7 +532,7 @@ namespace sellezo
                if (myControl.ListSpeedCtrl.SelectedItem != null && myControl.ListChannelCtrl.SelectedItem != null)
                {
                     SendCommand(myControl.ListChannelCtrl.SelectedItem.ToString()+"_DO", myControl.ListSpeedCtrl.Tag.ToString() + " = " + myControl.ListSpeedCtrl.SelectedItem.ToString(), false, true);
-				rs232rxtick = 5;
+				rs232rxtick = rx232tick;
                }
           }
           private void HandleRxRS232ResetChannelClickEvent(object sender, EventArgs e, object container)
@@ -542,7 +542,7 @@ namespace sellezo
                {
                     // The reset command is the control's tag alone, with no "= value" part.
                     SendCommand(myControl.ListChannelCtrl.SelectedItem.ToString()+"_DO", myControl.ResetChannelCtrl.Tag.ToString(),false,true);
-				rs232rxtick = 5;
+				rs232rxtick = rx232tick;
                }
           }
           private void DoPopulateTxRs422Channel()

@@ -322,40 +322,40 @@ namespace sellezo
                             // The displayed code is padded to three digits, so "7" is shown as
                             // "007". The value stored in the table keeps the text exactly as
                             // written in the file.
-                            dr[0] = hash429Labels[hashindex].LabelWord.PadLeft(3, '0');
+                            dr[(int)labeldefcols.label] = hash429Labels[hashindex].LabelWord.PadLeft(3, '0');
                             // Only a type containing "BCD" (case-sensitive) becomes BCD. Any other
                             // text, including an empty field, is treated as BNR, while the raw
                             // text still goes to the grid.
                             myGroup.DataType = tmpLabelAttrbs[1].Contains("BCD") ? edatatype.bcd :  edatatype.bnr;
-                            dr[1] = tmpLabelAttrbs[1];
+                            dr[(int)labeldefcols.datatype] = tmpLabelAttrbs[1];
 
                             myGroup.EqptID = tmpLabelAttrbs[2];
-                            dr[2] = tmpLabelAttrbs[2].PadLeft(3, '0');
+                            dr[(int)labeldefcols.eqptid] = tmpLabelAttrbs[2].PadLeft(3, '0');
 
                             // The default flag is true only when the field contains "Yes" with
                             // that exact casing. "yes" or "Y" count as false.
                             myGroup.DefaultEqptID = tmpLabelAttrbs[3].Contains("Yes") ? true : false;
-                            dr[3] = myGroup.DefaultEqptID;
+                            dr[(int)labeldefcols.defaulteqptid] = myGroup.DefaultEqptID;
 
                             myGroup.ParameterName = tmpLabelAttrbs[4];
-                            dr[4] = myGroup.ParameterName;
+                            dr[(int)labeldefcols.parametername] = myGroup.ParameterName;
 
                             myGroup.Units = tmpLabelAttrbs[5];
-                            dr[5] = myGroup.Units;
+                            dr[(int)labeldefcols.units] = myGroup.Units;
 
                             myGroup.MinRange = Convert.ToDouble(tmpLabelAttrbs[6]);
-                            dr[6] = myGroup.MinRange;
+                            dr[(int)labeldefcols.minrange] = myGroup.MinRange;
 
                             myGroup.MaxRange = Convert.ToDouble(tmpLabelAttrbs[7]);
-                            dr[7] = myGroup.MaxRange;
+                            dr[(int)labeldefcols.maxrange] = myGroup.MaxRange;
 
                             // Significant bits must fit in a byte (0 to 255). A blank or
                             // non-numeric field throws and ends the load.
                             myGroup.SigBits = Convert.ToByte(tmpLabelAttrbs[8]);
-                            dr[8] = myGroup.SigBits;
+                            dr[(int)labeldefcols.sigbits] = myGroup.SigBits;
 
                             myGroup.Resolution = Convert.ToDouble(tmpLabelAttrbs[9]);
-                            dr[9] = myGroup.Resolution;
+                            dr[(int)labeldefcols.resolution] = myGroup.Resolution;
 
                             hash429Labels[hashindex].BCDBNRGroups.Add(myGroup);
                             lbldeftable.Rows.Add(dr);
