@@ -17,9 +17,9 @@ namespace sellezo
 
         private void TransmitArincWord(DataGridViewRow row, string channel, ATG429TX.dataformat format, bool delete)
         {
-            byte blabel = 0;
             byte ssm = 0;
-            uint sdi32b = 0;
+            byte sdi = 0;
+            uint data = 0;
 
             string slabel = "";
             string mode = "";
@@ -35,11 +35,11 @@ namespace sellezo
                     switch (format)
                     {
                         case ATG429TX.dataformat.engunits:
-                            // In Eng. Units the cell holds ssm in bits 0-1 and sdi32b above them. The
-                            // mask drops bits 21-22, which come from blabel in cell 3.
-                            sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
-                            ssm = (byte)(sdi32b & 0x3);
-                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+                            // In Eng. Units the cell holds sdi in bits 0-1 and data above them. The
+                            // mask drops bits 21-22, which come from ssm in cell 3.
+                            data = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
+                            sdi = (byte)(data & 0x3);
+                            data = (data >> 2) & 0x7ffff;
 
                             // The label is the text before the first '-' with leading spaces
                             // trimmed, or the whole cell when it has no '-'. A '-' at index 0 is
@@ -47,7 +47,7 @@ namespace sellezo
                             int pos = (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length;
                             slabel = row.Cells[0].Value.ToString().Substring(0, pos).TrimStart(new char[] { ' ' });
 
-                            blabel = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                            ssm = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                             rate = row.Cells[5].Value.ToString();
                             // When delete is set the mode is always "DELETE", whatever the active
                             // checkbox says. This is the only way a row removal reaches the
@@ -55,35 +55,35 @@ namespace sellezo
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
                         case ATG429TX.dataformat.fields:
-                            blabel = System.Convert.ToByte(row.Cells[1].Value.ToString(), 2);
-                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 2);
-                            ssm = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                            ssm = System.Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                            data = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 2);
+                            sdi = System.Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                             slabel = row.Cells[4].Value.ToString();
                             rate = row.Cells[5].Value.ToString();
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[6].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
                         case ATG429TX.dataformat.hex:
-                            sdi32b = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
-                            ssm = (byte)(sdi32b & 0x3);
+                            data = System.Convert.ToUInt32(row.Cells[1].Value.ToString(), 16);
+                            sdi = (byte)(data & 0x3);
                             // In Hex the cell holds the whole packed word in hex. Bits 21-22
-                            // become blabel, bits 0-1 become ssm, and the 0x7ffff mask keeps the
-                            // 19 bits in between. Example: 0x400041 gives blabel 2, ssm 1, sdi32b
+                            // become ssm, bits 0-1 become sdi, and the 0x7ffff mask keeps the
+                            // 19 bits in between. Example: 0x400041 gives ssm 2, sdi 1, data
                             // 0x10.
-                            blabel = (byte)((sdi32b >> 21) & 0x3);
-                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+                            ssm = (byte)((data >> 21) & 0x3);
+                            data = (data >> 2) & 0x7ffff;
 
                             slabel = row.Cells[2].Value.ToString();
                             rate = row.Cells[3].Value.ToString();
                             mode = (delete) ? "DELETE" : (System.Convert.ToBoolean(row.Cells[4].Value)) ? "ACTIVE" : "INACTIVE";
                             break;
                        case ATG429TX.dataformat.binary:
-                            // Cell 1 is the high blabel bit and cell 2 the low one. Each cell must
+                            // Cell 1 is the high ssm bit and cell 2 the low one. Each cell must
                             // parse as base-2 text, or the whole row fails.
-                            blabel = (byte)(System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) |
+                            ssm = (byte)(System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) |
                                             System.Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1);
-                            // Cells 21 down to 3 are sdi32b bits 0 to 18, one binary digit per
+                            // Cells 21 down to 3 are data bits 0 to 18, one binary digit per
                             // cell, so cell 3 is the most significant bit of the 19-bit field.
-                            sdi32b = (UInt32)(System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) |
+                            data = (UInt32)(System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) |
                                            System.Convert.ToUInt32(row.Cells[20].Value.ToString(), 2) << 1 |
                                            System.Convert.ToUInt32(row.Cells[19].Value.ToString(), 2) << 2 |
                                            System.Convert.ToUInt32(row.Cells[18].Value.ToString(), 2) << 3 |
@@ -102,8 +102,8 @@ namespace sellezo
                                            System.Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 16 |
                                            System.Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 17 |
                                            System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 18);
-                            // Cell 22 is the high ssm bit and cell 23 the low one.
-                            ssm = (byte)(System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) |
+                            // Cell 22 is the high sdi bit and cell 23 the low one.
+                            sdi = (byte)(System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) |
                                            System.Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1);
 
                             slabel = row.Cells[24].Value.ToString();
@@ -116,10 +116,10 @@ namespace sellezo
                     // label throws and ends up in the error dialog.
                     if (System.Convert.ToByte(slabel, 8) != 0)
                     { 
-                        // Word packing: bits 0-1 hold ssm, bits 2-20 the 19-bit sdi32b field, bits
-                        // 21-22 blabel. Example: ssm=1, sdi32b=0x10, blabel=2 gives
+                        // Word packing: bits 0-1 hold sdi, bits 2-20 the 19-bit data field, bits
+                        // 21-22 ssm. Example: sdi=1, data=0x10, ssm=2 gives
                         // 0x1|0x40|0x400000 = 0x400041, sent as "0x400041".
-                        UInt32 temppar = (UInt32)((UInt32)(ssm | sdi32b << 2) | ((UInt32)blabel << 21));
+                        UInt32 temppar = (UInt32)((UInt32)(sdi | data << 2) | ((UInt32)ssm << 21));
 
                         strPar = slabel + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + ", "
                                + rate + " mS, " + mode;
@@ -564,11 +564,11 @@ namespace sellezo
 
         private void Tx429_ReSend_Block(ATG429TX.UCtrlTx429BLK tx, byte posdelete, bool delete)
         {
-            byte ld = 0;
-            byte m = 0;
+            byte ssm = 0;
+            byte sdi = 0;
             byte num = 0;
             short pos = 0;
-            UInt32 sdi32b = 0;
+            UInt32 data = 0;
             string label = "";
             string strPar;
 
@@ -587,39 +587,39 @@ namespace sellezo
                             // An empty position cell (DBNull) maps to -1, so such a row never
                             // matches posdelete.
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
-                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
-                            m = (byte)(sdi32b & 0x3);
-                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+                            data = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
+                            sdi = (byte)(data & 0x3);
+                            data = (data >> 2) & 0x7ffff;
 
                             int pos2 = (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length;
                             label = row.Cells[1].Value.ToString().Substring(0, pos2).TrimStart(new char[] { ' ' });
 
                             // Block grid columns are shifted one to the right of the single-word
                             // grid because column 0 holds the position.
-                            ld = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                            ssm = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
                             break;
                         case ATG429TX.blkdataformat.fields:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
-                            ld = System.Convert.ToByte(row.Cells[2].Value.ToString(), 2);
-                            sdi32b = System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
-                            m = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                            ssm = System.Convert.ToByte(row.Cells[2].Value.ToString(), 2);
+                            data = System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
+                            sdi = System.Convert.ToByte(row.Cells[4].Value.ToString(), 2);
 
                             label = row.Cells[5].Value.ToString();
                             break;
                         case ATG429TX.blkdataformat.hex:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
-                            sdi32b = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
-                            m = (byte)(sdi32b & 0x3);
-                            ld = (byte)((sdi32b >> 21) & 0x3);
-                            sdi32b = (sdi32b >> 2) & 0x7ffff;
+                            data = System.Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
+                            sdi = (byte)(data & 0x3);
+                            ssm = (byte)((data >> 21) & 0x3);
+                            data = (data >> 2) & 0x7ffff;
 
                             label = row.Cells[3].Value.ToString();
                             break;
                         case ATG429TX.blkdataformat.binary:
                             pos = (row.Cells[0].Value == DBNull.Value) ? (short)-1 : System.Convert.ToInt16(row.Cells[0].Value);
-                            ld = (byte)(System.Convert.ToByte(row.Cells[3].Value.ToString(), 2) |
+                            ssm = (byte)(System.Convert.ToByte(row.Cells[3].Value.ToString(), 2) |
                                            System.Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1);
-                            sdi32b = System.Convert.ToUInt32(row.Cells[22].Value.ToString(), 2) |
+                            data = System.Convert.ToUInt32(row.Cells[22].Value.ToString(), 2) |
                                            System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) << 1 |
                                            System.Convert.ToUInt32(row.Cells[20].Value.ToString(), 2) << 2 |
                                            System.Convert.ToUInt32(row.Cells[19].Value.ToString(), 2) << 3 |
@@ -638,7 +638,7 @@ namespace sellezo
                                            System.Convert.ToUInt32(row.Cells[6].Value.ToString(), 2) << 16 |
                                            System.Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 17 |
                                            System.Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 18;
-                            m = (byte)(System.Convert.ToByte(row.Cells[24].Value.ToString(), 2) |
+                            sdi = (byte)(System.Convert.ToByte(row.Cells[24].Value.ToString(), 2) |
                                            System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1);
                             label = row.Cells[25].Value.ToString();
                             break;
@@ -656,7 +656,7 @@ namespace sellezo
                         // last word, so words fill slots 0 to 254 and later rows are not sent.
                         if (System.Convert.ToByte(label, 8) != 0x00 && num < 255)
                         {
-                            UInt32 temppar = (UInt32)((UInt32)(m | sdi32b << 2) | ((UInt32)ld << 21));
+                            UInt32 temppar = (UInt32)((UInt32)(sdi | data << 2) | ((UInt32)ssm << 21));
                             strPar = label + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + "," + num;
                             strPar = constGlobal.TX_429_BLK + " = " + strPar;
                             SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", strPar, false, true);

@@ -22,7 +22,7 @@ namespace sellezo
         /// </summary>
         private void Tx429_Send_Item(DataGridViewRow row, byte position, string channel, ATG429TX.blkdataformat format)
         {
-          byte ssm = 0, pad = 0;
+          byte ssm = 0, sdi = 0;
           uint data = 0;
           int labelLength;
           string label = "";
@@ -34,13 +34,13 @@ namespace sellezo
                     // Get the event, switch on the data format
                     switch (format)
                     {
-                         // The numeric cell carries the pad in its low two bits, so they are split
-                         // off and data shifted down to match the reassembly at line 87. The SSM
+                         // The numeric cell carries the sdi in its low two bits, so they are split
+                         // off and data shifted down to match the reassembly below. The SSM
                          // comes separately from column 4 in binary.
                          case ATG429TX.blkdataformat.engunits:
                          			data = Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
-                         			pad = (byte)(data & 3);
-                         			data = (UInt32)((data >> 2) & 524287);
+                         			sdi = (byte)(data & 3);
+                         			data = (data >> 2) & 524287;
                          			// The label is the text before the first '-'. With no '-' (or
                          			// one at index 0), the whole text is used.
                          			labelLength = row.Cells[1].Value.ToString().IndexOf('-') > 0 ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length;
@@ -52,19 +52,19 @@ namespace sellezo
                          case ATG429TX.blkdataformat.fields:
                               ssm = Convert.ToByte(row.Cells[2].Value.ToString(), 2); 
                               data = Convert.ToUInt32(row.Cells[3].Value.ToString(), 2);
-                              pad = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                              sdi = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
                               label = row.Cells[5].Value.ToString();
                               break;
-                         // The hex cell holds the whole 23-bit field, which is split here so line
-                         // 87 can rebuild it. For example, 0x600005 gives pad 1, SSM 3 and data
+                         // The hex cell holds the whole 23-bit field, which is split here so the
+                         // command below can rebuild it. For example, 0x600005 gives sdi 1, SSM 3 and data
                          // (0x600005 >> 2) & 0x7FFFF = 1, and it reassembles to 0x600005.
                          case ATG429TX.blkdataformat.hex:
-							data = (UInt32)Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
-							pad = (byte)((data & 3));
+							data = Convert.ToUInt32(row.Cells[2].Value.ToString(), 16);
+							sdi = (byte)((data & 3));
 							ssm = (byte)((data >> 21) & 3);
 							// 524287 is 0x7FFFF, which keeps exactly the 19 data bits and drops
 							// the SSM bits above them.
-							data = (UInt32)((data >> 2) & 524287);
+							data = (data >> 2) & 524287;
                          	 	label = row.Cells[3].Value.ToString();
                               break;
                          // Column 2 is the SSM high bit and column 3 the low bit.
@@ -92,9 +92,9 @@ namespace sellezo
 						Convert.ToUInt32(row.Cells[6].Value.ToString(), 2) << 16 |
 						Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 17 |
 						Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 18;
-                              // Column 23 is the high pad bit and column 24 the low one. The label
+                              // Column 23 is the high sdi bit and column 24 the low one. The label
                               // is in column 25.
-                              pad = (byte)(Convert.ToByte(row.Cells[24].Value.ToString(), 2) | Convert.ToByte(row.Cells[23].Value.ToString(), 2) <<1);
+                              sdi = (byte)(Convert.ToByte(row.Cells[24].Value.ToString(), 2) | Convert.ToByte(row.Cells[23].Value.ToString(), 2) <<1);
                               label = row.Cells[25].Value.ToString();
                               break;
                     }
@@ -102,7 +102,7 @@ namespace sellezo
                     if (Convert.ToByte(label, 8)!=0)
                     {
                          // Assemble the tx command
-                         label = label + ", 0x" + Convert.ToString(pad | (data << 2) | (ssm<<21), 16).PadLeft(6, '0') + "," + position;
+                         label = label + ", 0x" + Convert.ToString(sdi | (data << 2) | (ssm<<21), 16).PadLeft(6, '0') + "," + position;
                          label = constGlobal.TX_429_BLK + " = " + label;
                          // Send the command
 						SendCommand(channel + "_DO", label, false, true);
@@ -230,7 +230,7 @@ namespace sellezo
                                    // Do the check; text that is not hex, or an empty cell, is invalid
                                    try { temp = Convert.ToUInt32(e.FormattedValue.ToString(), 16); }
                                    catch { temp = UInt32.MaxValue; }
-                                   // 0x7FFFFF is the largest 23-bit value, the full pad/data/SSM
+                                   // 0x7FFFFF is the largest 23-bit value, the full sdi/data/SSM
                                    // field built in Tx429_Send_Item.
                                    if (temp < 0 || temp > 0x7fffff)
                                    {
