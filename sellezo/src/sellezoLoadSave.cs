@@ -22,8 +22,7 @@ namespace sellezo
 
         public void Load429RxSummaryFile()
         {
-            string inputString = "";
-            string item = "";
+            string clearedChannels = "";
             char[] separator = new char[] { ',' };
             try
             {
@@ -33,54 +32,52 @@ namespace sellezo
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    inputString = ofd.FileName;
                     this.frm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                    using (StreamReader sr = new StreamReader(inputString))
+                    using (StreamReader sr = new StreamReader(ofd.FileName))
                     {
-                        string str2 = sr.ReadLine();
-                        // str2 is null for an empty file, so ToUpper throws and the catch reports
+                        string line = sr.ReadLine();
+                        // line is null for an empty file, so ToUpper throws and the catch reports
                         // the error.
-                        if (str2.ToUpper().Contains("429 Receiver Summary".ToUpper()))
+                        if (line.ToUpper().Contains("429 Receiver Summary".ToUpper()))
                         {
                             // Skips the column header line. The first data line comes from the
                             // second ReadLine.
-                            str2 = sr.ReadLine();
-                            str2 = sr.ReadLine();
-                            while (str2 != null)
+                            line = sr.ReadLine();
+                            line = sr.ReadLine();
+                            while (line != null)
                             {
-                                string[] strArray = str2.Split(separator);
-                                string myRxCtrl = strArray[0];
+                                string[] fields = line.Split(separator);
+                                string channel = fields[0];
                                 // Rebuilds fields 1-3 as one comma-joined command. Any fields
                                 // after the fourth are dropped, and a line with fewer than four
                                 // fields throws IndexOutOfRange, which ends the load through the
                                 // catch.
-                                string[] strArray2 = new string[] { strArray[1], ",", strArray[2], ",", strArray[3] };
-                                string rxCmd = string.Concat(strArray2);
-                                // item builds up the channel names already cleared. Each control's
+                                string rxCmd = fields[1] + "," + fields[2] + "," + fields[3];
+                                // clearedChannels builds up the channel names already cleared. Each control's
                                 // table is cleared only on the first line for its channel, so
                                 // later lines append instead of wiping earlier rows. The match is
                                 // on whole names.
-                                if (!(item + " ").Contains(" " + myRxCtrl + " "))
+                                if (!(clearedChannels + " ").Contains(" " + channel + " "))
                                 {
                                     foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
                                     {
-                                        if (ctrl.IsMyRx429Control(myRxCtrl))
+                                        if (ctrl.IsMyRx429Control(channel))
                                         {
                                             ctrl.RxDataTables.FormatColsAll.Rows.Clear();
-                                            item = item + " " + myRxCtrl;
+                                            clearedChannels = clearedChannels + " " + channel;
                                         }
                                     }
                                 }
-                                this.frm.IdentifyRxSummaryCommand(myRxCtrl, rxCmd, true);
-                                str2 = sr.ReadLine();
+                                this.frm.IdentifyRxSummaryCommand(channel, rxCmd, true);
+                                line = sr.ReadLine();
                             }
                             // Rebinding runs once after every line is parsed, so the grids refresh
                             // once rather than once per line.
-                            foreach (ATG429RX.UCtrlRx429 ctrl2 in this.frm.myUCtrlRx429Sum)
+                            foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
                             {
-                                this.frm.RefreshAllSummaryRecords(ctrl2);
-                                ctrl2.RxBindingSource.DataMember = ctrl2.RxDataTables.FormatColsAll.TableName;
-                                ctrl2.RxBindingSource.ResetBindings(false);
+                                this.frm.RefreshAllSummaryRecords(ctrl);
+                                ctrl.RxBindingSource.DataMember = ctrl.RxDataTables.FormatColsAll.TableName;
+                                ctrl.RxBindingSource.ResetBindings(false);
                             }
                         }
                         else
@@ -100,8 +97,7 @@ namespace sellezo
 
         public void Load429RxTrapFile()
         {
-            string inputString = "";
-            string item = "";
+            string clearedChannels = "";
             char[] separator = new char[] { ',' };
             try
             {
@@ -111,25 +107,23 @@ namespace sellezo
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    inputString = ofd.FileName;
-                    using (StreamReader sr = new StreamReader(inputString))
+                    using (StreamReader sr = new StreamReader(ofd.FileName))
                     {
-                        string str2 = sr.ReadLine();
-                        if (str2.ToUpper().Contains("429 Receiver Multi Label Trap".ToUpper()))
+                        string line = sr.ReadLine();
+                        if (line.ToUpper().Contains("429 Receiver Multi Label Trap".ToUpper()))
                         {
-                            str2 = sr.ReadLine();
-                            str2 = sr.ReadLine();
-                            while (str2 != null)
+                            line = sr.ReadLine();
+                            line = sr.ReadLine();
+                            while (line != null)
                             {
-                                string[] strArray = str2.Split(separator);
-                                string myRxCtrl = strArray[0];
-                                string[] strArray2 = new string[] { strArray[1], ",", strArray[2], ",", strArray[3] };
-                                string rxCmd = string.Concat(strArray2);
-                                if (!(item + " ").Contains(" " + myRxCtrl + " "))
+                                string[] fields = line.Split(separator);
+                                string channel = fields[0];
+                                string rxCmd = fields[1] + "," + fields[2] + "," + fields[3];
+                                if (!(clearedChannels + " ").Contains(" " + channel + " "))
                                 {
                                     foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Trap)
                                     {
-                                        if (ctrl.IsMyRx429Control(myRxCtrl))
+                                        if (ctrl.IsMyRx429Control(channel))
                                         {
                                             // Trap controls also drop their filter and reset the
                                             // view counters, which the summary load does not do.
@@ -137,13 +131,13 @@ namespace sellezo
                                             ctrl.RxBindingSource.Filter = "";
                                             ctrl.RxDgdViewCountRows = 0;
                                             ctrl.RxDgdViewIndexCRow = 0;
-                                            item = item + " " + myRxCtrl;
+                                            clearedChannels = clearedChannels + " " + channel;
                                             break;
                                         }
                                     }
                                 }
-                                this.frm.IdentifyRxTrapCommand(myRxCtrl, rxCmd, true);
-                                str2 = sr.ReadLine();
+                                this.frm.IdentifyRxTrapCommand(channel, rxCmd, true);
+                                line = sr.ReadLine();
                             }
                         }
                         else
@@ -161,18 +155,17 @@ namespace sellezo
 
         public void Load429TxBlockFile()
         {
-            string inputString = "";
-            string myCaption = "";
-            string item = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
+            string channel = "";
+            string blockRate = "";
+            string label = "";
+            string data = "";
+            string blkCmd = "";
             char[] separator = new char[] { ',' };
-            ArrayList list = new ArrayList();
-            ArrayList list2 = new ArrayList();
-            ArrayList list3 = new ArrayList();
+            ArrayList channels = new ArrayList();
+            ArrayList blockRates = new ArrayList();
+            ArrayList wordCounts = new ArrayList();
             int index = 0;
-            int label = 0;
+            int position = 0;
             try
             {
                 OpenFileDialog ofd = new OpenFileDialog();
@@ -181,82 +174,78 @@ namespace sellezo
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    inputString = ofd.FileName;
-                    using (StreamReader sr = new StreamReader(inputString))
+                    using (StreamReader sr = new StreamReader(ofd.FileName))
                     {
-                        string str12 = sr.ReadLine();
-                        if (str12.ToUpper().Contains("429 Block Transmissions".ToUpper()))
+                        string line = sr.ReadLine();
+                        if (line.ToUpper().Contains("429 Block Transmissions".ToUpper()))
                         {
-                            str12 = sr.ReadLine();
-                            str12 = sr.ReadLine();
+                            line = sr.ReadLine();
+                            line = sr.ReadLine();
                             // The first section ends at the words header line or at the end of the
                             // file. If the header is missing, the block words are never sent.
-                            while ((str12 != null) && !str12.ToUpper().Contains("ARINC 429 Words Block Transmissions".ToUpper()))
+                            while ((line != null) && !line.ToUpper().Contains("ARINC 429 Words Block Transmissions".ToUpper()))
                             {
-                                string[] strArray = str12.Split(separator);
-                                myCaption = strArray[0].ToString().ToUpper().Trim();
-                                list.Add(myCaption);
-                                // list, list2 and list3 are parallel, indexed by channel position.
+                                string[] fields = line.Split(separator);
+                                channel = fields[0].ToString().ToUpper().Trim();
+                                channels.Add(channel);
+                                // channels, blockRates and wordCounts are parallel, indexed by channel position.
                                 // They hold the channel name, the block rate, and the count of
                                 // words sent to that channel.
-                                list3.Add(0);
-                                string txCmd = (strArray[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
-                                string str3 = "TX_429_SPEED = " + strArray[2].ToString().ToUpper().Trim();
-                                string str4 = "TX_429_PARITY = " + strArray[3].ToString().ToUpper().Trim();
-                                item = strArray[4].ToString().ToUpper().Trim();
+                                wordCounts.Add(0);
+                                string txCmd = (fields[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
+                                string speedCmd = "TX_429_SPEED = " + fields[2].ToString().ToUpper().Trim();
+                                string parityCmd = "TX_429_PARITY = " + fields[3].ToString().ToUpper().Trim();
+                                blockRate = fields[4].ToString().ToUpper().Trim();
                                 // Convert.ToInt32 throws on a non-numeric rate, which aborts the
                                 // whole load after the earlier commands were already sent.
-                                list2.Add(Convert.ToInt32(item));
-                                this.frm.SendCommand(myCaption + "_DO", txCmd, false, true);
-                                this.frm.SendCommand(myCaption + "_DO", str3, false, true);
-                                this.frm.SendCommand(myCaption + "_DO", str4, false, true);
-                                str12 = sr.ReadLine();
+                                blockRates.Add(Convert.ToInt32(blockRate));
+                                this.frm.SendCommand(channel + "_DO", txCmd, false, true);
+                                this.frm.SendCommand(channel + "_DO", speedCmd, false, true);
+                                this.frm.SendCommand(channel + "_DO", parityCmd, false, true);
+                                line = sr.ReadLine();
                             }
-                            if (str12 != null)
+                            if (line != null)
                             {
-                                str12 = sr.ReadLine();
-                                str12 = sr.ReadLine();
-                                foreach (string str13 in list)
+                                line = sr.ReadLine();
+                                line = sr.ReadLine();
+                                foreach (string listedChannel in channels)
                                 {
-                                    myCaption = str13;
                                     // Every listed channel's block is deactivated before any words
                                     // are sent.
-                                    this.frm.Tx429_Inactive_Block(0, myCaption);
+                                    this.frm.Tx429_Inactive_Block(0, listedChannel);
                                 }
-                                while (str12 != null)
+                                while (line != null)
                                 {
-                                    string[] strArray2 = str12.Split(separator);
-                                    myCaption = strArray2[0].ToString().ToUpper().Trim();
+                                    string[] fields = line.Split(separator);
+                                    channel = fields[0].ToString().ToUpper().Trim();
                                     // A channel that was not listed in the first section gives -1,
-                                    // so list3[-1] throws.
-                                    index = list.IndexOf(myCaption);
-                                    str7 = strArray2[1].ToString().Trim().PadLeft(3, '0');
-                                    str8 = strArray2[2].ToString().Trim().PadLeft(6, '0');
-                                    // label is this channel's next word slot, starting at 0. Words
+                                    // so wordCounts[-1] throws.
+                                    index = channels.IndexOf(channel);
+                                    label = fields[1].ToString().Trim().PadLeft(3, '0');
+                                    data = fields[2].ToString().Trim().PadLeft(6, '0');
+                                    // position is this channel's next word slot, starting at 0. Words
                                     // past slot 0xFF (256 per channel) are read and ignored.
-                                    label = (int) list3[index];
-                                    if (label <= 0xff)
+                                    position = (int) wordCounts[index];
+                                    if (position <= 0xff)
                                     {
-                                        object[] objArray1 = new object[] { str7, ", 0x", str8, ", ", label };
-                                        str9 = string.Concat(objArray1);
-                                        str9 = constGlobal.TX_429_BLK + " = " + str9;
-                                        this.frm.SendCommand(myCaption + "_DO", str9, false, true);
-                                        label++;
-                                        list3[index] = label;
+                                        blkCmd = label + ", 0x" + data + ", " + position;
+                                        blkCmd = constGlobal.TX_429_BLK + " = " + blkCmd;
+                                        this.frm.SendCommand(channel + "_DO", blkCmd, false, true);
+                                        position++;
+                                        wordCounts[index] = position;
                                     }
-                                    str12 = sr.ReadLine();
+                                    line = sr.ReadLine();
                                 }
-                                foreach (string str14 in list)
+                                foreach (string listedChannel in channels)
                                 {
-                                    myCaption = str14;
-                                    index = list.IndexOf(myCaption);
-                                    if ((int) list3[index] > 0)
+                                    index = channels.IndexOf(listedChannel);
+                                    if ((int) wordCounts[index] > 0)
                                     {
                                         // The end marker gets the word count, cast to byte.
                                         // Exactly 256 words wraps to 0. Channels with no words are
                                         // left inactive.
-                                        this.frm.Tx429_End_Block((byte) ((int) list3[index]), myCaption);
-                                        this.frm.Tx429_Active_Block((int) list2[index], myCaption);
+                                        this.frm.Tx429_End_Block((byte) ((int) wordCounts[index]), listedChannel);
+                                        this.frm.Tx429_Active_Block((int) blockRates[index], listedChannel);
                                     }
                                 }
                             }
@@ -276,15 +265,15 @@ namespace sellezo
 
         public void Load429TxFile()
         {
-            string inputString = "";
-            string myCaption = "";
+            string line = "";
+            string channel = "";
             string txCmd = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
+            string speedCmd = "";
+            string parityCmd = "";
+            string label = "";
+            string data = "";
             string delayTx429 = "";
-            string str9 = "";
+            string wordCmd = "";
             char[] separator = new char[] { ',' };
             try
             {
@@ -294,43 +283,42 @@ namespace sellezo
                 ofd.Filter = "csv files (*.csv)|*.csv";
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    inputString = ofd.FileName;
-                    using (StreamReader sr = new StreamReader(inputString))
+                    using (StreamReader sr = new StreamReader(ofd.FileName))
                     {
-                        inputString = sr.ReadLine();
-                        if (inputString.ToUpper().Contains("429 Transmitter Queue".ToUpper()))
+                        line = sr.ReadLine();
+                        if (line.ToUpper().Contains("429 Transmitter Queue".ToUpper()))
                         {
-                            inputString = sr.ReadLine();
-                            inputString = sr.ReadLine();
-                            while ((inputString != null) && !inputString.ToUpper().Contains("ARINC 429 Words Transmitter Queue".ToUpper()))
+                            line = sr.ReadLine();
+                            line = sr.ReadLine();
+                            while ((line != null) && !line.ToUpper().Contains("ARINC 429 Words Transmitter Queue".ToUpper()))
                             {
-                                string[] strArray = inputString.Split(separator);
-                                myCaption = strArray[0].ToString().ToUpper().Trim();
-                                txCmd = (strArray[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
-                                str4 = "TX_429_SPEED = " + strArray[2].ToString().ToUpper().Trim();
-                                str5 = "TX_429_PARITY = " + strArray[3].ToString().ToUpper().Trim();
-                                this.frm.SendCommand(myCaption + "_DO", txCmd, false, true);
-                                this.frm.SendCommand(myCaption + "_DO", str4, false, true);
-                                this.frm.SendCommand(myCaption + "_DO", str5, false, true);
-                                inputString = sr.ReadLine();
+                                string[] fields = line.Split(separator);
+                                channel = fields[0].ToString().ToUpper().Trim();
+                                txCmd = (fields[1].ToString().ToUpper().Trim() == "YES") ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
+                                speedCmd = "TX_429_SPEED = " + fields[2].ToString().ToUpper().Trim();
+                                parityCmd = "TX_429_PARITY = " + fields[3].ToString().ToUpper().Trim();
+                                this.frm.SendCommand(channel + "_DO", txCmd, false, true);
+                                this.frm.SendCommand(channel + "_DO", speedCmd, false, true);
+                                this.frm.SendCommand(channel + "_DO", parityCmd, false, true);
+                                line = sr.ReadLine();
                             }
-                            if (inputString != null)
+                            if (line != null)
                             {
-                                inputString = sr.ReadLine();
-                                inputString = sr.ReadLine();
-                                while (inputString != null)
+                                line = sr.ReadLine();
+                                line = sr.ReadLine();
+                                while (line != null)
                                 {
-                                    string[] strArray2 = inputString.Split(separator);
-                                    myCaption = strArray2[0].ToString().ToUpper().Trim();
-                                    str6 = strArray2[1].ToString().Trim().PadLeft(3, '0');
-                                    str7 = strArray2[2].ToString().Trim().PadLeft(6, '0');
-                                    delayTx429 = strArray2[3].ToString().Trim();
-                                    str9 = strArray2[4].ToString().ToUpper().Trim();
+                                    string[] fields = line.Split(separator);
+                                    channel = fields[0].ToString().ToUpper().Trim();
+                                    label = fields[1].ToString().Trim().PadLeft(3, '0');
+                                    data = fields[2].ToString().Trim().PadLeft(6, '0');
+                                    delayTx429 = fields[3].ToString().Trim();
+                                    wordCmd = fields[4].ToString().ToUpper().Trim();
                                     // Builds "TX_429 = lll, 0xdddddd, delay mS, ACTIVE". The label
                                     // is padded to 3 digits and the data to 6.
-                                    str9 = constGlobal.TX_429 + " = " + str6 + ", 0x" + str7 + ", " + delayTx429 + " mS, " + str9;
-                                    this.frm.SendCommand(myCaption + "_DO", str9, false, true);
-                                    inputString = sr.ReadLine();
+                                    wordCmd = constGlobal.TX_429 + " = " + label + ", 0x" + data + ", " + delayTx429 + " mS, " + wordCmd;
+                                    this.frm.SendCommand(channel + "_DO", wordCmd, false, true);
+                                    line = sr.ReadLine();
                                 }
                             }
                         }
@@ -349,7 +337,7 @@ namespace sellezo
 
         public void LoadCompositeFile(string pathname, bool refresh, bool clear)
         {
-            string inputString = "";
+            string line = "";
             int index = 0;
             try
             {
@@ -379,22 +367,22 @@ namespace sellezo
                     {
                         using (StreamReader sr = new StreamReader(pathname))
                         {
-                            inputString = sr.ReadLine();
-                            while (inputString != null)
+                            line = sr.ReadLine();
+                            while (line != null)
                             {
-                                if (inputString.Contains(constGlobal.IncludeKeyWord))
+                                if (line.Contains(constGlobal.IncludeKeyWord))
                                 {
-                                    index = inputString.IndexOf(constGlobal.IncludeKeyWord, 0);
+                                    index = line.IndexOf(constGlobal.IncludeKeyWord, 0);
                                     if (index >= 0)
                                     {
                                         // Skips the keyword and one separator character after it.
                                         // The rest of the line, trimmed, is the included script
                                         // name.
-                                        string item = inputString.Substring(index + (constGlobal.IncludeKeyWord.Length + 1));
+                                        string item = line.Substring(index + (constGlobal.IncludeKeyWord.Length + 1));
                                         this.frm.cboLSequences.Items.Add(item.Trim());
                                     }
                                 }
-                                inputString = sr.ReadLine();
+                                line = sr.ReadLine();
                             }
                             if (this.frm.cboLSequences.Items.Count > 0)
                             {
@@ -423,8 +411,8 @@ namespace sellezo
 
         public void LoadPartNumberFile(string pathname)
         {
-            string inputString = "";
-            string[] strArray = new string[4];
+            string line = "";
+            string[] fields;
             char[] separator = new char[] { '=' };
             try
             {
@@ -434,17 +422,17 @@ namespace sellezo
                     {
                         using (StreamReader sr = new StreamReader(pathname))
                         {
-                            inputString = sr.ReadLine();
-                            while (inputString != null)
+                            line = sr.ReadLine();
+                            while (line != null)
                             {
-                                // Lines without '=' leave strArray with a single element, so
-                                // strArray[1] throws and stops the load partway, keeping the items
+                                // Lines without '=' leave fields with a single element, so
+                                // fields[1] throws and stops the load partway, keeping the items
                                 // already added. Existing combo items are never cleared, so
                                 // repeated calls append.
-                                strArray = inputString.Split(separator);
-                                string item = strArray[0].Trim() + " = " + strArray[1].Trim();
+                                fields = line.Split(separator);
+                                string item = fields[0].Trim() + " = " + fields[1].Trim();
                                 this.frm.cboPartNumberList.Items.Add(item);
-                                inputString = sr.ReadLine();
+                                line = sr.ReadLine();
                             }
                             if (this.frm.cboPartNumberList.Items.Count > 0)
                             {
@@ -467,7 +455,6 @@ namespace sellezo
 
         public void LoadRS232TxFile()
         {
-            string inputString = "";
             try
             {
                 OpenFileDialog ofd = new OpenFileDialog();
@@ -475,28 +462,27 @@ namespace sellezo
                 ofd.InitialDirectory = Application.StartupPath;
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    inputString = ofd.FileName;
-                    using (StreamReader sr = new StreamReader(inputString))
+                    using (StreamReader sr = new StreamReader(ofd.FileName))
                     {
-                        string conversationType = sr.ReadLine();
-                        while (conversationType != null)
+                        string line = sr.ReadLine();
+                        while (line != null)
                         {
                             // Several controls can share one channel; each channel gets the line
                             // once.
-                            ArrayList selectedIndex = new ArrayList();
+                            ArrayList sentChannels = new ArrayList();
                             foreach (ATGRS232.UCtrlTxRs232 ctrl in this.frm.myUCtrlTxRS232)
                             {
-                                if ((ctrl.ListChannelCtrl.SelectedItem != null) && !selectedIndex.Contains(ctrl.ListChannelCtrl.SelectedIndex))
+                                if ((ctrl.ListChannelCtrl.SelectedItem != null) && !sentChannels.Contains(ctrl.ListChannelCtrl.SelectedIndex))
                                 {
                                     // Each file line is sent as its own command to every selected
                                     // channel, in file order.
-                                    this.frm.SendCommand(ctrl.ListChannelCtrl.SelectedItem.ToString() + "_DO", ctrl.TextBoxCharacters.Tag.ToString() + " = " + conversationType, false, true);
+                                    this.frm.SendCommand(ctrl.ListChannelCtrl.SelectedItem.ToString() + "_DO", ctrl.TextBoxCharacters.Tag.ToString() + " = " + line, false, true);
                                     // Set after every send. Its use lies outside this class.
                                     this.frm.rs232txtick = 30;
-                                    selectedIndex.Add(ctrl.ListChannelCtrl.SelectedIndex);
+                                    sentChannels.Add(ctrl.ListChannelCtrl.SelectedIndex);
                                 }
                             }
-                            conversationType = sr.ReadLine();
+                            line = sr.ReadLine();
                         }
                     }
                 }
@@ -509,8 +495,8 @@ namespace sellezo
 
         public void LoadSequenceFile(string pathname, bool refresh, bool clear)
         {
-            string str3 = ">>";
-            string inputString = string.Empty;
+            string messageEnd = ">>";
+            string line = string.Empty;
             string messageInputString = string.Empty;
             try
             {
@@ -543,43 +529,43 @@ namespace sellezo
                         using (StreamReader sr = new StreamReader(pathname))
                         {
                             System.Windows.Forms.DataGridViewRow row;
-                            inputString = sr.ReadLine();
-                            while (inputString != null)
+                            line = sr.ReadLine();
+                            while (line != null)
                             {
-                                if (inputString.Contains(constGlobal.MessageKeyWord))
+                                if (line.Contains(constGlobal.MessageKeyWord))
                                 {
                                     // Message steps may span several lines. Lines are accumulated
                                     // until one contains ">>", and the whole block becomes one
                                     // grid row.
-                                    messageInputString = messageInputString + inputString;
-                                    if (inputString.Contains(str3))
+                                    messageInputString = messageInputString + line;
+                                    if (line.Contains(messageEnd))
                                     {
                                         row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
                                         row.Cells[0].Value = messageInputString;
                                         messageInputString = string.Empty;
                                     }
                                 }
-                                else if ((inputString.Contains(constGlobal.CommandKeyWord) || inputString.Contains(constGlobal.CommentKeyWord)) || (inputString.Contains(constGlobal.TestKeyWord) || inputString.Contains(constGlobal.DelayKeyWord)))
+                                else if ((line.Contains(constGlobal.CommandKeyWord) || line.Contains(constGlobal.CommentKeyWord)) || (line.Contains(constGlobal.TestKeyWord) || line.Contains(constGlobal.DelayKeyWord)))
                                 {
                                     row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
-                                    row.Cells[0].Value = inputString;
+                                    row.Cells[0].Value = line;
                                 }
-                                else if (!inputString.Contains(constGlobal.IncludeKeyWord) && (messageInputString != string.Empty))
+                                else if (!line.Contains(constGlobal.IncludeKeyWord) && (messageInputString != string.Empty))
                                 {
-                                    messageInputString = messageInputString + "\r\n" + inputString;
-                                    if (inputString.Contains(str3))
+                                    messageInputString = messageInputString + "\r\n" + line;
+                                    if (line.Contains(messageEnd))
                                     {
                                         row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
                                         row.Cells[0].Value = messageInputString;
                                         messageInputString = string.Empty;
                                     }
                                 }
-                                else if (!inputString.Contains(constGlobal.IncludeKeyWord))
+                                else if (!line.Contains(constGlobal.IncludeKeyWord))
                                 {
                                     row = this.frm.dgdSequenceSteps.Rows[this.frm.dgdSequenceSteps.Rows.Add()];
-                                    row.Cells[0].Value = inputString;
+                                    row.Cells[0].Value = line;
                                 }
-                                inputString = sr.ReadLine();
+                                line = sr.ReadLine();
                             }
                             // A message with no closing ">>" is flushed as a final row so its text
                             // is not lost.
@@ -616,14 +602,14 @@ namespace sellezo
 
         public void Save429RxSummaryFile()
         {
-            string outputString = "";
+            string rate = "";
             string packString = "";
-            string text2 = "";
-            string text3 = "";
-            string item = "";
-            uint num = 0;
-            byte num2 = 0;
-            byte num3 = 0;
+            string dataHex = "";
+            string label = "";
+            string savedChannels = "";
+            uint dataWord = 0;
+            byte ssm = 0;
+            byte sdi = 0;
             try
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -640,7 +626,7 @@ namespace sellezo
                     {
                         file.WriteLine("429 Receiver Summary");
                         file.WriteLine("Channel,Label(Octal),Data,Time(Ms)");
-                        item = "";
+                        savedChannels = "";
                         foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Sum)
                         {
                             if (ctrl.RxListChannelCtrl.SelectedItem == null)
@@ -648,9 +634,9 @@ namespace sellezo
                                 continue;
                             }
                             packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
-                            // item is a space-separated list of channels already written, matched
+                            // savedChannels is a space-separated list of channels already written, matched
                             // on whole names.
-                            if ((item + " ").Contains(" " + packString + " "))
+                            if ((savedChannels + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
@@ -663,114 +649,114 @@ namespace sellezo
                                     switch (ctrl.RxDataFormat)
                                     {
                                         case ATG429RX.rxdataformat.engunits:
-                                            num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            ssm = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
                                             // In Eng. Units, cell 1 holds hex data for bits
                                             // 0-20 and cell 3 holds a binary pair that is ORed in
                                             // at bit 21. Example: cell 1 "1F", cell 3 "10" gives
                                             // 0x1F | 0x400000 = 0x40001F.
-                                            num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
+                                            dataWord = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 16) | (uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             // Keeps the text before the first '-' only when the
                                             // dash is past index 0. A leading dash, or no dash at
                                             // all, keeps the whole cell. Leading spaces are then
                                             // trimmed.
-                                            text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
-                                            outputString = row.Cells[5].Value.ToString();
+                                            label = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.fields:
-                                            num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
-                                            num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            // Packs the receiver word as bits 0-1 from num3, bits
+                                            ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            // Packs the receiver word as bits 0-1 from sdi, bits
                                             // 2-20 from the cell 2 field shifted left by 2, and
-                                            // bits 21-22 from num2 shifted left by 0x15 (21).
-                                            // Example: num3=1, field=3, num2=2 gives 1 | 12 |
+                                            // bits 21-22 from ssm shifted left by 21.
+                                            // Example: sdi=1, field=3, ssm=2 gives 1 | 12 |
                                             // 0x400000 = 0x40000D, written as "40000D". Values up
                                             // to 0x7FFFFF fit the six-digit pad, and wider values
                                             // are written unpadded.
-                                            num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row.Cells[4].Value.ToString();
-                                            outputString = row.Cells[5].Value.ToString();
+                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[4].Value.ToString();
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.hex:
-                                            text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
-                                            text3 = row.Cells[2].Value.ToString();
-                                            outputString = row.Cells[3].Value.ToString();
+                                            dataHex = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            label = row.Cells[2].Value.ToString();
+                                            rate = row.Cells[3].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.binary:
                                             // In binary format, cells 22 and 23 form bits 0-1.
                                             // Cell 23 is the least significant bit.
-                                            num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                             // Cells 21 down to 3 fill bits 0-18 of this 19-bit
                                             // field, with cell 21 as the least significant bit.
                                             // The field is later shifted left by 2 so it lands on
                                             // word bits 2-20.
-                                            num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                             // Cells 1 and 2 form the two top bits, with cell 1 as
                                             // the high bit. They are placed at bits 21-22 below.
-                                            num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row.Cells[24].Value.ToString();
-                                            outputString = row.Cells[25].Value.ToString();
+                                            ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[24].Value.ToString();
+                                            rate = row.Cells[25].Value.ToString();
                                             break;
                                     }
                                     // The summary format prefixes the channel with "_BUFFER" and
-                                    // writes the data with "0x". The trap format at 773 writes
+                                    // writes the data with "0x". The trap format (Save429RxTrapFile) writes
                                     // neither, so the two files are not interchangeable.
-                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + text3 + ",0x" + text2 + "," + outputString + " MS";
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + label + ",0x" + dataHex + "," + rate + " MS";
                                     file.WriteLine(packString.ToUpper());
                                 }
                             }
                             else
                             {
-                                foreach (System.Windows.Forms.DataGridViewRow row2 in ctrl.RxDataGridView.Rows)
+                                foreach (System.Windows.Forms.DataGridViewRow row in ctrl.RxDataGridView.Rows)
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
                                         case ATG429RX.rxdataformat.engunits:
-                                            num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
-                                            num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[0].Value.ToString().Substring(0, (row2.Cells[0].Value.ToString().IndexOf('-') > 0) ? row2.Cells[0].Value.ToString().IndexOf('-') : row2.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
-                                            outputString = row2.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 16) | (uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.fields:
-                                            num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
-                                            num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
-                                            num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[4].Value.ToString();
-                                            outputString = row2.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[4].Value.ToString();
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.hex:
-                                            text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
-                                            text3 = row2.Cells[2].Value.ToString();
-                                            outputString = row2.Cells[3].Value.ToString();
+                                            dataHex = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            label = row.Cells[2].Value.ToString();
+                                            rate = row.Cells[3].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.binary:
-                                            num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
-                                            num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
-                                            num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
-                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[24].Value.ToString();
-                                            outputString = row2.Cells[25].Value.ToString();
+                                            sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[24].Value.ToString();
+                                            rate = row.Cells[25].Value.ToString();
                                             break;
                                     }
-                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + text3 + ",0x" + text2 + "," + outputString + " MS";
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "_BUFFER," + label + ",0x" + dataHex + "," + rate + " MS";
                                     file.WriteLine(packString.ToUpper());
                                 }
                             }
                             // Records the channel only after all its rows are written, so a second
                             // control on the same channel is skipped.
-                            item = item + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                            savedChannels = savedChannels + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
                         }
                     }
                 }
@@ -783,14 +769,14 @@ namespace sellezo
 
         public void Save429RxTrapFile()
         {
-            string outputString = "";
+            string rate = "";
             string packString = "";
-            string text2 = "";
-            string text3 = "";
-            string item = "";
-            uint num = 0;
-            byte num2 = 0;
-            byte num3 = 0;
+            string dataHex = "";
+            string label = "";
+            string savedChannels = "";
+            uint dataWord = 0;
+            byte ssm = 0;
+            byte sdi = 0;
             try
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -807,7 +793,7 @@ namespace sellezo
                     {
                         file.WriteLine("429 Receiver Multi Label Trap");
                         file.WriteLine("Channel,Label(Octal),Data,Rate(Ms)");
-                        item = "";
+                        savedChannels = "";
                         foreach (ATG429RX.UCtrlRx429 ctrl in this.frm.myUCtrlRx429Trap)
                         {
                             if (ctrl.RxListChannelCtrl.SelectedItem == null)
@@ -815,7 +801,7 @@ namespace sellezo
                                 continue;
                             }
                             packString = ctrl.RxListChannelCtrl.SelectedItem.ToString();
-                            if ((item + " ").Contains(" " + packString + " "))
+                            if ((savedChannels + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
@@ -826,86 +812,86 @@ namespace sellezo
                                     switch (ctrl.RxDataFormat)
                                     {
                                         case ATG429RX.rxdataformat.engunits:
-                                            num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
-                                            outputString = row.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 16) | (uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.fields:
-                                            num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
-                                            num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row.Cells[4].Value.ToString();
-                                            outputString = row.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[4].Value.ToString();
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.hex:
-                                            text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
-                                            text3 = row.Cells[2].Value.ToString();
-                                            outputString = row.Cells[3].Value.ToString();
+                                            dataHex = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            label = row.Cells[2].Value.ToString();
+                                            rate = row.Cells[3].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.binary:
-                                            num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
-                                            num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
-                                            num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row.Cells[24].Value.ToString();
-                                            outputString = row.Cells[25].Value.ToString();
+                                            sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[24].Value.ToString();
+                                            rate = row.Cells[25].Value.ToString();
                                             break;
                                     }
-                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2 + "," + outputString + " MS";
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + label + "," + dataHex + "," + rate + " MS";
                                     file.WriteLine(packString.ToUpper());
                                 }
                             }
                             else
                             {
-                                foreach (System.Windows.Forms.DataGridViewRow row2 in ctrl.RxDataGridView.Rows)
+                                foreach (System.Windows.Forms.DataGridViewRow row in ctrl.RxDataGridView.Rows)
                                 {
                                     switch (ctrl.RxDataFormat)
                                     {
                                         case ATG429RX.rxdataformat.engunits:
-                                            num2 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
-                                            num = (Convert.ToUInt32(row2.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[0].Value.ToString().Substring(0, (row2.Cells[0].Value.ToString().IndexOf('-') > 0) ? row2.Cells[0].Value.ToString().IndexOf('-') : row2.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
-                                            outputString = row2.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 16) | (uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.fields:
-                                            num2 = Convert.ToByte(row2.Cells[1].Value.ToString(), 2);
-                                            num3 = Convert.ToByte(row2.Cells[3].Value.ToString(), 2);
-                                            num = ((uint) (num3 | (Convert.ToUInt32(row2.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[4].Value.ToString();
-                                            outputString = row2.Cells[5].Value.ToString();
+                                            ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                            sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[4].Value.ToString();
+                                            rate = row.Cells[5].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.hex:
-                                            text2 = row2.Cells[1].Value.ToString().PadLeft(6, '0');
-                                            text3 = row2.Cells[2].Value.ToString();
-                                            outputString = row2.Cells[3].Value.ToString();
+                                            dataHex = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                            label = row.Cells[2].Value.ToString();
+                                            rate = row.Cells[3].Value.ToString();
                                             break;
 
                                         case ATG429RX.rxdataformat.binary:
-                                            num3 = (byte) (Convert.ToByte(row2.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[22].Value.ToString(), 2) << 1));
-                                            num = (uint) (Convert.ToByte(row2.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row2.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row2.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row2.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row2.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row2.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row2.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row2.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row2.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row2.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row2.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row2.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row2.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row2.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row2.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row2.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row2.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row2.Cells[3].Value.ToString(), 2) << 18));
-                                            num2 = (byte) (Convert.ToByte(row2.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row2.Cells[1].Value.ToString(), 2) << 1));
-                                            num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                            text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                            text3 = row2.Cells[24].Value.ToString();
-                                            outputString = row2.Cells[25].Value.ToString();
+                                            sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                            dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                            ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                            label = row.Cells[24].Value.ToString();
+                                            rate = row.Cells[25].Value.ToString();
                                             break;
                                     }
-                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2 + "," + outputString + " MS";
+                                    packString = ctrl.RxListChannelCtrl.SelectedItem.ToString() + "," + label + "," + dataHex + "," + rate + " MS";
                                     file.WriteLine(packString.ToUpper());
                                 }
                             }
-                            item = item + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
+                            savedChannels = savedChannels + " " + ctrl.RxListChannelCtrl.SelectedItem.ToString();
                         }
                     }
                 }
@@ -919,12 +905,12 @@ namespace sellezo
         public void Save429TxBlockFile()
         {
             string packString = "";
-            string text2 = "";
-            string text3 = "";
-            string item = "";
-            uint num = 0;
-            byte num2 = 0;
-            byte num3 = 0;
+            string dataHex = "";
+            string label = "";
+            string savedChannels = "";
+            uint dataWord = 0;
+            byte ssm = 0;
+            byte sdi = 0;
             try
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -941,7 +927,7 @@ namespace sellezo
                     {
                         file.WriteLine("429 Block Transmissions");
                         file.WriteLine("Channel Name, Enable(Yes|No), Speed(Low|High), Parity(Odd|Even), Block Rate(ms)");
-                        item = "";
+                        savedChannels = "";
                         foreach (ATG429TX.UCtrlTx429BLK blk in this.frm.myUCtrlTx429Blk)
                         {
                             if (blk.TxBlkListChannelCtrl.SelectedItem == null)
@@ -949,78 +935,77 @@ namespace sellezo
                                 continue;
                             }
                             packString = blk.TxBlkListChannelCtrl.SelectedItem.ToString();
-                            if (!(item + " ").Contains(" " + packString + " "))
+                            if (!(savedChannels + " ").Contains(" " + packString + " "))
                             {
-                                string str3 = blk.TxBlkEnableChannelCheckBox.Checked ? "Yes" : "No";
-                                string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkBitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
-                                string str5 = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
-                                text3 = blk.TxBlkRateNumericCtrl.Value.ToString();
-                                packString = packString + "," + str3 + "," + str4 + "," + str5 + "," + text3;
+                                string enable = blk.TxBlkEnableChannelCheckBox.Checked ? "Yes" : "No";
+                                string speed = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkBitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
+                                string parity = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                packString = packString + "," + enable + "," + speed + "," + parity + "," + blk.TxBlkRateNumericCtrl.Value.ToString();
                                 file.WriteLine(packString);
                                 // Two spaces are used as the separator here. Lookups are on
                                 // whole names, so the separator width does not matter.
-                                item = item + "  " + blk.TxBlkListChannelCtrl.SelectedItem.ToString();
+                                savedChannels = savedChannels + "  " + blk.TxBlkListChannelCtrl.SelectedItem.ToString();
                             }
                         }
                         file.WriteLine("ARINC 429 Words Block Transmissions");
                         file.WriteLine("Channel Name,Label(Octal),Data(Hex)");
-                        item = "";
-                        foreach (ATG429TX.UCtrlTx429BLK blk2 in this.frm.myUCtrlTx429Blk)
+                        savedChannels = "";
+                        foreach (ATG429TX.UCtrlTx429BLK blk in this.frm.myUCtrlTx429Blk)
                         {
-                            if (blk2.TxBlkListChannelCtrl.SelectedItem == null)
+                            if (blk.TxBlkListChannelCtrl.SelectedItem == null)
                             {
                                 continue;
                             }
-                            packString = blk2.TxBlkListChannelCtrl.SelectedItem.ToString();
-                            if ((item + " ").Contains(" " + packString + " "))
+                            packString = blk.TxBlkListChannelCtrl.SelectedItem.ToString();
+                            if ((savedChannels + " ").Contains(" " + packString + " "))
                             {
                                 continue;
                             }
                             // IsNewRow skips the grid's blank entry row. Receiver saves do not do
                             // this check.
-                            foreach (System.Windows.Forms.DataGridViewRow row in blk2.TxBlkDataGridView.Rows)
+                            foreach (System.Windows.Forms.DataGridViewRow row in blk.TxBlkDataGridView.Rows)
                             {
                                 if (row.IsNewRow)
                                 {
                                     continue;
                                 }
-                                switch (blk2.TxBlkDataFormat)
+                                switch (blk.TxBlkDataFormat)
                                 {
                                     case ATG429TX.blkdataformat.engunits:
-                                        num2 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
-                                        num = (Convert.ToUInt32(row.Cells[2].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[1].Value.ToString().Substring(0, (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                        ssm = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                                        dataWord = (Convert.ToUInt32(row.Cells[2].Value.ToString(), 16) | (uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[1].Value.ToString().Substring(0, (row.Cells[1].Value.ToString().IndexOf('-') > 0) ? row.Cells[1].Value.ToString().IndexOf('-') : row.Cells[1].Value.ToString().Length).TrimStart(new char[] { ' ' });
                                         break;
 
                                     case ATG429TX.blkdataformat.fields:
-                                        num2 = Convert.ToByte(row.Cells[2].Value.ToString(), 2);
-                                        num3 = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
-                                        num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[5].Value.ToString();
+                                        ssm = Convert.ToByte(row.Cells[2].Value.ToString(), 2);
+                                        sdi = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
+                                        dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[5].Value.ToString();
                                         break;
 
                                     case ATG429TX.blkdataformat.hex:
-                                        text2 = row.Cells[2].Value.ToString().PadLeft(6, '0');
-                                        text3 = row.Cells[3].Value.ToString();
+                                        dataHex = row.Cells[2].Value.ToString().PadLeft(6, '0');
+                                        label = row.Cells[3].Value.ToString();
                                         break;
 
                                     case ATG429TX.blkdataformat.binary:
                                         // The block grid has one more leading column than the
                                         // queue grid, so every cell index here is shifted by one.
-                                        num3 = (byte) (Convert.ToByte(row.Cells[24].Value.ToString(), 2) | (Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1));
-                                        num = (uint) (Convert.ToByte(row.Cells[22].Value.ToString(), 2) | (Convert.ToByte(row.Cells[21].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 18));
-                                        num2 = (byte) (Convert.ToByte(row.Cells[3].Value.ToString(), 2) | (Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1));
-                                        num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[25].Value.ToString();
+                                        sdi = (byte) (Convert.ToByte(row.Cells[24].Value.ToString(), 2) | (Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1));
+                                        dataWord = (uint) (Convert.ToByte(row.Cells[22].Value.ToString(), 2) | (Convert.ToByte(row.Cells[21].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 18));
+                                        ssm = (byte) (Convert.ToByte(row.Cells[3].Value.ToString(), 2) | (Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1));
+                                        dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[25].Value.ToString();
                                         break;
                                 }
-                                packString = blk2.TxBlkListChannelCtrl.SelectedItem.ToString() + "," + text3 + "," + text2;
+                                packString = blk.TxBlkListChannelCtrl.SelectedItem.ToString() + "," + label + "," + dataHex;
                                 file.WriteLine(packString);
                             }
-                            item = item + " " + blk2.TxBlkListChannelCtrl.SelectedItem.ToString();
+                            savedChannels = savedChannels + " " + blk.TxBlkListChannelCtrl.SelectedItem.ToString();
                         }
                     }
                 }
@@ -1033,15 +1018,15 @@ namespace sellezo
 
         public void Save429TxFile()
         {
-            string outputString = "";
+            string rate = "";
             string packString = "";
-            string text2 = "";
-            string text3 = "";
-            string text4 = "";
-            string item = "";
-            uint num = 0;
-            byte num2 = 0;
-            byte num3 = 0;
+            string dataHex = "";
+            string label = "";
+            string active = "";
+            string savedChannels = "";
+            uint dataWord = 0;
+            byte ssm = 0;
+            byte sdi = 0;
             try
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -1061,81 +1046,81 @@ namespace sellezo
                                 continue;
                             }
                             string channel = tx.ListChannelCtrl.SelectedItem.ToString();
-                            if (!(item + " ").Contains(" " + channel + " "))
+                            if (!(savedChannels + " ").Contains(" " + channel + " "))
                             {
-                                string str3 = tx.EnableChannelCheckBox.Checked ? "Yes" : "No";
-                                string str4 = ((NationalInstruments.UI.WindowsForms.Boolean) tx.BitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
-                                string str5 = ((NationalInstruments.UI.WindowsForms.Boolean) tx.ParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
-                                packString = channel + "," + str3 + "," + str4 + "," + str5;
+                                string enable = tx.EnableChannelCheckBox.Checked ? "Yes" : "No";
+                                string speed = ((NationalInstruments.UI.WindowsForms.Boolean) tx.BitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
+                                string parity = ((NationalInstruments.UI.WindowsForms.Boolean) tx.ParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                packString = channel + "," + enable + "," + speed + "," + parity;
                                 file.WriteLine(packString);
-                                item = item + "  " + channel;
+                                savedChannels = savedChannels + "  " + channel;
                             }
                         }
                         file.WriteLine("ARINC 429 Words Transmitter Queue");
                         file.WriteLine("Channel Name,Label(Octal),Data(Hex),Rate(ms),Active(Active|Inactive)");
-                        item = "";
-                        foreach (ATG429TX.UCtrlTx429 tx2 in this.frm.myUCtrlTx429)
+                        savedChannels = "";
+                        foreach (ATG429TX.UCtrlTx429 tx in this.frm.myUCtrlTx429)
                         {
-                            if (tx2.ListChannelCtrl.SelectedItem == null)
+                            if (tx.ListChannelCtrl.SelectedItem == null)
                             {
                                 continue;
                             }
-                            string channel2 = tx2.ListChannelCtrl.SelectedItem.ToString();
-                            if ((item + " ").Contains(" " + channel2 + " "))
+                            string channel = tx.ListChannelCtrl.SelectedItem.ToString();
+                            if ((savedChannels + " ").Contains(" " + channel + " "))
                             {
                                 continue;
                             }
-                            foreach (System.Windows.Forms.DataGridViewRow row in tx2.TxDataGridView.Rows)
+                            foreach (System.Windows.Forms.DataGridViewRow row in tx.TxDataGridView.Rows)
                             {
                                 if (row.IsNewRow)
                                 {
                                     continue;
                                 }
-                                switch (tx2.TxDataFormat)
+                                switch (tx.TxDataFormat)
                                 {
                                     case ATG429TX.dataformat.engunits:
-                                        num2 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                        num = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 0x10) | (uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
-                                        outputString = row.Cells[5].Value.ToString();
+                                        ssm = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                        dataWord = (Convert.ToUInt32(row.Cells[1].Value.ToString(), 16) | (uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[0].Value.ToString().Substring(0, (row.Cells[0].Value.ToString().IndexOf('-') > 0) ? row.Cells[0].Value.ToString().IndexOf('-') : row.Cells[0].Value.ToString().Length).TrimStart(new char[] { ' ' });
+                                        rate = row.Cells[5].Value.ToString();
                                         // A red background on the status cell means INACTIVE. The
                                         // status column index depends on the display format.
-                                        text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        active = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
                                     case ATG429TX.dataformat.fields:
-                                        num2 = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
-                                        num3 = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                        num = ((uint) (num3 | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[4].Value.ToString();
-                                        outputString = row.Cells[5].Value.ToString();
-                                        text4 = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
+                                        sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
+                                        dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[4].Value.ToString();
+                                        rate = row.Cells[5].Value.ToString();
+                                        active = (row.Cells[6].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
                                     case ATG429TX.dataformat.hex:
-                                        text2 = row.Cells[1].Value.ToString().PadLeft(6, '0');
-                                        text3 = row.Cells[2].Value.ToString();
-                                        outputString = row.Cells[3].Value.ToString();
-                                        text4 = (row.Cells[4].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        dataHex = row.Cells[1].Value.ToString().PadLeft(6, '0');
+                                        label = row.Cells[2].Value.ToString();
+                                        rate = row.Cells[3].Value.ToString();
+                                        active = (row.Cells[4].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
 
                                     case ATG429TX.dataformat.binary:
-                                        num3 = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
-                                        num = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
-                                        num2 = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                        num = ((uint) (num3 | (num << 2))) | ((uint) (num2 << 0x15));
-                                        text2 = Convert.ToString((long) num, 0x10).PadLeft(6, '0');
-                                        text3 = row.Cells[24].Value.ToString();
-                                        outputString = row.Cells[25].Value.ToString();
-                                        text4 = (row.Cells[26].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
+                                        sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
+                                        dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
+                                        ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
+                                        dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                        dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
+                                        label = row.Cells[24].Value.ToString();
+                                        rate = row.Cells[25].Value.ToString();
+                                        active = (row.Cells[26].Style.BackColor == Color.Red) ? "INACTIVE" : "ACTIVE";
                                         break;
                                 }
-                                packString = channel2 + "," + text3 + "," + text2 + "," + outputString + "," + text4;
+                                packString = channel + "," + label + "," + dataHex + "," + rate + "," + active;
                                 file.WriteLine(packString);
                             }
-                            item = item + " " + channel2;
+                            savedChannels = savedChannels + " " + channel;
                         }
                     }
                 }
@@ -1165,9 +1150,9 @@ namespace sellezo
                     using (StreamWriter file = new StreamWriter(sfd.FileName))
                     {
                         file.WriteLine("Log Fails on " + DateTime.Now.ToLongDateString());
-                        foreach (object obj2 in this.frm.lstLogFails.Items)
+                        foreach (object entry in this.frm.lstLogFails.Items)
                         {
-                            file.WriteLine(obj2.ToString());
+                            file.WriteLine(entry.ToString());
                         }
                     }
                 }
@@ -1180,7 +1165,6 @@ namespace sellezo
 
         public void SaveSequenceFile()
         {
-            string outputString = "";
             try
             {
                 SaveFileDialog sfd = new SaveFileDialog();
@@ -1208,8 +1192,7 @@ namespace sellezo
                             {
                                 // Cell values must be non-null. An empty cell throws, leaving a
                                 // partly written file.
-                                outputString = row.Cells[0].Value.ToString();
-                                file.WriteLine(outputString);
+                                file.WriteLine(row.Cells[0].Value.ToString());
                             }
                         }
                     }
@@ -1223,8 +1206,8 @@ namespace sellezo
                         // different folders count as duplicates.
                         if (!this.frm.cboLSequences.Items.Contains(item))
                         {
-                            string str3 = "Would you like to add the test script < " + item + " > to the current sequence?";
-                            if (MessageBox.Show(str3, "MADAC VI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                            string question = "Would you like to add the test script < " + item + " > to the current sequence?";
+                            if (MessageBox.Show(question, "MADAC VI", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 this.frm.cboLSequences.Items.Add(Path.GetFileName(sfd.FileName));
                                 this.frm.cboLSequences.SelectedIndex = this.frm.cboLSequences.Items.Count - 1;
@@ -1258,11 +1241,11 @@ namespace sellezo
             if (name.Length > chsize)
             {
                 // Integer division, so for an odd length the first half is the shorter one.
-                int num = name.Length / 2;
-                string str = name.Substring(0, num);
-                string str2 = Path.GetDirectoryName(str) + "...";
-                string str3 = name.Substring(Path.GetDirectoryName(name).Length);
-                name = str2 + str3;
+                int half = name.Length / 2;
+                string firstHalf = name.Substring(0, half);
+                string head = Path.GetDirectoryName(firstHalf) + "...";
+                string tail = name.Substring(Path.GetDirectoryName(name).Length);
+                name = head + tail;
             }
             return name;
         }
