@@ -97,7 +97,7 @@ namespace sellezo
             }
         }
 
-        private void numericUpDown1_KeyPress(object sender, KeyPressEventArgs e)
+        private void numLabel_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Tested against one key character at a time, so only 0 to 7 and Backspace pass. With
             // Maximum 377, the digits read as a three-digit octal label.
@@ -298,7 +298,7 @@ namespace sellezo
             this.numLabel.Name = "numLabel";
             this.numLabel.Size = new System.Drawing.Size(63, 22);
             this.numLabel.TabIndex = 3;
-            this.numLabel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown1_KeyPress);
+            this.numLabel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numLabel_KeyPress);
             // 
             // lblLabel
             // 

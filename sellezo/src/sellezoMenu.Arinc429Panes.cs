@@ -121,7 +121,7 @@ namespace sellezo
         public void RefreshAllSummaryRecords(UCtrlRx429 newUCtrl)
         {
             uint rxWord;
-            uint tmpExtending;
+            uint hexdata;
             double dValue = 0.00;
             bool b429LabelToDecode;
             foreach (DataRow pRow in newUCtrl.RxDataTables.FormatColsAll.Rows)
@@ -222,10 +222,10 @@ namespace sellezo
                 // This rebuilds bits 9 to 31 without the label and parity: SDI goes in bits 0-1,
                 // data in bits 2-20 and SSM in bits 21-22. With SDI 1, data 0 and SSM 3, the
                 // result is 0x600001.
-                tmpExtending = (uint)(hash429Labels[lbl429].SDI | (hash429Labels[lbl429].DataWord << 2) | ((uint)hash429Labels[lbl429].SSM << 21));
+                hexdata = (uint)(hash429Labels[lbl429].SDI | (hash429Labels[lbl429].DataWord << 2) | ((uint)hash429Labels[lbl429].SSM << 21));
                 // Six hex digits cover the 23 bits above. Padding keeps leading zeros, so 0x1
                 // shows as "000001".
-                pRow[33] = Convert.ToString(tmpExtending, 16).PadLeft(6, '0').ToUpper();
+                pRow[33] = Convert.ToString(hexdata, 16).PadLeft(6, '0').ToUpper();
             } // End ForEach DataRow                             
         }
 
@@ -594,16 +594,16 @@ namespace sellezo
             {
                 if (newUCtrl.ListChannelCtrl.SelectedItem != null)
                 {
-                    string curICD = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                    SendCommand(curICD, newUCtrl.BitRateSwitch.CommandOff, false, true);
+                    string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                    SendCommand(curChannel, newUCtrl.BitRateSwitch.CommandOff, false, true);
                 }
             }
             else if (curValue == crtOn)
             {
                 if (newUCtrl.ListChannelCtrl.SelectedItem != null)
                 {
-                    string curICD = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                    SendCommand(curICD, newUCtrl.BitRateSwitch.CommandOn, false, true);
+                    string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                    SendCommand(curChannel, newUCtrl.BitRateSwitch.CommandOn, false, true);
                 }
             }
             txtick = transmittertick;
@@ -619,16 +619,16 @@ namespace sellezo
             {
                 if (newUCtrl.ListChannelCtrl.SelectedItem != null)
                 {
-                    string curICD = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                    SendCommand(curICD, newUCtrl.ParitySwitch.CommandOff, false, true);
+                    string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                    SendCommand(curChannel, newUCtrl.ParitySwitch.CommandOff, false, true);
                 }
             }
             else if (curValue == crtOn)
             {
                 if (newUCtrl.ListChannelCtrl.SelectedItem != null)
                 {
-                    string curICD = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                    SendCommand(curICD, newUCtrl.ParitySwitch.CommandOn, false, true);
+                    string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                    SendCommand(curChannel, newUCtrl.ParitySwitch.CommandOn, false, true);
                 }
             }
             txtick = transmittertick;
@@ -690,8 +690,8 @@ namespace sellezo
             {
                 string enableCommand = newUCtrl.EnableChannelCheckBox.Checked ? "TX_429_ENABLE = TRUE" : "TX_429_ENABLE = FALSE";
                 newUCtrl.EnableChannelCheckBox.Tag = enableCommand;
-                string curDSC = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                SendCommand(curDSC, newUCtrl.EnableChannelCheckBox.Tag.ToString(), false, true);
+                string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                SendCommand(curChannel, newUCtrl.EnableChannelCheckBox.Tag.ToString(), false, true);
                 txtick = transmittertick;
             }
         }
@@ -701,8 +701,8 @@ namespace sellezo
             UCtrlTx429 newUCtrl = (UCtrlTx429)container;
             if (newUCtrl.ListChannelCtrl.SelectedItem != null)
             {
-                string curDSC = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
-                SendCommand(curDSC, newUCtrl.ResetChannelCtrl.Tag.ToString(), false, true);
+                string curChannel = newUCtrl.ListChannelCtrl.SelectedItem.ToString() + "_DO";
+                SendCommand(curChannel, newUCtrl.ResetChannelCtrl.Tag.ToString(), false, true);
                 txtick = transmittertick;
             }
         }

@@ -310,7 +310,7 @@ namespace sellezo
 			char[] splitter = { ':' };
 			RangeCmd[0] = "..";
 			InCmd[0] = "IN";
-			string[] allocateEqualValue = new string[3];
+			string[] clauses;
 
 			string[] MeasureCommand;
 			int indextomeasure = 0;
@@ -346,18 +346,14 @@ namespace sellezo
 					// separator character; it relies on both strings sharing the same offsets.
 					targetcmd = MeasureCommand[0].Trim().Substring(indextomeasure + constGlobal.TestKeyWord.Length + 1);
 
-					allocateEqualValue[0] = string.Empty;
-					allocateEqualValue[1] = string.Empty;
-					allocateEqualValue[2] = string.Empty;
-
 					// Split on "AND" into at most three clauses: the label clause first, then up
 					// to two DATA or RATE clauses. A fourth AND stays inside the third clause.
-					allocateEqualValue = MeasureCommand[1].Trim().Split(AndCmd, 3, StringSplitOptions.None);
-					if (allocateEqualValue.Length >= 1)	// at least one label to read
+					clauses = MeasureCommand[1].Trim().Split(AndCmd, 3, StringSplitOptions.None);
+					if (clauses.Length >= 1)	// at least one label to read
 					{
-						if (allocateEqualValue[0] != string.Empty)
+						if (clauses[0] != string.Empty)
 						{
-							string[] label = allocateEqualValue[0].Split(ResultCmd, 2, StringSplitOptions.RemoveEmptyEntries);
+							string[] label = clauses[0].Split(ResultCmd, 2, StringSplitOptions.RemoveEmptyEntries);
 							if (label.Length > 1)	// label was found
 							{
 								// Labels are padded to three digits, so "5" is stored as "005".
@@ -368,13 +364,13 @@ namespace sellezo
 								errorinsyntax = true;
 							}
 						}
-						if (allocateEqualValue.Length > 1)	// more expected values are present
+						if (clauses.Length > 1)	// more expected values are present
 						{
-							for (int i = 1; i < allocateEqualValue.Length; i++)
+							for (int i = 1; i < clauses.Length; i++)
 							{
-								if (allocateEqualValue[i].Contains("DATA"))
+								if (clauses[i].Contains("DATA"))
 								{
-									string[] datamask = allocateEqualValue[i].Split(ResultCmd, 2, StringSplitOptions.RemoveEmptyEntries);
+									string[] datamask = clauses[i].Split(ResultCmd, 2, StringSplitOptions.RemoveEmptyEntries);
 									if (datamask.Length > 1)
 									{
 										// The mask sits after the ':' on the left side of "==",
@@ -404,10 +400,10 @@ namespace sellezo
 									{
 										errorinsyntax = true;
 									}
-								} // if (allocateEqualValue[i].Contains("DATA")) 
-								if (allocateEqualValue[i].Contains("RATE"))
+								} // if (clauses[i].Contains("DATA")) 
+								if (clauses[i].Contains("RATE"))
 								{
-									string[] rate = allocateEqualValue[i].Split(InCmd, 2, StringSplitOptions.RemoveEmptyEntries);
+									string[] rate = clauses[i].Split(InCmd, 2, StringSplitOptions.RemoveEmptyEntries);
 									if (rate.Length > 1)
 									{
 										string[] splitRange = rate[1].Split(RangeCmd, 2, StringSplitOptions.RemoveEmptyEntries);
@@ -428,9 +424,9 @@ namespace sellezo
 									{
 										errorinsyntax = true;
 									}
-								} // if (allocateEqualValue[i].Contains("RATE")) 
+								} // if (clauses[i].Contains("RATE")) 
 							} // loop down
-						} // if (allocateEqualValue.Length > 1)
+						} // if (clauses.Length > 1)
 					}
 					else
 					{

@@ -309,7 +309,7 @@ namespace sellezo
         /// Same trim as RemoveLeftOverRxRows, applied to the transmit table. It also marks the grid
         /// as populated once any row exists.
         /// </summary>
-        void RemoveLeftOverRows(UCtrlTx429 tctrl429)
+        void RemoveLeftOverTxRows(UCtrlTx429 tctrl429)
 
         {
 
@@ -404,13 +404,13 @@ namespace sellezo
 
         {
 
-            var totalrows = tctrl429.RxDataTables.FormatColsAll.Rows.Count - 1;
+            var rowindex = tctrl429.RxDataTables.FormatColsAll.Rows.Count - 1;
 
             var totalshown = 0;
 
             uint arincdword;
 
-            uint arincoctalword;
+            uint hexdata;
 
             double odataval = 0;
 
@@ -420,11 +420,11 @@ namespace sellezo
 
             tctrl429.RxDataTables.FormatCols.Rows.Clear();
 
-            while (totalshown < 14 && totalrows >= 0)
+            while (totalshown < 14 && rowindex >= 0)
 
             {
 
-                var row = tctrl429.RxDataTables.FormatColsAll.Rows[totalrows];
+                var row = tctrl429.RxDataTables.FormatColsAll.Rows[rowindex];
 
                 // Column 4 holds the label as an octal string, so "377" is the largest value that
                 // fits in a byte. A larger value or a non-octal digit makes Convert.ToByte throw.
@@ -591,7 +591,7 @@ namespace sellezo
                 // Packs SDI into bits 0 and 1, data into bits 2 to 20 and SSM into bits 21 and 22.
                 // For example, SDI 1, data 1 and SSM 3 give 0x600005, shown as "600005". Six hex
                 // digits cover the 23 bits.
-                arincoctalword =
+                hexdata =
 
                     (uint)
 
@@ -599,7 +599,7 @@ namespace sellezo
 
                          (hash429Labels[decodelabel].SSM << 21));
 
-                tmprow[33] = Convert.ToString(arincoctalword, 16).PadLeft(6, '0').ToUpper();
+                tmprow[33] = Convert.ToString(hexdata, 16).PadLeft(6, '0').ToUpper();
 
                 tctrl429.RxDataTables.FormatCols.Rows.InsertAt(tmprow, 0);
 
@@ -609,7 +609,7 @@ namespace sellezo
 
                 totalshown++;
 
-                totalrows--;
+                rowindex--;
 
             }
 
@@ -644,9 +644,9 @@ namespace sellezo
                     // cmdname starts with the selected channel name and one separator character.
                     // Removing length + 1 characters leaves the sub-command, such as "ENABLE". A
                     // cmdname shorter than that makes Remove throw.
-                    int channel1index = trx.RxListChannelCtrl.SelectedItem.ToString().Length;
+                    int len = trx.RxListChannelCtrl.SelectedItem.ToString().Length;
 
-                    var ctlcmd = cmdname.Remove(0, channel1index + 1);
+                    var ctlcmd = cmdname.Remove(0, len + 1);
 
 
 
@@ -805,7 +805,7 @@ namespace sellezo
 
             uint arincdword;
 
-            uint rx429octalword;
+            uint hexdata;
 
             double odataval = 0;
 
@@ -1008,7 +1008,7 @@ namespace sellezo
 
                         row[32] = Convert.ToString(odataval);
 
-                        rx429octalword =
+                        hexdata =
 
                             (uint)
 
@@ -1016,7 +1016,7 @@ namespace sellezo
 
                                  (hash429Labels[decodelabel].SSM << 21));
 
-                        row[33] = Convert.ToString(rx429octalword, 16).PadLeft(6, '0').ToUpper();
+                        row[33] = Convert.ToString(hexdata, 16).PadLeft(6, '0').ToUpper();
 
 
 
@@ -1122,7 +1122,7 @@ namespace sellezo
 
                         myrows[32] = Convert.ToString(odataval);
 
-                        rx429octalword =
+                        hexdata =
 
                             (uint)
 
@@ -1130,7 +1130,7 @@ namespace sellezo
 
                                  (hash429Labels[decodelabel].SSM << 21));
 
-                        myrows[33] = Convert.ToString(rx429octalword, 16).PadLeft(6, '0').ToUpper();
+                        myrows[33] = Convert.ToString(hexdata, 16).PadLeft(6, '0').ToUpper();
 
 
 
@@ -1162,9 +1162,9 @@ namespace sellezo
 
                     // Same sub-command split as in the summary handler. BUFFER is not handled here
                     // because buffer data arrives under the bare channel name.
-                    int channel1index = trx.RxListChannelCtrl.SelectedItem.ToString().Length;
+                    int len = trx.RxListChannelCtrl.SelectedItem.ToString().Length;
 
-                    var ctlcmd = cmdname.Remove(0, channel1index + 1);
+                    var ctlcmd = cmdname.Remove(0, len + 1);
 
                     switch (ctlcmd)
 

@@ -13,7 +13,7 @@ namespace sellezo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.Timer WrapperClientStateMachineTimer;
+            System.Windows.Forms.Timer clientstatemachineTimer;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(sellezoMenu));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -34,12 +34,10 @@ namespace sellezo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
-            WrapperClientStateMachineTimer = new System.Windows.Forms.Timer(this.components);
-            WrapperClientStateMachineTimer.Enabled = true;
-            WrapperClientStateMachineTimer.Interval = 50;
-#pragma warning disable 0612, 0618
-            WrapperClientStateMachineTimer.Tick += new System.EventHandler(this.clientstatemachineTimer_Tick);
-#pragma warning restore 0612, 0618
+            clientstatemachineTimer = new System.Windows.Forms.Timer(this.components);
+            clientstatemachineTimer.Enabled = true;
+            clientstatemachineTimer.Interval = 50;
+            clientstatemachineTimer.Tick += new System.EventHandler(this.clientstatemachineTimer_Tick);
         
             this.mnuMain = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

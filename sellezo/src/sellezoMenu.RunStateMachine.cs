@@ -316,7 +316,7 @@ namespace sellezo
         private void mnuEditMessage_Click(object sender, System.EventArgs e)
         {
             int index;
-            String StepxEstimated = String.Empty;
+            String messagetext = String.Empty;
             String steptoestimate = dgdSequenceSteps.CurrentRow.Cells[0].Value.ToString();
             if (steptoestimate.Contains(constGlobal.MessageKeyWord))
             {
@@ -325,9 +325,9 @@ namespace sellezo
                 {
                     // The step text is expected as keyword, space, then "title:message". The +1
                     // skips that space.
-                    StepxEstimated = steptoestimate.Substring(index + constGlobal.MessageKeyWord.Length + 1);
+                    messagetext = steptoestimate.Substring(index + constGlobal.MessageKeyWord.Length + 1);
                     string[] myparameters = new string[4];
-                    myparameters = StepxEstimated.Trim().Split(new char[] { ':' });
+                    myparameters = messagetext.Trim().Split(new char[] { ':' });
                     // Without a ':' the whole text is the message and the title is empty.
                     this.messagesteptitle = (myparameters.Length > 1) ? myparameters[0].Trim() : String.Empty;
                     this.messagestep = (myparameters.Length > 1) ? myparameters[1].Trim() : myparameters[0].Trim();
@@ -337,8 +337,8 @@ namespace sellezo
                     // non-empty, and the fields are cleared afterwards for the next edit.
                     if (this.messagesteptitle != String.Empty && this.messagestep != String.Empty)
                     {
-                        StepxEstimated = constGlobal.MessageKeyWord + " " + this.messagesteptitle + ":" + this.messagestep;
-                        dgdSequenceSteps.CurrentRow.Cells[0].Value = StepxEstimated;
+                        messagetext = constGlobal.MessageKeyWord + " " + this.messagesteptitle + ":" + this.messagestep;
+                        dgdSequenceSteps.CurrentRow.Cells[0].Value = messagetext;
                         this.messagesteptitle = String.Empty;
                         this.messagestep = String.Empty;
                     }

@@ -110,14 +110,14 @@ namespace sellezo
                         catch { }
                         break;
                     case "ComboBox":
-                        ComboBox myList2 = (ComboBox)ctrl;
+                        ComboBox myCombo = (ComboBox)ctrl;
                         try
                         {
                             // The reply is an item index. When it is out of range the selection is
                             // cleared to -1, so the box never shows an item that does not exist.
                             status = Byte.Parse(strvalue);
-                            if (status < myList2.Items.Count) myList2.SelectedIndex = Convert.ToByte(strvalue);
-                            else myList2.SelectedIndex = -1;
+                            if (status < myCombo.Items.Count) myCombo.SelectedIndex = Convert.ToByte(strvalue);
+                            else myCombo.SelectedIndex = -1;
                         }
                         catch { }
                         break;

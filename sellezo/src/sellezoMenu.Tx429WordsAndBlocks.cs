@@ -358,42 +358,42 @@ namespace sellezo
 
         private void AddUCtrlTx429Blk(SplitterPanel p)
         {
-            ATG429TX.UCtrlTx429BLK me = new ATG429TX.UCtrlTx429BLK();
+            ATG429TX.UCtrlTx429BLK newUCtrl = new ATG429TX.UCtrlTx429BLK();
 
-            me.Dock = DockStyle.Fill;
-            me.PopulateListChannelTxBlk(this.myTxChannels);
+            newUCtrl.Dock = DockStyle.Fill;
+            newUCtrl.PopulateListChannelTxBlk(this.myTxChannels);
 
-            me.TxBlkDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            newUCtrl.TxBlkDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 
-            me.TxBlkStateChangedOnBitRate += new ATG429TX.swhBitRate_TxBlkOnStateChamged(HandleTxBlkBitRateStateChangedEvent);
-            me.TxBlkStateChangedOnParity += new ATG429TX.swhParity_TxBlkOnStateChanged(HandleTxBlkParityStateChangedEvent);
-            me.TxBlkStateChangedOnRefreshData += new ATG429TX.swhRefresh_TxBlkOnStateChamged(HandleTxBlkRefreshDataStateChangedEvent);
-            me.TxBlkStateChangedOnEnableChannel += new ATG429TX.chkEnable_TxBlkOnCheckedChanged(HandleTxBlkEnableCheckedChangedEvent);
-            me.TxBlkSelecteIndexChangedOnListChannel += new ATG429TX.cboLChannel_TxBlkOnSelectedIndexChannel(HandleTxBlkChannelSelectedIndexEvent);
-            me.TxBlkClickOnResetChannel += new ATG429TX.cmdReset_TxBlkOnClick(HandleTxBlkResetChannelClickEvent);
+            newUCtrl.TxBlkStateChangedOnBitRate += new ATG429TX.swhBitRate_TxBlkOnStateChamged(HandleTxBlkBitRateStateChangedEvent);
+            newUCtrl.TxBlkStateChangedOnParity += new ATG429TX.swhParity_TxBlkOnStateChanged(HandleTxBlkParityStateChangedEvent);
+            newUCtrl.TxBlkStateChangedOnRefreshData += new ATG429TX.swhRefresh_TxBlkOnStateChamged(HandleTxBlkRefreshDataStateChangedEvent);
+            newUCtrl.TxBlkStateChangedOnEnableChannel += new ATG429TX.chkEnable_TxBlkOnCheckedChanged(HandleTxBlkEnableCheckedChangedEvent);
+            newUCtrl.TxBlkSelecteIndexChangedOnListChannel += new ATG429TX.cboLChannel_TxBlkOnSelectedIndexChannel(HandleTxBlkChannelSelectedIndexEvent);
+            newUCtrl.TxBlkClickOnResetChannel += new ATG429TX.cmdReset_TxBlkOnClick(HandleTxBlkResetChannelClickEvent);
 
-            me.TxBlkCheckedChangedOnFieldsFormat += new ATG429TX.optFields_TxBlkOnCheckedChanged(HandleTxBlkFieldFormatCheckedChangedEvent);
-            me.TxBlkCheckedChangedOnHexFormat += new ATG429TX.optHex_TxBlkOnCheckedChanged(HandleTxBlkHexFormatCheckedChangedEvent);
-            me.TxBlkCheckedChangedOnEngUnitsFormat += new ATG429TX.optEngUnits_TxBlkOnCheckedChanged(HandleTxBlkEngUFormatCheckedChangedEvent);
-            me.TxBlkCheckedChangedOnBinaryFormat += new ATG429TX.optBinary_TxBlkOnCheckedChanged(HandleTxBlkBinaryFormatCheckedChangedEvent);
+            newUCtrl.TxBlkCheckedChangedOnFieldsFormat += new ATG429TX.optFields_TxBlkOnCheckedChanged(HandleTxBlkFieldFormatCheckedChangedEvent);
+            newUCtrl.TxBlkCheckedChangedOnHexFormat += new ATG429TX.optHex_TxBlkOnCheckedChanged(HandleTxBlkHexFormatCheckedChangedEvent);
+            newUCtrl.TxBlkCheckedChangedOnEngUnitsFormat += new ATG429TX.optEngUnits_TxBlkOnCheckedChanged(HandleTxBlkEngUFormatCheckedChangedEvent);
+            newUCtrl.TxBlkCheckedChangedOnBinaryFormat += new ATG429TX.optBinary_TxBlkOnCheckedChanged(HandleTxBlkBinaryFormatCheckedChangedEvent);
 
-            me.TxBlkNotifyUserDeletRow += new ATG429TX.dgdTX429_TxBlkOnUserDeletingRow(HandleTxBlkUserDeletingRow);
-            me.TxBlkNotifyCellEndEdit += new ATG429TX.dgdTx429_TxBlkOnCellEndEdit(HandleTxBlkCellEndEditEvent);
-            me.TxBlkNotifyUserDeletedRow += new ATG429TX.dgdTx429_TxBlkOnUserDeletedRow(HandleTxBlkUserDeletedRow);
-            me.TxBlkNotifyCellBeginEdit += new ATG429TX.dgdTx429_TxBlkOnCellBeginEdit(HandleTxBlkCellBeginEditEvent);
-            me.TxBlkNotifyCellValidating += new ATG429TX.dgdTx429_TxBlkOnCellValidating(HandleTxBlkCellValidatingEvent);
-            me.TxBlkAfterChangeValueRate += new ATG429TX.numRate_TxBlkOnAfterChangeValue(HandleTxBlkAfterChangeValueRateEvent);
-            me.TxBlkNotifyCellValueChanged += new ATG429TX.dgdTxData_TxBlkOnCellValueChanged(HandleTxBlkCellValueChangedEvent);
+            newUCtrl.TxBlkNotifyUserDeletRow += new ATG429TX.dgdTX429_TxBlkOnUserDeletingRow(HandleTxBlkUserDeletingRow);
+            newUCtrl.TxBlkNotifyCellEndEdit += new ATG429TX.dgdTx429_TxBlkOnCellEndEdit(HandleTxBlkCellEndEditEvent);
+            newUCtrl.TxBlkNotifyUserDeletedRow += new ATG429TX.dgdTx429_TxBlkOnUserDeletedRow(HandleTxBlkUserDeletedRow);
+            newUCtrl.TxBlkNotifyCellBeginEdit += new ATG429TX.dgdTx429_TxBlkOnCellBeginEdit(HandleTxBlkCellBeginEditEvent);
+            newUCtrl.TxBlkNotifyCellValidating += new ATG429TX.dgdTx429_TxBlkOnCellValidating(HandleTxBlkCellValidatingEvent);
+            newUCtrl.TxBlkAfterChangeValueRate += new ATG429TX.numRate_TxBlkOnAfterChangeValue(HandleTxBlkAfterChangeValueRateEvent);
+            newUCtrl.TxBlkNotifyCellValueChanged += new ATG429TX.dgdTxData_TxBlkOnCellValueChanged(HandleTxBlkCellValueChangedEvent);
 
-            me.TxBlkNotifyFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkMouseDown(HandleTxBlkNotifyFocusRateNumericCtrlEvent);
-            me.TxBlkNotifyLostFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkOnLeaveNumericRate(HandleTxBlkNotifyLostFocusRateNumericCtrlEvent);
+            newUCtrl.TxBlkNotifyFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkMouseDown(HandleTxBlkNotifyFocusRateNumericCtrlEvent);
+            newUCtrl.TxBlkNotifyLostFocusRateNumericCtrl += new ATG429TX.numRate_TxBlkOnLeaveNumericRate(HandleTxBlkNotifyLostFocusRateNumericCtrlEvent);
 
             // The Fields format is selected after all handlers are attached, so its
             // checked-changed handler also runs during creation.
-            me.TxBlkFieldsFormatButton.Checked = true;
+            newUCtrl.TxBlkFieldsFormatButton.Checked = true;
 
-            this.myUCtrlTx429Blk.Add(me);
-            p.Controls.Add(me);
+            this.myUCtrlTx429Blk.Add(newUCtrl);
+            p.Controls.Add(newUCtrl);
         }
 
         private void HandleTxBlkBitRateStateChangedEvent(object sender, ActionEventArgs e, object container)

@@ -58,7 +58,7 @@ namespace sellezo
 								// rows from an earlier, longer batch are removed at that point.
 								if (mylabel == 0)
 								{
-									RemoveLeftOverRows(myUCtrl);
+									RemoveLeftOverTxRows(myUCtrl);
 								}	
 								else
 								{

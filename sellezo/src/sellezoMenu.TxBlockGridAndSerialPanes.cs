@@ -170,7 +170,7 @@ namespace sellezo
                         // For an unknown format, blabel stays "000" and the label column stays 0,
                         // so editing any column but 0 is refused.
                         string blabel="000";
-                        int fileidxtolook=0;
+                        int labelcolumn=0;
                         myControl.TxBlkDgdViewRefreshData=false;
 		    		  switch (myControl.TxBlkDataFormat)
                               {
@@ -181,24 +181,24 @@ namespace sellezo
                                              blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString().Substring(0, myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString().IndexOf('-')).TrimStart(' ');
                                         else
                                              blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString().TrimStart(' ');
-                                        fileidxtolook = 1;
+                                        labelcolumn = 1;
                                         break;
                                    case ATG429TX.blkdataformat.fields:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[5].Value.ToString();
-                                        fileidxtolook = 5;
+                                        labelcolumn = 5;
                                         break;
                                    case ATG429TX.blkdataformat.hex:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[3].Value.ToString();
-                                        fileidxtolook = 3;
+                                        labelcolumn = 3;
                                         break;
                                    case ATG429TX.blkdataformat.binary:
                                         blabel = myControl.TxBlkDataGridView.Rows[e.RowIndex].Cells[25].Value.ToString();
-                                        fileidxtolook = 25;
+                                        labelcolumn = 25;
                                         break;
                                    default: break;
                               }// switch blkdataformat
                               // not the label's cell index
-						    if ((e.ColumnIndex != fileidxtolook) && (Convert.ToByte(blabel,8)==0))
+						    if ((e.ColumnIndex != labelcolumn) && (Convert.ToByte(blabel,8)==0))
 						    {
 							    // Refresh must be restored before cancelling, because EndEdit does
 							    // not follow a cancelled BeginEdit.

@@ -276,8 +276,8 @@ namespace sellezo {
 		/// </summary>
 		/// <param name="msg"></param>
 		private void AnalyzeTestExecutiveMessage(string msg) {
-			int pos, val;
-			string[] val3 = new string[3];
+			int pos, rate;
+			string[] fields = new string[3];
 			byte arinclabel, arinclabelMirrored;
 			uint arincdata;
 			string s, value, str;
@@ -305,20 +305,20 @@ namespace sellezo {
 							frm.triggerok=true;
 						}
 						if(frm.triggertest==typetest.arinc429){
-							val3=value.Split(',');
+							fields=value.Split(',');
 							// The value is expected as "label,data,rate". The label is octal and
 							// must fit in a byte, for example "377" gives 255. The data is the hex
 							// after the first X. The rate is the number ending one character
 							// before the first M, so "20 ms" gives 20.
-							arinclabelMirrored=arinclabel=System.Convert.ToByte(val3[0],8);
-							arincdata=System.Convert.ToUInt32(val3[1].Substring(val3[1].ToUpper().IndexOf('X')+1).TrimStart(' '), 16);
-							val=System.Convert.ToInt32(val3[2].Substring(0, val3[2].ToUpper().IndexOf('M')-1).TrimStart(' '));
+							arinclabelMirrored=arinclabel=System.Convert.ToByte(fields[0],8);
+							arincdata=System.Convert.ToUInt32(fields[1].Substring(fields[1].ToUpper().IndexOf('X')+1).TrimStart(' '), 16);
+							rate=System.Convert.ToInt32(fields[2].Substring(0, fields[2].ToUpper().IndexOf('M')-1).TrimStart(' '));
 
 							// A label missing from the table is added with placeholder text so
 							// that decoding can go ahead.
 							if(frm.hash429Labels[arinclabel]==null){
 								frm.hash429Labels[arinclabel]=new EVRORO.atg429();
-								frm.hash429Labels[arinclabel].LabelWord=val3[0];
+								frm.hash429Labels[arinclabel].LabelWord=fields[0];
 								frm.hash429Labels[arinclabel].LabelName="Label not defined";
 								frm.hash429Labels[arinclabel].LabelUnit="";
 							}
@@ -329,8 +329,8 @@ namespace sellezo {
 							frm.hash429Labels[arinclabel].RxArincWord=(uint)(arinclabelMirrored | (arincdata << 8));
 							frm.hash429Labels[arinclabel].DecodingArincDWord();
 
-							if(frm.triggerlabel==val3[0].Trim()){
-								frm.resultlabel=val3[0].Trim().PadLeft(3, '0');
+							if(frm.triggerlabel==fields[0].Trim()){
+								frm.resultlabel=fields[0].Trim().PadLeft(3, '0');
 
 								//	Quando triggerdata != VUOTO, aggiorna tstdata col risultato del test.
 								if(frm.triggermask!=string.Empty && frm.triggerpattern!=string.Empty){
@@ -342,8 +342,8 @@ namespace sellezo {
 
 								//	Confronta il rate.
 								if(frm.triggerrateleft!=0 && frm.triggerrateright!=0){
-									frm.resultrate=System.Convert.ToString(val);
-									tstrate=(val<System.Convert.ToInt32(frm.triggerrateleft) || val>System.Convert.ToInt32(frm.triggerrateright))?false:true;
+									frm.resultrate=System.Convert.ToString(rate);
+									tstrate=(rate<System.Convert.ToInt32(frm.triggerrateleft) || rate>System.Convert.ToInt32(frm.triggerrateright))?false:true;
 								}
 								
 								// The label always passes here because the label equality check
