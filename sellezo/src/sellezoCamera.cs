@@ -32,7 +32,7 @@ namespace sellezo {
 			// Names longer than ten characters throw IndexOutOfRangeException. Shorter names are
 			// padded with spaces.
 			for(int i=0;i<name.Length;i++){
-				camname[i]=Convert.ToChar(name[i]);
+				camname[i]=name[i];
 			}
 		}
 		/// <summary>

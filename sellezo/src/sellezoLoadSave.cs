@@ -674,7 +674,7 @@ namespace sellezo
                                             // 0x400000 = 0x40000D, written as "40000D". Values up
                                             // to 0x7FFFFF fit the six-digit pad, and wider values
                                             // are written unpadded.
-                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[4].Value.ToString();
                                             rate = row.Cells[5].Value.ToString();
@@ -698,7 +698,7 @@ namespace sellezo
                                             // Cells 1 and 2 form the two top bits, with cell 1 as
                                             // the high bit. They are placed at bits 21-22 below.
                                             ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[24].Value.ToString();
                                             rate = row.Cells[25].Value.ToString();
@@ -728,7 +728,7 @@ namespace sellezo
                                         case ATG429RX.rxdataformat.fields:
                                             ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                             sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[4].Value.ToString();
                                             rate = row.Cells[5].Value.ToString();
@@ -744,7 +744,7 @@ namespace sellezo
                                             sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                             dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                             ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[24].Value.ToString();
                                             rate = row.Cells[25].Value.ToString();
@@ -822,7 +822,7 @@ namespace sellezo
                                         case ATG429RX.rxdataformat.fields:
                                             ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                             sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[4].Value.ToString();
                                             rate = row.Cells[5].Value.ToString();
@@ -838,7 +838,7 @@ namespace sellezo
                                             sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                             dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                             ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[24].Value.ToString();
                                             rate = row.Cells[25].Value.ToString();
@@ -865,7 +865,7 @@ namespace sellezo
                                         case ATG429RX.rxdataformat.fields:
                                             ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                             sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                            dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[4].Value.ToString();
                                             rate = row.Cells[5].Value.ToString();
@@ -881,7 +881,7 @@ namespace sellezo
                                             sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                             dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                             ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                            dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                            dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                             dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                             label = row.Cells[24].Value.ToString();
                                             rate = row.Cells[25].Value.ToString();
@@ -938,8 +938,8 @@ namespace sellezo
                             if (!(savedChannels + " ").Contains(" " + packString + " "))
                             {
                                 string enable = blk.TxBlkEnableChannelCheckBox.Checked ? "Yes" : "No";
-                                string speed = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkBitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
-                                string parity = ((NationalInstruments.UI.WindowsForms.Boolean) blk.TxBlkParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                string speed = blk.TxBlkBitRateSwitch.SwitchCtrl.Value ? "High" : "Low";
+                                string parity = blk.TxBlkParitySwitch.SwitchCtrl.Value ? "Odd" : "Even";
                                 packString = packString + "," + enable + "," + speed + "," + parity + "," + blk.TxBlkRateNumericCtrl.Value.ToString();
                                 file.WriteLine(packString);
                                 // Two spaces are used as the separator here. Lookups are on
@@ -981,7 +981,7 @@ namespace sellezo
                                     case ATG429TX.blkdataformat.fields:
                                         ssm = Convert.ToByte(row.Cells[2].Value.ToString(), 2);
                                         sdi = Convert.ToByte(row.Cells[4].Value.ToString(), 2);
-                                        dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                        dataWord = (sdi | (Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                         dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                         label = row.Cells[5].Value.ToString();
                                         break;
@@ -997,7 +997,7 @@ namespace sellezo
                                         sdi = (byte) (Convert.ToByte(row.Cells[24].Value.ToString(), 2) | (Convert.ToByte(row.Cells[23].Value.ToString(), 2) << 1));
                                         dataWord = (uint) (Convert.ToByte(row.Cells[22].Value.ToString(), 2) | (Convert.ToByte(row.Cells[21].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 18));
                                         ssm = (byte) (Convert.ToByte(row.Cells[3].Value.ToString(), 2) | (Convert.ToByte(row.Cells[2].Value.ToString(), 2) << 1));
-                                        dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                        dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                         dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                         label = row.Cells[25].Value.ToString();
                                         break;
@@ -1049,8 +1049,8 @@ namespace sellezo
                             if (!(savedChannels + " ").Contains(" " + channel + " "))
                             {
                                 string enable = tx.EnableChannelCheckBox.Checked ? "Yes" : "No";
-                                string speed = ((NationalInstruments.UI.WindowsForms.Boolean) tx.BitRateSwitch.SwitchCtrl).Value ? "High" : "Low";
-                                string parity = ((NationalInstruments.UI.WindowsForms.Boolean) tx.ParitySwitch.SwitchCtrl).Value ? "Odd" : "Even";
+                                string speed = tx.BitRateSwitch.SwitchCtrl.Value ? "High" : "Low";
+                                string parity = tx.ParitySwitch.SwitchCtrl.Value ? "Odd" : "Even";
                                 packString = channel + "," + enable + "," + speed + "," + parity;
                                 file.WriteLine(packString);
                                 savedChannels = savedChannels + "  " + channel;
@@ -1092,7 +1092,7 @@ namespace sellezo
                                     case ATG429TX.dataformat.fields:
                                         ssm = Convert.ToByte(row.Cells[1].Value.ToString(), 2);
                                         sdi = Convert.ToByte(row.Cells[3].Value.ToString(), 2);
-                                        dataWord = ((uint) (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2))) | ((uint) (ssm << 21));
+                                        dataWord = (sdi | (Convert.ToUInt32(row.Cells[2].Value.ToString(), 2) << 2)) | ((uint) (ssm << 21));
                                         dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                         label = row.Cells[4].Value.ToString();
                                         rate = row.Cells[5].Value.ToString();
@@ -1110,7 +1110,7 @@ namespace sellezo
                                         sdi = (byte) (Convert.ToByte(row.Cells[23].Value.ToString(), 2) | (Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1));
                                         dataWord = (uint) (Convert.ToByte(row.Cells[21].Value.ToString(), 2) | (Convert.ToByte(row.Cells[20].Value.ToString(), 2) << 1) | (Convert.ToByte(row.Cells[19].Value.ToString(), 2) << 2) | (Convert.ToByte(row.Cells[18].Value.ToString(), 2) << 3) | (Convert.ToByte(row.Cells[17].Value.ToString(), 2) << 4) | (Convert.ToByte(row.Cells[16].Value.ToString(), 2) << 5) | (Convert.ToByte(row.Cells[15].Value.ToString(), 2) << 6) | (Convert.ToByte(row.Cells[14].Value.ToString(), 2) << 7) | (Convert.ToByte(row.Cells[13].Value.ToString(), 2) << 8) | (Convert.ToByte(row.Cells[12].Value.ToString(), 2) << 9) | (Convert.ToByte(row.Cells[11].Value.ToString(), 2) << 10) | (Convert.ToByte(row.Cells[10].Value.ToString(), 2) << 11) | (Convert.ToByte(row.Cells[9].Value.ToString(), 2) << 12) | (Convert.ToByte(row.Cells[8].Value.ToString(), 2) << 13) | (Convert.ToByte(row.Cells[7].Value.ToString(), 2) << 14) | (Convert.ToByte(row.Cells[6].Value.ToString(), 2) << 15) | (Convert.ToByte(row.Cells[5].Value.ToString(), 2) << 16) | (Convert.ToByte(row.Cells[4].Value.ToString(), 2) << 17) | (Convert.ToByte(row.Cells[3].Value.ToString(), 2) << 18));
                                         ssm = (byte) (Convert.ToByte(row.Cells[2].Value.ToString(), 2) | (Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1));
-                                        dataWord = ((uint) (sdi | (dataWord << 2))) | ((uint) (ssm << 21));
+                                        dataWord = (sdi | (dataWord << 2)) | ((uint) (ssm << 21));
                                         dataHex = Convert.ToString((long) dataWord, 16).PadLeft(6, '0');
                                         label = row.Cells[24].Value.ToString();
                                         rate = row.Cells[25].Value.ToString();

@@ -222,7 +222,7 @@ namespace sellezo
                 // This rebuilds bits 9 to 31 without the label and parity: SDI goes in bits 0-1,
                 // data in bits 2-20 and SSM in bits 21-22. With SDI 1, data 0 and SSM 3, the
                 // result is 0x600001.
-                hexdata = (uint)(hash429Labels[lbl429].SDI | (hash429Labels[lbl429].DataWord << 2) | ((uint)hash429Labels[lbl429].SSM << 21));
+                hexdata = hash429Labels[lbl429].SDI | (hash429Labels[lbl429].DataWord << 2) | ((uint)hash429Labels[lbl429].SSM << 21);
                 // Six hex digits cover the 23 bits above. Padding keeps leading zeros, so 0x1
                 // shows as "000001".
                 pRow[33] = Convert.ToString(hexdata, 16).PadLeft(6, '0').ToUpper();

@@ -54,28 +54,28 @@ namespace sellezo
             cells[1] = String.Empty;
             // Footer rows for the report: a blank row, then a date and time row, a blank row, a
             // separator, the failure count and a closing separator.
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
 
             cells[0] = "Date : " + System.DateTime.Now.ToShortDateString() + "          Time : " + System.DateTime.Now.ToLongTimeString();
             cells[1] = String.Empty;
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
             cells[0] = String.Empty;
             cells[1] = String.Empty;
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
             // PadLeft on a one-character string gives a line of 102 dashes.
             cells[0] = "-".PadLeft(102, '-');
             cells[1] = String.Empty;
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
 
             // The label is padded to 51 characters so the count sits mid-line. For example, 3
             // failures prints the label right-aligned in 51 columns, followed by "3".
             cells[0] = "Number of Failures = ".PadLeft(51, ' ') + numberfailed.ToString();
             cells[1] = String.Empty;
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
 
             cells[0] = "-".PadLeft(102, '-');
             cells[1] = String.Empty;
-            datasetResults.Tables[0].Rows.Add((object[])cells);
+            datasetResults.Tables[0].Rows.Add(cells);
         }
 
         #endregion

@@ -116,7 +116,7 @@ namespace sellezo
                 sp1.BorderStyle = BorderStyle.Fixed3D;
 
                 myRxRS232Splitters.Add(sp1);
-                sp2.Panel2.Controls.Add((Control) sp1);
+                sp2.Panel2.Controls.Add(sp1);
 
                 // update add RS232
                 AddUCtrlRxRS232(sp1.Panel1 );
@@ -289,7 +289,7 @@ namespace sellezo
                 sp1.BorderStyle = BorderStyle.Fixed3D;
 
                 myTxRS422Splitters.Add(sp1);
-                sp2.Panel2.Controls.Add((Control) sp1);
+                sp2.Panel2.Controls.Add(sp1);
 
                 // update add TX-RS422
                 AddUCtrlTxRS422(sp1.Panel1 );
@@ -456,7 +456,7 @@ namespace sellezo
                 sp1.BorderStyle = BorderStyle.Fixed3D;
 
                 myRxRS422Splitters.Add(sp1);
-                sp2.Panel2.Controls.Add((Control) sp1);
+                sp2.Panel2.Controls.Add(sp1);
 
                 // update add RS422
                 AddUCtrlRxRS422(sp1.Panel1 );

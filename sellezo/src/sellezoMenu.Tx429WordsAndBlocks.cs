@@ -83,7 +83,7 @@ namespace sellezo
                                             System.Convert.ToByte(row.Cells[1].Value.ToString(), 2) << 1);
                             // Cells 21 down to 3 are data bits 0 to 18, one binary digit per
                             // cell, so cell 3 is the most significant bit of the 19-bit field.
-                            data = (UInt32)(System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) |
+                            data = System.Convert.ToUInt32(row.Cells[21].Value.ToString(), 2) |
                                            System.Convert.ToUInt32(row.Cells[20].Value.ToString(), 2) << 1 |
                                            System.Convert.ToUInt32(row.Cells[19].Value.ToString(), 2) << 2 |
                                            System.Convert.ToUInt32(row.Cells[18].Value.ToString(), 2) << 3 |
@@ -101,7 +101,7 @@ namespace sellezo
                                            System.Convert.ToUInt32(row.Cells[6].Value.ToString(), 2) << 15 |
                                            System.Convert.ToUInt32(row.Cells[5].Value.ToString(), 2) << 16 |
                                            System.Convert.ToUInt32(row.Cells[4].Value.ToString(), 2) << 17 |
-                                           System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 18);
+                                           System.Convert.ToUInt32(row.Cells[3].Value.ToString(), 2) << 18;
                             // Cell 22 is the high sdi bit and cell 23 the low one.
                             sdi = (byte)(System.Convert.ToByte(row.Cells[23].Value.ToString(), 2) |
                                            System.Convert.ToByte(row.Cells[22].Value.ToString(), 2) << 1);
@@ -119,7 +119,7 @@ namespace sellezo
                         // Word packing: bits 0-1 hold sdi, bits 2-20 the 19-bit data field, bits
                         // 21-22 ssm. Example: sdi=1, data=0x10, ssm=2 gives
                         // 0x1|0x40|0x400000 = 0x400041, sent as "0x400041".
-                        UInt32 temppar = (UInt32)((UInt32)(sdi | data << 2) | ((UInt32)ssm << 21));
+                        UInt32 temppar = (sdi | data << 2) | ((UInt32)ssm << 21);
 
                         strPar = slabel + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + ", "
                                + rate + " mS, " + mode;
@@ -656,7 +656,7 @@ namespace sellezo
                         // last word, so words fill slots 0 to 254 and later rows are not sent.
                         if (System.Convert.ToByte(label, 8) != 0x00 && num < 255)
                         {
-                            UInt32 temppar = (UInt32)((UInt32)(sdi | data << 2) | ((UInt32)ssm << 21));
+                            UInt32 temppar = (sdi | data << 2) | ((UInt32)ssm << 21);
                             strPar = label + ", 0x" + System.Convert.ToString(temppar, 16).PadLeft(6, '0') + "," + num;
                             strPar = constGlobal.TX_429_BLK + " = " + strPar;
                             SendCommand(tx.TxBlkListChannelCtrl.SelectedItem.ToString() + "_DO", strPar, false, true);

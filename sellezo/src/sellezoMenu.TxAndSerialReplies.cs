@@ -86,7 +86,7 @@ namespace sellezo
 									// Only bit 31 of the computed word is kept as the parity bit.
 									// The switch value (true means ODD) chooses how that bit is
 									// computed.
-									hash429Labels[mylabel].Parity = (byte)((hash429Labels[mylabel].CalculateArincWord(hash429Labels[mylabel].RxArincWord, System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.ParitySwitch.SwitchCtrl).Value))>>31) & (0x1));	// force ODD parity if set
+									hash429Labels[mylabel].Parity = (byte)((hash429Labels[mylabel].CalculateArincWord(hash429Labels[mylabel].RxArincWord, System.Convert.ToByte(myUCtrl.ParitySwitch.SwitchCtrl.Value))>>31) & (0x1));	// force ODD parity if set
 									
 									bgroup mybgroup = new bgroup();
 									// When there is no default group, mydblparameter keeps
@@ -269,10 +269,10 @@ namespace sellezo
 									myUCtrl.EnableChannelCheckBox.Checked = rcvdvalue =="TRUE"? true:false;
 									break;
 								case "PARITY" :
-									((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.ParitySwitch.SwitchCtrl).Value = rcvdvalue =="ODD"? true:false;
+									myUCtrl.ParitySwitch.SwitchCtrl.Value = rcvdvalue =="ODD"? true:false;
 									break;
 								case "SPEED" :
-									((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.BitRateSwitch.SwitchCtrl).Value = rcvdvalue =="HIGH"? true:false;
+									myUCtrl.BitRateSwitch.SwitchCtrl.Value = rcvdvalue =="HIGH"? true:false;
 									break;
 							}
 						}
@@ -312,10 +312,10 @@ namespace sellezo
 								myUCtrl.TxBlkEnableChannelCheckBox.Checked = rcvdvalue =="TRUE"? true:false;
 								break;
 							case "PARITY" :
-								((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.TxBlkParitySwitch.SwitchCtrl).Value = rcvdvalue =="ODD"? true:false;
+								myUCtrl.TxBlkParitySwitch.SwitchCtrl.Value = rcvdvalue =="ODD"? true:false;
 								break;
 							case "SPEED" :
-								((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.TxBlkBitRateSwitch.SwitchCtrl).Value = rcvdvalue =="HIGH"? true:false;
+								myUCtrl.TxBlkBitRateSwitch.SwitchCtrl.Value = rcvdvalue =="HIGH"? true:false;
 								break;
 							case "BLK" :
 								if (myUCtrl.TxBlkDgdViewRefreshData)
@@ -356,7 +356,7 @@ namespace sellezo
 										hash429Labels[mylabel].RxArincWord = labelrcvd | (mylabeldata << 8);
 										hash429Labels[mylabel].DecodingArincDWord();
 
-										hash429Labels[mylabel].Parity = (byte)((hash429Labels[mylabel].CalculateArincWord(hash429Labels[mylabel].RxArincWord, System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.TxBlkParitySwitch.SwitchCtrl).Value))>>31) & (0x1));	// force ODD parity if set
+										hash429Labels[mylabel].Parity = (byte)((hash429Labels[mylabel].CalculateArincWord(hash429Labels[mylabel].RxArincWord, System.Convert.ToByte(myUCtrl.TxBlkParitySwitch.SwitchCtrl.Value))>>31) & (0x1));	// force ODD parity if set
 									
 										bgroup mybgroup = new bgroup();
 										bool boolmybgroup = hash429Labels[mylabel].GetDefaultGroup (ref mybgroup);
@@ -570,7 +570,7 @@ namespace sellezo
 							case "TXT" :
 								// "BUFFER EMPTY" replies are never shown. Text is only added while
 								// the refresh switch is on.
-								if(!rcvdvalue.Contains("BUFFER EMPTY") && ((NationalInstruments.UI.WindowsForms.Boolean)myUCtrl.RefreshDataSwitch.SwitchCtrl).Value)
+								if(!rcvdvalue.Contains("BUFFER EMPTY") && myUCtrl.RefreshDataSwitch.SwitchCtrl.Value)
 								{	
 									myUCtrl.TextBoxCharacters.Text += rcvdvalue;
 									myUCtrl.TextBoxCharacters.Text+="\r\n";

@@ -326,7 +326,7 @@ namespace sellezo {
 							frm.hash429Labels[arinclabel].Mirror429Label(ref arinclabelMirrored);
 							// The mirrored label fills bits 0 to 7 and the data is shifted above
 							// it. Example: label 0x01 with data 0x1234 gives 0x123480.
-							frm.hash429Labels[arinclabel].RxArincWord=(uint)(arinclabelMirrored | (arincdata << 8));
+							frm.hash429Labels[arinclabel].RxArincWord=arinclabelMirrored | (arincdata << 8);
 							frm.hash429Labels[arinclabel].DecodingArincDWord();
 
 							if(frm.triggerlabel==fields[0].Trim()){
@@ -343,7 +343,7 @@ namespace sellezo {
 								//	Confronta il rate.
 								if(frm.triggerrateleft!=0 && frm.triggerrateright!=0){
 									frm.resultrate=System.Convert.ToString(rate);
-									tstrate=(rate<System.Convert.ToInt32(frm.triggerrateleft) || rate>System.Convert.ToInt32(frm.triggerrateright))?false:true;
+									tstrate=(rate<frm.triggerrateleft || rate>frm.triggerrateright)?false:true;
 								}
 								
 								// The label always passes here because the label equality check
