@@ -338,13 +338,11 @@ namespace sellezo
 
         /// <summary>
         /// Takes the seventh space-separated token as the channel name. A line with fewer than
-        /// seven tokens throws IndexOutOfRangeException, and the array of five is replaced by the
-        /// result of Split.
+        /// seven tokens throws IndexOutOfRangeException.
         /// </summary>
         public void AddNewRxChannel(string s)
         {
-            string[] arrChannel = new string[5];
-            arrChannel = s.Split(' ');
+            string[] arrChannel = s.Split(' ');
             myRxChannels.Add(arrChannel[6]);
         }
 
@@ -529,8 +527,7 @@ namespace sellezo
         /// </summary>
         public void AddNewTxChannel(string s)
         {
-            string[] arrChannel = new string[5];
-            arrChannel = s.Split(' ');
+            string[] arrChannel = s.Split(' ');
             myTxChannels.Add(arrChannel[4]);
         }
 

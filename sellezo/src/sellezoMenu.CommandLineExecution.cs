@@ -37,10 +37,9 @@ namespace sellezo
 			{
 				if (this.cboPartNumberList.SelectedItem != null)
 				{
-					string[] splitpartnumber = new string[4];
 					// The part number is the text before '=' in the part-number list entry. It
 					// stays empty unless the test type is Composite and a part is selected.
-					splitpartnumber = this.cboPartNumberList.SelectedItem.ToString().Split(new char[] { '=' });
+					string[] splitpartnumber = this.cboPartNumberList.SelectedItem.ToString().Split(new char[] { '=' });
 					partnumberfromtestsuite = splitpartnumber[0].Trim();
 				}
 			}
@@ -527,7 +526,6 @@ namespace sellezo
 					if (singlestepcmd.Length > indextoremove + constGlobal.CommandKeyWord.Length)
 					{
 						string singlecmdline = singlestepcmd.Substring(indextoremove + constGlobal.CommandKeyWord.Length + 1);
-						SendCmdValues = new string[4];
 						SendCmdValues = singlecmdline.Trim().ToUpper().Split(new char[] { '=' });
 						if (SendCmdValues.Length > 1)
 						{
@@ -598,7 +596,6 @@ namespace sellezo
 					if (singlestepcmdtokeep.Length > indextoremove + constGlobal.MessageKeyWord.Length)
 					{
 						string singlemessagecmd = singlestepcmdtokeep.Substring(indextoremove + constGlobal.MessageKeyWord.Length + 1);
-						SendCmdParts = new string[4];
 						SendCmdParts = singlemessagecmd.Trim().Split(new char[] { ':' });
 						// Only the text between ':' and the next ':' is searched, so a message
 						// that contains ':' is cut at that point. Without a ':' it is a syntax error.
@@ -643,14 +640,13 @@ namespace sellezo
 					indextoremove = singlestepcmd.IndexOf(constGlobal.DelayKeyWord, 0);
 					if (singlestepcmd.Length > constGlobal.DelayKeyWord.Length)
 					{
-						SendCmdValues = new string[4];
 						SendCmdValues = singlestepcmd.Trim().Split(new char[] { '=' });
 						uint delayvalue;
 						if (SendCmdValues.Length > 1 && UInt32.TryParse(SendCmdValues[1].Trim(), out delayvalue))
 						{
 							// The delay is read as a number after '='. A missing '=' or a value that
 							// is not a number is reported as a syntax error.
-							this.numberOfMilliseconds = Convert.ToUInt32(SendCmdValues[1].Trim());
+							this.numberOfMilliseconds = delayvalue;
 							// A zero delay leaves the state unchanged. Otherwise the machine waits
 							// on triggerwatch and then goes back to the state it had on entry.
 							if (this.numberOfMilliseconds > 0)

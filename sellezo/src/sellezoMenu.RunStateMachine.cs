@@ -326,8 +326,7 @@ namespace sellezo
                     // The step text is expected as keyword, space, then "title:message". The +1
                     // skips that space.
                     messagetext = steptoestimate.Substring(index + constGlobal.MessageKeyWord.Length + 1);
-                    string[] myparameters = new string[4];
-                    myparameters = messagetext.Trim().Split(new char[] { ':' });
+                    string[] myparameters = messagetext.Trim().Split(new char[] { ':' });
                     // Without a ':' the whole text is the message and the title is empty.
                     this.messagesteptitle = (myparameters.Length > 1) ? myparameters[0].Trim() : String.Empty;
                     this.messagestep = (myparameters.Length > 1) ? myparameters[1].Trim() : myparameters[0].Trim();

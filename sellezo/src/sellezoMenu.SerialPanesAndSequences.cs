@@ -534,8 +534,7 @@ namespace sellezo
             //load current composite file
             if (cboPartNumberList.SelectedItem != null)
             {
-                string[] pnset = new string[4] { "", "", "", "" };
-                pnset = cboPartNumberList.SelectedItem.ToString().Split('=');
+                string[] pnset = cboPartNumberList.SelectedItem.ToString().Split('=');
 
                 // The composite file is taken from the "Test Scripts" folder beside the
                 // executable. For example, "123-456 = Suite.cmp" becomes "<exe folder>\Test
@@ -627,8 +626,7 @@ namespace sellezo
             // composite command
             if (cboTypeTests.SelectedItem.ToString().Contains("Composite") && cboPartNumberList.SelectedItem != null)
             {
-                string[] pnset = new string[4]{"","","",""};
-                pnset = cboPartNumberList.SelectedItem.ToString().Split('=');
+                string[] pnset = cboPartNumberList.SelectedItem.ToString().Split('=');
 
                 // arguments
                 SendCommand(constGlobal.TestPN, pnset[0].Trim(), false, false);

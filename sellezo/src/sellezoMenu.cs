@@ -373,11 +373,9 @@ namespace sellezo
                     ShowErrorIndicator(connectionstatuspic, ("The file " + path + " does not exist."), "Commands Failed", false);
                 }
             }
-            catch (Exception SetHash429LabelsException)
+            catch (Exception)
             {
-                // The exception text is kept in a local but not shown. The user only sees the file
-                // path.
-                string ErrorMessage = SetHash429LabelsException.Message;
+                // The exception text is not shown. The user only sees the file path.
                 ShowErrorIndicator(connectionstatuspic, ("The file < " + path + "> could not be read.\n"), "Commands Failed", false);            
             }
         }

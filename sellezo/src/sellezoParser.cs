@@ -277,10 +277,10 @@ namespace sellezo {
 		/// <param name="msg"></param>
 		private void AnalyzeTestExecutiveMessage(string msg) {
 			int pos, rate;
-			string[] fields = new string[3];
+			string[] fields;
 			byte arinclabel, arinclabelMirrored;
 			uint arincdata;
-			string s, value, str;
+			string s, value;
 			bool tstlabel = true, tstdata=true, tstrate = true;
 
 			try {
@@ -372,8 +372,7 @@ namespace sellezo {
 				}
 			}
 			catch(Exception e) {
-				str = "Test Executive : Syntax Error ( " + e.Message + " )";
-				frm.ShowErrorIndicator(frm.connectionstatuspic, str, "Commands Failed", false);
+				frm.ShowErrorIndicator(frm.connectionstatuspic, "Test Executive : Syntax Error ( " + e.Message + " )", "Commands Failed", false);
 			}
 		}
 
