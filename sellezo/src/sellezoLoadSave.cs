@@ -477,7 +477,7 @@ namespace sellezo
                                     // Each file line is sent as its own command to every selected
                                     // channel, in file order.
                                     this.frm.SendCommand(ctrl.ListChannelCtrl.SelectedItem.ToString() + "_DO", ctrl.TextBoxCharacters.Tag.ToString() + " = " + line, false, true);
-                                    // Set after every send. Its use lies outside this class.
+                                    // Set after every send, as the pane's own sends do.
                                     this.frm.rs232txtick = 30;
                                     sentChannels.Add(ctrl.ListChannelCtrl.SelectedIndex);
                                 }

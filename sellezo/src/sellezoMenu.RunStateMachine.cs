@@ -130,8 +130,8 @@ namespace sellezo
                 case runstatemachinestatus.Triggering:
                     //waiting for a trigger
                     triggeringticked++;
-                    // The wait ends on a trigger or on timeout. With triggeringtick set to 10, the
-                    // timeout fires on the 11th tick. Both paths go to Triggered, so a timed-out
+                    // The wait ends on a trigger or on timeout. With triggeringtick at 50, the
+                    // timeout fires on the 51st tick. Both paths go to Triggered, so a timed-out
                     // step is still reported.
                     if (triggerok || triggeringticked > triggeringtick)
                     {
@@ -221,7 +221,7 @@ namespace sellezo
             }
             // Formula text is a Crystal Reports expression, so each value is wrapped in single
             // quotes to form a string literal, a quote inside it doubled.
-            cryobject.DataDefinition.FormulaFields["UnboundString1"].Text = "'" + constGlobal.CompanyName.Replace("'", "''") + "'"; ;
+            cryobject.DataDefinition.FormulaFields["UnboundString1"].Text = "'" + constGlobal.CompanyName.Replace("'", "''") + "'";
             cryobject.DataDefinition.FormulaFields["UnboundString2"].Text = "'UUT P/N : " + partnumber.Replace("'", "''") + "'";
             cryobject.DataDefinition.FormulaFields["UnboundString3"].Text = "'S/N : " + txtUUTSerialNumber.Text.Replace("'", "''") + "'";
             crvTestResults.ReportSource = cryobject;

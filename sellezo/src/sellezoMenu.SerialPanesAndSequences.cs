@@ -631,7 +631,7 @@ namespace sellezo
                 // arguments
                 SendCommand(constGlobal.TestPN, pnset[0].Trim(), false, false);
                 SendCommand(constGlobal.TestSuite, pnset[1].Trim(), false, false);
-            };
+            }
 
             // sending serial number
             SendCommand(constGlobal.TestSN, this.txtUUTSerialNumber.Text , false, false);

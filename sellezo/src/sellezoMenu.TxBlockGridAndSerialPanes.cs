@@ -285,8 +285,8 @@ namespace sellezo
                               case ATG429TX.blkdataformat.engunits:
                                    // The text before '-', or the whole text when it has none.
                                    label = e.Row.Cells[1].Value.ToString().Substring(0, (e.Row.Cells[1].Value.ToString().IndexOf('-') > 0) ? e.Row.Cells[1].Value.ToString().IndexOf('-') : e.Row.Cells[1].Value.ToString().Length).TrimStart(' ');
-                                   // Positions are taken as a byte here, and a DBNull position
-                                   // converts to 0.
+                                   // Positions are taken as a byte here, so a DBNull position
+                                   // throws.
                                    position = Convert.ToByte(e.Row.Cells[0].Value);
                               break;
                               case ATG429TX.blkdataformat.fields:
@@ -597,7 +597,7 @@ namespace sellezo
           {
                UCtrlTx422 myControl = (UCtrlTx422) container;
                // Only the channel selection is required, because the reset carries no value.
-               if (myControl.ListChannelCtrl.SelectedItem != null && myControl.ListChannelCtrl.SelectedItem != null)
+               if (myControl.ListChannelCtrl.SelectedItem != null)
                {
                     SendCommand(myControl.ListChannelCtrl.SelectedItem.ToString()+"_DO", myControl.ResetChannelCtrl.Tag.ToString(),false,true);
                }
@@ -652,7 +652,7 @@ namespace sellezo
           private void HandleRxRS422ResetChannelClickEvent(object sender, EventArgs e, object container)
           {
                UCtrlRx422 myControl = (UCtrlRx422) container;
-               if (myControl.ListChannelCtrl.SelectedItem != null && myControl.ListChannelCtrl.SelectedItem != null)
+               if (myControl.ListChannelCtrl.SelectedItem != null)
                {
                     SendCommand(myControl.ListChannelCtrl.SelectedItem.ToString()+"_DO", myControl.ResetChannelCtrl.Tag.ToString(),false,true);
                }

@@ -17,7 +17,7 @@ namespace sellezo {
 		/// <param name="fmain"></param>
 		/// <param name="e"></param>
 		public sellezoParser(sellezoMenu fmain, sellezoSyncEvents e) {
-			/// Recupera un riferimento all'oggetto sellezoTCP contenente il buffer e le regole di gestione concorrenza.
+			// Recupera un riferimento all'oggetto sellezoTCP contenente il buffer e le regole di gestione concorrenza.
 			conversation = fmain.conversationHandle;
 			frm = fmain;
 			_syncEvents = e;
